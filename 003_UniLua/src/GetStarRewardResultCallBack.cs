@@ -1,0 +1,6 @@
+using Cmd;
+
+/// <summary>
+/// Receives the reward items returned for a star reward claim.
+/// </summary>
+public delegate void GetStarRewardResultCallBack(ItemList_Response rewardItems);

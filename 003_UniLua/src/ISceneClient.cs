@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// ExecuteInEditMode is applied here to an interface.
+/// </summary>
+[ExecuteInEditMode]
+public interface ISceneClient
+{
+    bool LoadScene(string sceneName, int iParameter);
+    bool UnloadScene();
+}

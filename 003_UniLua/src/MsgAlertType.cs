@@ -1,0 +1,9 @@
+/// <summary>
+/// kNone is 0 and is the default alert.
+/// </summary>
+public enum MsgAlertType
+{
+    kNone,
+    kMsgFristAlert,
+    kMsgSecondAlert
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Steps are ordered Hide, WaitingBlock, ShowLoading by value.
+/// </summary>
+public enum NetBusyShowStep
+{
+    Hide,
+    WaitingBlock,
+    ShowLoading
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// A parameterless completion callback.
+/// </summary>
+public delegate void OnFinish();

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Receives the GameObject that finished showing.
+/// </summary>
+public delegate void OnFinishedShow(GameObject go);

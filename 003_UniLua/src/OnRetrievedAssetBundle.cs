@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Receives the retrieved AssetBundle.
+/// </summary>
+public delegate void OnRetrievedAssetBundle(AssetBundle bundle);
