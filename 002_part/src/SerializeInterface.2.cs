@@ -16,25 +16,25 @@ public sealed partial class SerializeInterface : TypeModel {
             // finds no field 1 leaves result at its current value, which is zero for a new object.
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             Int32 num2__local = value.targetuid;
             if (num2__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2__local, dest);
             }
             Int32 num3__local = value.appraise;
             if (num3__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3__local, dest);
             }
             Int32 num4__local = value.costtime;
             if (num4__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4__local, dest);
             }
             
@@ -101,7 +101,7 @@ public sealed partial class SerializeInterface : TypeModel {
             // A zero ftcap is not written and reads back as the default.
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             
@@ -143,7 +143,7 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num1__local = value.uid;
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             Int32 num2__local = value.x;
@@ -151,13 +151,13 @@ public sealed partial class SerializeInterface : TypeModel {
             // absent coordinate and keeps the prior value of x or y.
             if (num2__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2__local, dest);
             }
             Int32 num3__local = value.y;
             if (num3__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3__local, dest);
             }
             String str8__local = value.rolename;
@@ -225,7 +225,7 @@ public sealed partial class SerializeInterface : TypeModel {
             // A zero tid is omitted and reads back as the default.
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             
@@ -326,7 +326,7 @@ public sealed partial class SerializeInterface : TypeModel {
             // A zero uid is omitted.
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             Cmd.TeamType teamType__local = value.type;
@@ -334,7 +334,7 @@ public sealed partial class SerializeInterface : TypeModel {
             // it already holds.
             if (teamType__local != default(Cmd.TeamType))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 // Each team type is written as a fixed wire number so that renumbering the C# enum
                 // does not change the format. A value outside the four named cases throws.
                 switch (teamType__local)
@@ -425,7 +425,7 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num1__local = value.guildidx;
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             String str2__local = value.guildname;
@@ -438,7 +438,7 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num3__local = value.chairmanuid;
             if (num3__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3__local, dest);
             }
             String str4__local = value.chairmanname;
@@ -450,13 +450,13 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num5__local = value.memnum;
             if (num5__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num5__local, dest);
             }
             Int32 num6__local = value.guildlv;
             if (num6__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num6__local, dest);
             }
             String str7__local = value.notice;
@@ -468,55 +468,55 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num8__local = value.guildrank;
             if (num8__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num8__local, dest);
             }
             Int32 num9__local = value.guildexp;
             if (num9__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num9__local, dest);
             }
             Int32 num10__local = value.vicechairmannum;
             if (num10__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num10__local, dest);
             }
             Int32 num11__local = value.elitistnum;
             if (num11__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num11__local, dest);
             }
             Int32 num12__local = value.convfblv;
             if (num12__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num12__local, dest);
             }
             Int32 num13__local = value.bosslv;
             if (num13__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num13__local, dest);
             }
             Int32 num14__local = value.bossexp;
             if (num14__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num14__local, dest);
             }
             Int32 num15__local = value.shoplv;
             if (num15__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num15__local, dest);
             }
             Int32 num16__local = value.shopexp;
             if (num16__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num16__local, dest);
             }
             String str17__local = value.guild_desc;
@@ -542,13 +542,13 @@ public sealed partial class SerializeInterface : TypeModel {
             Int32 num19__local = value.total_contribution;
             if (num19__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num19__local, dest);
             }
             Int32 num20__local = value.daily_contribution;
             if (num20__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num20__local, dest);
             }
             
@@ -705,7 +705,7 @@ public sealed partial class SerializeInterface : TypeModel {
             // A zero guildidx is omitted and reads back as the default.
             if (num1__local != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num1__local, dest);
             }
             String str2__local = value.username;

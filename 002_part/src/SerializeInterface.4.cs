@@ -97,19 +97,19 @@ private static void Write(Cmd.Skill_Response obj, ProtoWriter dest)
 		// The header packs the field number and wire type as (field << 3) | type. For field 1 as a
 		// varint that is (1 << 3) | 0 = 8, one byte. A negative int32 still costs 10 bytes as a
 		// varint.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.skillIdx;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	int value3 = obj.targetUid;
 	if (value3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 	}
 	// A null list writes nothing, and so does an empty one, so the reader cannot tell the two
@@ -242,25 +242,25 @@ private static void Write(Cmd.Skill_Response.Target obj, ProtoWriter dest)
 	int value = obj.uid;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.type;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	int value3 = obj.value;
 	if (value3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 	}
 	int hitstate = obj.hitstate;
 	if (hitstate != 0)
 	{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(hitstate, dest);
 	}
 	// Nested triggers follow the same rules as the top-level list: no entries for a null or empty
@@ -397,43 +397,43 @@ private static void Write(Cmd.SkillInfo_Response obj, ProtoWriter dest)
 	int value = obj.herotid;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.skill_1;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	int value3 = obj.skill_2;
 	if (value3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 	}
 	int value4 = obj.skill_3;
 	if (value4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value4, dest);
 	}
 	int value5 = obj.skill_4;
 	if (value5 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value5, dest);
 	}
 	int value6 = obj.skill_5;
 	if (value6 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value6, dest);
 	}
 	int value7 = obj.skill_6;
 	if (value7 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value7, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);
@@ -564,13 +564,13 @@ private static void Write(Cmd.StarReward obj, ProtoWriter dest)
 	int value = obj.levelidx;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.index;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);
@@ -637,19 +637,19 @@ private static void Write(Cmd.StartBcamp_Request obj, ProtoWriter dest)
 	int value = obj.type;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.herotid;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	int value3 = obj.bcampindex;
 	if (value3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);
@@ -729,13 +729,13 @@ private static void Write(Cmd.StoreItem_Request obj, ProtoWriter dest)
 	int value = obj.templateidx;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.itemnum;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);
@@ -883,25 +883,25 @@ private static void Write(Cmd.Task obj, ProtoWriter dest)
 	int value = obj.taskidx;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	int value2 = obj.type;
 	if (value2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 	}
 	int value3 = obj.target;
 	if (value3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 	}
 	int value4 = obj.value;
 	if (value4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value4, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);
@@ -993,7 +993,7 @@ private static void Write(Cmd.TaskIdx obj, ProtoWriter dest)
 	int value = obj.taskid;
 	if (value != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 	}
 	ProtoWriter.AppendExtensionData(obj, dest);

@@ -1,0 +1,334 @@
+namespace Cmd
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CreateHero_Request")]
+  public class CreateHero_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Hero_Response")]
+  public class Hero_Response : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroAdvance_Request")]
+  public class HeroAdvance_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroChange_Request")]
+  public class HeroChange_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroFtCapData")]
+  public class HeroFtCapData : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroFtCapList")]
+  public class HeroFtCapList : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroHPInfo")]
+  public class HeroHPInfo : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroIdx_Request")]
+  public class HeroIdx_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroIdxList_Request")]
+  public class HeroIdxList_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroList_Response")]
+  public class HeroList_Response : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroLock_Data")]
+  public class HeroLock_Data : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroQualAdv_Request")]
+  public class HeroQualAdv_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroTalentUp_Request")]
+  public class HeroTalentUp_Request : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroTalentUp_Response")]
+  public class HeroTalentUp_Response : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FightHeroInfo")]
+  public class FightHeroInfo : global::ProtoBuf.IExtensible
+  {
+    private Cmd.HeroList_Response _heroes = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"heroes", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public Cmd.HeroList_Response heroes
+    {
+      get { return _heroes; }
+      set { _heroes = value; }
+    }
+    private Cmd.ItemList_Response _hero_items = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hero_items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public Cmd.ItemList_Response hero_items
+    {
+      get { return _hero_items; }
+      set { _hero_items = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Skill_Request")]
+  public class Skill_Request : global::ProtoBuf.IExtensible
+  {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+    private int _skillIdx = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skillIdx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skillIdx
+    {
+      get { return _skillIdx; }
+      set { _skillIdx = value; }
+    }
+    private int _targetUid = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"targetUid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int targetUid
+    {
+      get { return _targetUid; }
+      set { _targetUid = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Skill_Response")]
+  public class Skill_Response : global::ProtoBuf.IExtensible
+  {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+    private int _skillIdx = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skillIdx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skillIdx
+    {
+      get { return _skillIdx; }
+      set { _skillIdx = value; }
+    }
+    private int _targetUid = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"targetUid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int targetUid
+    {
+      get { return _targetUid; }
+      set { _targetUid = value; }
+    }
+    private readonly global::System.Collections.Generic.List<Cmd.Skill_Response.Target> _list = new global::System.Collections.Generic.List<Cmd.Skill_Response.Target>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.Skill_Response.Target> list
+    {
+      get { return _list; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Target")]
+    public class Target : global::ProtoBuf.IExtensible
+    {
+      private int _uid = default(int);
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int uid
+      {
+        get { return _uid; }
+        set { _uid = value; }
+      }
+      private int _type = default(int);
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int type
+      {
+        get { return _type; }
+        set { _type = value; }
+      }
+      private int _value = default(int);
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int value
+      {
+        get { return _value; }
+        set { _value = value; }
+      }
+      private int _hitstate = default(int);
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hitstate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int hitstate
+      {
+        get { return _hitstate; }
+        set { _hitstate = value; }
+      }
+      private readonly global::System.Collections.Generic.List<Cmd.Skill_Response.Target> _triggerlist = new global::System.Collections.Generic.List<Cmd.Skill_Response.Target>();
+      [global::ProtoBuf.ProtoMember(5, Name=@"triggerlist", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public global::System.Collections.Generic.List<Cmd.Skill_Response.Target> triggerlist
+      {
+        get { return _triggerlist; }
+      }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SkillInfo_Response")]
+  public class SkillInfo_Response : global::ProtoBuf.IExtensible
+  {
+    private int _herotid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"herotid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int herotid
+    {
+      get { return _herotid; }
+      set { _herotid = value; }
+    }
+    private int _skill_1 = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skill_1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_1
+    {
+      get { return _skill_1; }
+      set { _skill_1 = value; }
+    }
+    private int _skill_2 = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"skill_2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_2
+    {
+      get { return _skill_2; }
+      set { _skill_2 = value; }
+    }
+    private int _skill_3 = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"skill_3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_3
+    {
+      get { return _skill_3; }
+      set { _skill_3 = value; }
+    }
+    private int _skill_4 = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"skill_4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_4
+    {
+      get { return _skill_4; }
+      set { _skill_4 = value; }
+    }
+    private int _skill_5 = default(int);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"skill_5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_5
+    {
+      get { return _skill_5; }
+      set { _skill_5 = value; }
+    }
+    private int _skill_6 = default(int);
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"skill_6", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int skill_6
+    {
+      get { return _skill_6; }
+      set { _skill_6 = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RealSkill_Data")]
+  public class RealSkill_Data : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RealSkill_List")]
+  public class RealSkill_List : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
