@@ -156,7 +156,7 @@ namespace UniLua
 
         public ThreadStatus L_DoString(string s)
         {
-            ThreadStatus status = (ThreadStatus)m_Lua.LoadString(s);
+            ThreadStatus status = (ThreadStatus)m_Lua.LoadString(s, s);
             return status != ThreadStatus.LUA_OK ? status : PCall(0, LuaDef.LUA_MULTRET, 0);
         }
 
