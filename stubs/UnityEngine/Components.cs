@@ -1,0 +1,248 @@
+// Stand-in for UnityEngine's built-in components and assets (colliders, renderers, meshes, camera, animation, audio, bundles): state only, no rendering.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Collider : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center = Vector3.zero;
+        public Vector3 size = Vector3.one;
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public Material material;
+
+        public Material sharedMaterial
+        {
+            get { return material; }
+            set { material = value; }
+        }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class MeshFilter : Component
+    {
+        public Mesh mesh;
+
+        public Mesh sharedMesh
+        {
+            get { return mesh; }
+            set { mesh = value; }
+        }
+    }
+
+    public class Mesh : Object
+    {
+        public Vector3[] vertices = new Vector3[0];
+        public Vector2[] uv = new Vector2[0];
+        public int[] triangles = new int[0];
+
+        public void Clear()
+        {
+            vertices = new Vector3[0];
+            uv = new Vector2[0];
+            triangles = new int[0];
+        }
+    }
+
+    public class Shader : Object
+    {
+        public static Shader Find(string name)
+        {
+            Shader s = new Shader();
+            s.name = name;
+            return s;
+        }
+    }
+
+    public class Material : Object
+    {
+        public Shader shader;
+        public Texture mainTexture;
+        public Color color = Color.white;
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+        }
+
+        public Material(Material source)
+        {
+            shader = source.shader;
+            mainTexture = source.mainTexture;
+            color = source.color;
+        }
+    }
+
+    public class Texture : Object
+    {
+        public int width;
+        public int height;
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+
+    public class TextAsset : Object
+    {
+        public string text = "";
+        public byte[] bytes = new byte[0];
+    }
+
+    // An orthographic camera looking down its z axis: maps world points to pixels of the Screen and back.
+    public class Camera : Behaviour
+    {
+        public bool orthographic = true;
+        public float orthographicSize = 1f;
+
+        public static Camera main
+        {
+            get
+            {
+                GameObject go = GameObject.FindWithTag("MainCamera");
+                return go == null ? null : go.GetComponent<Camera>();
+            }
+        }
+
+        private float HalfWidth
+        {
+            get { return orthographicSize * Screen.width / Screen.height; }
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 p = transform.InverseTransformPoint(position);
+            Vector3 s = transform.lossyScale;
+            p = Vector3.Scale(p, s);
+            return new Vector3((p.x / HalfWidth + 1f) * 0.5f * Screen.width, (p.y / orthographicSize + 1f) * 0.5f * Screen.height, p.z);
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            Vector3 p = new Vector3((position.x / Screen.width * 2f - 1f) * HalfWidth, (position.y / Screen.height * 2f - 1f) * orthographicSize, position.z);
+            Vector3 s = transform.lossyScale;
+            return transform.TransformPoint(new Vector3(p.x / s.x, p.y / s.y, p.z / s.z));
+        }
+    }
+
+    public enum PlayMode
+    {
+        StopSameLayer = 0,
+        StopAll = 4,
+    }
+
+    public class AnimationClip : Object
+    {
+        public float length;
+    }
+
+    public class AnimationState
+    {
+        public string name;
+        public float speed = 1f;
+        public float time;
+        public AnimationClip clip;
+    }
+
+    // Plays named clips: remembers which one plays; nothing moves.
+    public class Animation : Behaviour
+    {
+        private readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+        private string m_playing;
+
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState s;
+                if (!m_states.TryGetValue(name, out s))
+                {
+                    s = new AnimationState();
+                    s.name = name;
+                    m_states[name] = s;
+                }
+                return s;
+            }
+        }
+
+        public bool isPlaying
+        {
+            get { return m_playing != null; }
+        }
+
+        public bool Play(string animation)
+        {
+            return Play(animation, PlayMode.StopSameLayer);
+        }
+
+        public bool Play(string animation, PlayMode mode)
+        {
+            m_playing = animation;
+            this[animation].time = 0f;
+            return true;
+        }
+
+        public bool IsPlaying(string name)
+        {
+            return m_playing == name;
+        }
+
+        public void Stop()
+        {
+            m_playing = null;
+        }
+    }
+
+    public class AudioClip : Object
+    {
+        public float length;
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public bool loop;
+        public bool mute;
+        private bool m_playing;
+
+        public bool isPlaying
+        {
+            get { return m_playing; }
+        }
+
+        public void Play()
+        {
+            m_playing = clip != null;
+        }
+
+        public void Stop()
+        {
+            m_playing = false;
+        }
+    }
+
+    public class AssetBundle : Object
+    {
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+        }
+    }
+}

@@ -1,0 +1,183 @@
+// Stand-in for UnityEngine's coroutine types: YieldInstruction, Coroutine, WaitForSeconds, WaitForEndOfFrame, AsyncOperation.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class YieldInstruction
+    {
+        // True while a coroutine that yielded this must keep waiting.
+        internal virtual bool KeepWaiting
+        {
+            get { return false; }
+        }
+    }
+
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+
+        public object Current
+        {
+            get { return null; }
+        }
+
+        public bool MoveNext()
+        {
+            return keepWaiting;
+        }
+
+        public void Reset()
+        {
+        }
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float m_seconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            m_seconds = seconds;
+        }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        internal bool m_done;
+
+        public bool isDone
+        {
+            get { return m_done; }
+        }
+
+        public float progress
+        {
+            get { return m_done ? 1f : 0f; }
+        }
+
+        public bool allowSceneActivation = true;
+
+        public int priority;
+
+        internal override bool KeepWaiting
+        {
+            get { return !m_done; }
+        }
+    }
+
+    // A running coroutine: a stack of enumerators (a yielded IEnumerator runs nested) and what the top one waits for.
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly MonoBehaviour m_owner;
+        internal readonly IEnumerator m_root;
+        internal readonly string m_methodName;
+        private readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
+        private object m_wait;
+        private float m_resumeAt;
+        private int m_stepFrame;
+        internal bool m_done;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        {
+            m_owner = owner;
+            m_root = routine;
+            m_methodName = methodName;
+            m_stack.Push(routine);
+        }
+
+        internal override bool KeepWaiting
+        {
+            get { return !m_done; }
+        }
+
+        internal bool WaitsForEndOfFrame
+        {
+            get { return m_wait is WaitForEndOfFrame; }
+        }
+
+        // Whether the coroutine may go on in this phase of the frame.
+        internal bool Ready(bool endOfFrame)
+        {
+            if (m_done)
+            {
+                return false;
+            }
+            if (m_wait is WaitForEndOfFrame)
+            {
+                return endOfFrame;
+            }
+            if (endOfFrame || m_stepFrame == Time.frameCount)
+            {
+                return false;
+            }
+            if (m_wait is WaitForSeconds)
+            {
+                return Time.time >= m_resumeAt;
+            }
+            if (m_wait is YieldInstruction)
+            {
+                return !((YieldInstruction)m_wait).KeepWaiting;
+            }
+            return true;
+        }
+
+        // Runs the coroutine up to its next yield.
+        internal void Step()
+        {
+            m_stepFrame = Time.frameCount;
+            while (!m_done)
+            {
+                IEnumerator top = m_stack.Peek();
+                bool more;
+                try
+                {
+                    more = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                    Stop();
+                    return;
+                }
+                if (m_done)
+                {
+                    return;
+                }
+                if (!more)
+                {
+                    m_stack.Pop();
+                    if (m_stack.Count == 0)
+                    {
+                        Stop();
+                        return;
+                    }
+                    continue;
+                }
+                object y = top.Current;
+                if (y is IEnumerator)
+                {
+                    m_stack.Push((IEnumerator)y);
+                    continue;
+                }
+                m_wait = y;
+                if (y is WaitForSeconds)
+                {
+                    m_resumeAt = Time.time + ((WaitForSeconds)y).m_seconds;
+                }
+                return;
+            }
+        }
+
+        internal void Stop()
+        {
+            m_done = true;
+            m_owner.m_coroutines.Remove(this);
+        }
+    }
+}
