@@ -1,5 +1,4 @@
 using Cmd;
-using EventMG;
 using Net;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Cmd;
-using EventMG;
+using static EventMG;
 using Net;
 using UnityEngine;
 
