@@ -81,6 +81,7 @@ namespace UnityEngine
         private object m_wait;
         private float m_resumeAt;
         private int m_stepFrame;
+        internal int m_endOfFrameStep = -1;
         internal bool m_done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
@@ -96,11 +97,6 @@ namespace UnityEngine
             get { return !m_done; }
         }
 
-        internal bool WaitsForEndOfFrame
-        {
-            get { return m_wait is WaitForEndOfFrame; }
-        }
-
         // Whether the coroutine may go on in this phase of the frame.
         internal bool Ready(bool endOfFrame)
         {
@@ -110,7 +106,7 @@ namespace UnityEngine
             }
             if (m_wait is WaitForEndOfFrame)
             {
-                return endOfFrame;
+                return endOfFrame && m_endOfFrameStep != Time.frameCount;
             }
             if (endOfFrame || m_stepFrame == Time.frameCount)
             {
@@ -118,7 +114,7 @@ namespace UnityEngine
             }
             if (m_wait is WaitForSeconds)
             {
-                return Time.time >= m_resumeAt;
+                return Time.time >= m_resumeAt - 1e-5f;
             }
             if (m_wait is YieldInstruction)
             {
@@ -130,7 +126,8 @@ namespace UnityEngine
         // Runs the coroutine up to its next yield.
         internal void Step()
         {
-            m_stepFrame = Time.frameCount;
+            // Stepped between frames (by a test or the Player), it may go on in the next frame.
+            m_stepFrame = EngineLoop.InFrame ? Time.frameCount : Time.frameCount - 1;
             while (!m_done)
             {
                 IEnumerator top = m_stack.Peek();

@@ -94,6 +94,8 @@ namespace UnityEngine
         private static readonly List<Invocation> s_invokes = new List<Invocation>();
         private static readonly List<Action> s_pendingLoads = new List<Action>();
 
+        internal static bool InFrame;
+
         internal static void Register(GameObject go)
         {
             s_objects.Add(go);
@@ -160,6 +162,7 @@ namespace UnityEngine
         // deferred destroys, then Time advances.
         public static void Frame()
         {
+            InFrame = true;
             if (s_pendingLoads.Count > 0)
             {
                 List<Action> loads = new List<Action>(s_pendingLoads);
@@ -190,7 +193,7 @@ namespace UnityEngine
 
             foreach (Invocation i in s_invokes.ToArray())
             {
-                if (i.at > Time.time || !s_invokes.Contains(i))
+                if (i.at > Time.time + 1e-5f || !s_invokes.Contains(i))
                 {
                     continue;
                 }
@@ -226,13 +229,14 @@ namespace UnityEngine
 
             foreach (PendingDestroy d in s_destroys.ToArray())
             {
-                if (d.at <= Time.time)
+                if (d.at <= Time.time + 1e-5f)
                 {
                     s_destroys.Remove(d);
                     d.target.DestroyNow();
                 }
             }
 
+            InFrame = false;
             Time.s_frameCount++;
             Time.s_time += Time.deltaTime;
             Time.s_unscaledTime += Time.kFrameStep;
@@ -309,19 +313,30 @@ namespace UnityEngine
             }
         }
 
+        // Steps the coroutines that may go on; passes repeat so one waiting for a coroutine that just ended goes on too.
         private static void RunCoroutines(bool endOfFrame)
         {
-            foreach (MonoBehaviour b in s_behaviours.ToArray())
+            bool stepped = true;
+            for (int pass = 0; stepped && pass < 10; pass++)
             {
-                if (b.m_destroyed || b.m_coroutines.Count == 0)
+                stepped = false;
+                foreach (MonoBehaviour b in s_behaviours.ToArray())
                 {
-                    continue;
-                }
-                foreach (Coroutine co in b.m_coroutines.ToArray())
-                {
-                    if (co.Ready(endOfFrame))
+                    if (b.m_destroyed || b.m_coroutines.Count == 0)
                     {
-                        co.Step();
+                        continue;
+                    }
+                    foreach (Coroutine co in b.m_coroutines.ToArray())
+                    {
+                        if (co.Ready(endOfFrame))
+                        {
+                            if (endOfFrame)
+                            {
+                                co.m_endOfFrameStep = Time.frameCount;
+                            }
+                            co.Step();
+                            stepped = true;
+                        }
                     }
                 }
             }

@@ -91,7 +91,7 @@ namespace UnityEngine
                 bool standIn = t.Assembly == typeof(Cloner).Assembly;
                 foreach (FieldInfo f in t.GetFields(kFields))
                 {
-                    if (f.IsInitOnly || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType))
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType))
                     {
                         continue;
                     }
@@ -143,7 +143,7 @@ namespace UnityEngine
                 }
                 return list;
             }
-            if (t.IsSerializable && !t.IsValueType && t.Namespace == null)
+            if (t.IsDefined(typeof(SerializableAttribute), false) && !t.IsValueType && t.Namespace == null)
             {
                 object copy = CopyPlain(v);
                 map[v] = copy;
