@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's built-in components and assets (colliders, renderers, meshes, camera, animation, audio, bundles): state only, no rendering.
+// Stand-in for UnityEngine's built-in components and assets (colliders, renderers, meshes, camera, animation, audio clips, bundles): state only, no rendering.
 using System;
 using System.Collections.Generic;
 
@@ -72,6 +72,10 @@ namespace UnityEngine
         public Texture mainTexture;
         public Color color = Color.white;
 
+        internal Material()
+        {
+        }
+
         public Material(Shader shader)
         {
             this.shader = shader;
@@ -93,6 +97,10 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        internal Texture2D()
+        {
+        }
+
         public Texture2D(int width, int height)
         {
             this.width = width;
@@ -199,6 +207,11 @@ namespace UnityEngine
             return true;
         }
 
+        public void CrossFade(string animation, float fadeLength)
+        {
+            Play(animation);
+        }
+
         public bool IsPlaying(string name)
         {
             return m_playing == name;
@@ -213,30 +226,6 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length;
-    }
-
-    public class AudioSource : Behaviour
-    {
-        public AudioClip clip;
-        public float volume = 1f;
-        public bool loop;
-        public bool mute;
-        private bool m_playing;
-
-        public bool isPlaying
-        {
-            get { return m_playing; }
-        }
-
-        public void Play()
-        {
-            m_playing = clip != null;
-        }
-
-        public void Stop()
-        {
-            m_playing = false;
-        }
     }
 
     public class AssetBundle : Object

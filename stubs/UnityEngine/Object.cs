@@ -250,6 +250,11 @@ namespace UnityEngine
             get { return GetComponent<Camera>(); }
         }
 
+        public Animation animation
+        {
+            get { return GetComponent<Animation>(); }
+        }
+
         internal void SetActiveSilently(bool value)
         {
             m_activeSelf = value;
@@ -461,9 +466,14 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (mb.CallByName(methodName, value, true))
+                try
+                {
+                    received |= mb.CallByName(methodName, value, true);
+                }
+                catch (TargetInvocationException e)
                 {
                     received = true;
+                    Debug.LogException(e.InnerException ?? e);
                 }
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
@@ -597,6 +607,11 @@ namespace UnityEngine
         public Camera camera
         {
             get { return m_gameObject.camera; }
+        }
+
+        public Animation animation
+        {
+            get { return m_gameObject.animation; }
         }
 
         public Component GetComponent(Type type)
