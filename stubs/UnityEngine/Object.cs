@@ -177,25 +177,21 @@ namespace UnityEngine
         {
         }
 
-        public GameObject(string name) : this(name, true)
-        {
-        }
-
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
-        }
-
-        internal GameObject(string name, bool register)
+        public GameObject(string name)
         {
             this.name = name;
             m_transform = new Transform();
             m_transform.m_gameObject = this;
             m_components.Add(m_transform);
             EngineLoop.Register(this);
+        }
+
+        public GameObject(string name, params Type[] components) : this(name)
+        {
+            foreach (Type t in components)
+            {
+                AddComponent(t);
+            }
         }
 
         public Transform transform
