@@ -253,6 +253,7 @@ namespace UnityEngine
         // Destroys every live object (persistent ones too), drops pending work and resets Time. For tests.
         public static void Reset()
         {
+            InFrame = false;
             s_pendingLoads.Clear();
             foreach (GameObject go in LiveObjects())
             {
