@@ -25,7 +25,7 @@ public class CP_HIRE_HERO_Handler : IBaseMsgHandler
             // default role data is built.
             RoleData mActorInfo = RoleDataMG.GetRoleDataForPlayer(mHeroRewordConfig.ActorHeroID, mHero_Response.herolv);
 
-            ArenaActorConfig pArenaActorConfig = Singleton<ConfigMG>.Ins.m_ActorCommonTable.GetConfigByKey(mHeroRewordConfig.ActorHeroID);
+            ActorCommonConfig pArenaActorConfig = Singleton<ConfigMG>.Ins.m_ActorCommonTable.GetConfigByKey(mHeroRewordConfig.ActorHeroID);
 
             mActorInfo._ImageIcon = pArenaActorConfig.ImageIcon;
             mActorInfo.heroID = mHero_Response.herotid;

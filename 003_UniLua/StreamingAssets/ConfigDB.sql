@@ -1,0 +1,180 @@
+-- ConfigDB: the design data. Each table lists its columns in the order its config class reads them;
+-- only the rows a job needs are here.
+
+CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+
+CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
+
+CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
+
+CREATE TABLE "ActorAttribute" ("ID" INTEGER);
+
+CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
+
+CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
+
+CREATE TABLE "ActorSkill" ("ID" INTEGER, "Skill1ID" INTEGER, "Skill2ID" INTEGER, "Skill3ID" INTEGER, "Skill4ID" INTEGER, "Skill5ID" INTEGER, "Skill6ID" INTEGER, "Skill7ID" INTEGER, "Skill8ID" INTEGER, "Skill9ID" INTEGER, "Skill10ID" INTEGER, "Skill11ID" INTEGER);
+
+CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, "WeaponEquip1" INTEGER, "WeaponEquip2" INTEGER, "FashionType" INTEGER, "MaxLevel" INTEGER, "ClassChange1" INTEGER, "ClassChangeItem1" INTEGER, "ClassChange2" INTEGER, "ClassChangeItem2" INTEGER, "ExchangeItemID" INTEGER);
+
+CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
+
+CREATE TABLE "AvatarEquipment" ("ID" INTEGER, "AnimationName" TEXT, "ResAtalasName" TEXT);
+
+CREATE TABLE "CrusadeShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+
+CREATE TABLE "DailyQuest" ("ID" INTEGER, "QuestType" INTEGER, "QuestName" TEXT);
+
+CREATE TABLE "Describe" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "Tips" TEXT, "Icon" TEXT);
+
+CREATE TABLE "Dialogue" ("DialogueID" INTEGER, "born" TEXT, "Delay" INTEGER, "Interval" INTEGER, "Die" TEXT, "Skill1" TEXT, "Skill2" TEXT, "Skill3" TEXT, "Skill4" TEXT, "Skill5" TEXT);
+
+CREATE TABLE "DigGoldCrit" ("ID" INTEGER, "CritNum" INTEGER, "CritRate" INTEGER);
+
+CREATE TABLE "Dungeon" ("ID" INTEGER, "RankRewardItem1" INTEGER, "RankRewardData1" INTEGER, "RankRewardItem2" INTEGER, "RankRewardData2" INTEGER, "RankRewardItem3" INTEGER, "RankRewardData3" INTEGER, "RankRewardItem4" INTEGER, "RankRewardData4" INTEGER);
+
+CREATE TABLE "EquitEvolve" ("ID" INTEGER, "EvolveItemID1" INTEGER, "EvolveItemNum1" INTEGER, "EvolveItemID2" INTEGER, "EvolveItemNum2" INTEGER, "EvolveItemID3" INTEGER, "EvolveItemNum3" INTEGER);
+
+CREATE TABLE "EquitStrengthen" ("ID" INTEGER);
+
+CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+
+CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "Itemdrop" TEXT);
+
+CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
+
+CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
+
+CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
+
+CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
+
+CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
+
+CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
+
+CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER);
+
+CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
+
+CREATE TABLE "Lua" ("ID" INTEGER, "LuaFile" TEXT, "LuaFunc" TEXT, "LuaParam" TEXT);
+
+CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
+
+CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Quality" INTEGER);
+
+CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
+
+CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" INTEGER, "ItemRange" TEXT, "ItemType" INTEGER, "ItemIconAtlas" TEXT, "ItemIconName" TEXT);
+
+CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+
+CREATE TABLE "MysteryShop" ("ID" INTEGER, "ShowType" INTEGER);
+
+CREATE TABLE "NewActivity_Huawei" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NewActivity_Indonesia" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NewActivity_MiddleEast" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NewActivity_NorthAmerica" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NewActivity_Russia" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
+
+CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+
+CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+
+CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
+INSERT INTO "Setting" VALUES ('LoadingTime', '30');
+INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
+INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
+
+CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
+
+CREATE TABLE "SkillFlyEffect" ("ID" INTEGER, "EffectName" TEXT);
+
+CREATE TABLE "SkillMain" ("ID" INTEGER, "SkillType" INTEGER, "SubSkillID" INTEGER, "Target" INTEGER, "Range" INTEGER, "AffectData" TEXT);
+
+CREATE TABLE "SkillPreLoad" ("ID" INTEGER, "BindEffect1" INTEGER, "BindEffect2" INTEGER, "BindEffect3" INTEGER, "FlyEffect1" INTEGER);
+
+CREATE TABLE "Sound" ("ID" INTEGER, "SoundPath" TEXT);
+INSERT INTO "Sound" VALUES (330000001, 'Sound/UI/ui_open');
+INSERT INTO "Sound" VALUES (330000004, 'Sound/UI/hero_upgrade');
+
+CREATE TABLE "SpecialSkill" ("ID" INTEGER, "SkillType" INTEGER, "SkillParam1" INTEGER, "SkillParam2" INTEGER, "SkillParam3" INTEGER, "SkillParam4" INTEGER, "SkillParam5" INTEGER, "SkillParam6" INTEGER, "SkillParam7" INTEGER, "SkillParam8" INTEGER, "SkillParam9" INTEGER);
+
+CREATE TABLE "StoryEffect" ("ID" INTEGER, "Name" TEXT, "EffectName" TEXT);
+
+CREATE TABLE "SubGuide" ("ID" INTEGER, "ActiveUI" INTEGER, "NextSubGuide" TEXT, "EndControlType" INTEGER, "EndEventID" INTEGER, "DialogueID" INTEGER, "MessageBoxID" INTEGER, "ClickGuideID" INTEGER, "SkipBox" INTEGER);
+
+CREATE TABLE "SubQuest" ("ID" INTEGER, "FirstQuestID" INTEGER);
+
+CREATE TABLE "SuitResolution" ("Resolution" INTEGER, "ActorXRate" INTEGER, "ActorYRate" INTEGER, "UIXRate" INTEGER, "UIYRate" INTEGER);
+
+CREATE TABLE "GameEvent" ("ID" INTEGER, "EventMode" INTEGER, "AdditionalID" INTEGER, "ConditionData" INTEGER);
+
+CREATE TABLE "Gem" ("ID" INTEGER, "GemID1" INTEGER, "GemID2" INTEGER, "GemID3" INTEGER, "CombineOutID" INTEGER, "CombineRate" INTEGER, "CombineGold" INTEGER);
+
+CREATE TABLE "GongFang" ("ID" INTEGER, "Coefficient1" INTEGER, "Coefficient2" INTEGER, "Coefficient3" INTEGER);
+
+CREATE TABLE "HeroExchange" ("ID" INTEGER, "ExchangeItemID" INTEGER, "ExchangeItemNum" INTEGER, "HeroRewordId" INTEGER);
+
+CREATE TABLE "HeroReword" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER);
+
+CREATE TABLE "HeroShop" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "AdvancedLevelMax" INTEGER, "HeroDesc" TEXT, "GameEventID" INTEGER, "UnlockDesc" TEXT, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "Discount" INTEGER, "DiscountNum" INTEGER, "TimeLimit" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER, "HeroHp" INTEGER, "HeroAtt" INTEGER, "HeroDef" INTEGER, "HeroQualifications" INTEGER);
+
+CREATE TABLE "Hit" ("ID" INTEGER, "Hit" TEXT, "Hurt" TEXT);
+
+CREATE TABLE "HonourShopList" ("ID" INTEGER, "Ulock" INTEGER, "UlockTxt" TEXT, "UlockTip" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+
+CREATE TABLE "huo" ("ID" INTEGER, "HID" INTEGER, "Type" INTEGER, "Value" INTEGER, "State" INTEGER, "BeginTime" TEXT, "EndTime" TEXT, "Title" TEXT, "Repeat" INTEGER, "MailTitle" TEXT, "MailInformation" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "Prize5" INTEGER, "Quantity5" INTEGER);
+
+CREATE TABLE "IPConfig" ("Platform" TEXT, "PID" TEXT, "IPAddressLogin" TEXT, "PlatformPortLogin" INTEGER, "IPAddressChat" TEXT, "PlatformPortChat" INTEGER, "ResUpdateURL" TEXT, "NewVersionURL" TEXT, "NoticeURL" TEXT, "ServiceMail" TEXT, "FacebookFanPage" TEXT);
+INSERT INTO "IPConfig" VALUES ('GooglePlay', '1', '127.0.0.1', 9000, '127.0.0.1', 9001, 'http://127.0.0.1/res', 'http://127.0.0.1/version', 'http://127.0.0.1/notice', '', '');
+
+CREATE TABLE "InviteFriend" ("ID" INTEGER, "RewardDesc" TEXT, "ConditionType" INTEGER, "ConditionNum" INTEGER, "PlayerNum" INTEGER, "RewardItemID1" INTEGER, "RewardItemNum1" INTEGER, "RewardItemID2" INTEGER, "RewardItemNum2" INTEGER, "RewardItemID3" INTEGER, "RewardItemNum3" INTEGER, "RewardItemID4" INTEGER, "RewardItemNum4" INTEGER);
+
+CREATE TABLE "TalentSkill" ("ID" INTEGER, "TalentIconAtlas" TEXT, "TalentIconName" TEXT, "Name" TEXT, "Des" TEXT, "InitAtrri" INTEGER, "Number" INTEGER, "Growing" INTEGER, "Depletion" INTEGER, "DepGrow1" INTEGER, "DepGrow2" INTEGER, "DepGrow3" INTEGER, "Skill" INTEGER, "OpenLevel" INTEGER, "AdvancedNewID" INTEGER, "AdvancedTxt" TEXT);
+
+CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
+
+CREATE TABLE "tower" ("ID" INTEGER, "TowerName" TEXT, "TowerPhase" INTEGER, "TowerSubLevel" TEXT, "TowerPhaseDesc" TEXT, "TowerBackgroundPath" TEXT, "TowerBackgroundName" TEXT, "TowerText" TEXT, "LevelRewardID" INTEGER, "LevelIconAtlas" TEXT, "LevelIconName" TEXT);
+
+CREATE TABLE "TriggerMore" ("ID" INTEGER, "TriggerType" TEXT, "TriggerID" TEXT);
+
+CREATE TABLE "Trigger" ("ID" INTEGER, "Type" INTEGER, "ConditionType" INTEGER, "Condition" INTEGER, "CastDelay" INTEGER, "CD" INTEGER);
+
+CREATE TABLE "UnionActive" ("ID" INTEGER, "ActiveNum" INTEGER, "ActiveReward" INTEGER, "RewardNum" INTEGER);
+
+CREATE TABLE "UnionBoss" ("ID" INTEGER, "Type" INTEGER, "DmgMin" INTEGER, "DmgMax" INTEGER, "Contribution" INTEGER, "ShopPoint" INTEGER, "ItemId1" INTEGER, "ItemNum1" INTEGER, "ItemId2" INTEGER, "ItemNum2" INTEGER, "ItemId3" INTEGER, "ItemNum3" INTEGER);
+
+CREATE TABLE "UnionContribution" ("ID" INTEGER, "Type" INTEGER, "Contribution" INTEGER, "Peak" INTEGER);
+
+CREATE TABLE "UnionLevel" ("ID" INTEGER, "UnionLevelLevel" INTEGER, "UnionLevelExp" INTEGER, "RelateLevelID" INTEGER, "CostGold" INTEGER, "EnterNum" INTEGER, "LevelDesc" TEXT, "DropStaffID1" INTEGER, "DropStaffID2" INTEGER, "DropStaffID3" INTEGER, "InsetAtlas" TEXT, "InsetName" TEXT, "BattleTime" INTEGER);
+
+CREATE TABLE "UnionMain" ("ID" INTEGER, "UnionIconAtlas" TEXT, "UnionIconName" TEXT, "UnionLevel" INTEGER, "UnionExp" INTEGER, "FuntionNum" INTEGER, "FuntionNum2" INTEGER);
+
+CREATE TABLE "UnionMessage" ("ID" INTEGER, "MessageType" INTEGER, "MessageText" TEXT);
+
+CREATE TABLE "UnionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+
+CREATE TABLE "UnionShopExp" ("ID" INTEGER, "UnionShopLevel" INTEGER, "UnionShopExp" INTEGER);
+
+CREATE TABLE "UnionShopItem" ("ID" INTEGER, "ShopItemID" INTEGER, "UnlockLevel" INTEGER, "LevelNum1" INTEGER, "LevelNum2" INTEGER, "LevelNum3" INTEGER, "LevelNum4" INTEGER, "LevelNum5" INTEGER, "LevelNum6" INTEGER, "LevelNum7" INTEGER, "LevelNum8" INTEGER, "LevelNum9" INTEGER, "LevelNum10" INTEGER, "NeedContribution" INTEGER);
+
+CREATE TABLE "UnionStaff" ("ID" INTEGER, "Type" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "ItemNumUp" INTEGER, "AddShopExp" INTEGER, "AddBossExp" INTEGER, "AddContribution" INTEGER, "AddShopToken" INTEGER, "UnionLevelNum" INTEGER);
+
+CREATE TABLE "Unlock" ("ID" INTEGER, "SystemType" INTEGER, "Value" INTEGER);
+
+CREATE TABLE "UpanishadMainSkill" ("ID" INTEGER, "SkillIconAtlas" TEXT, "SkillIconName" TEXT, "DarkSkillIconAtlas" TEXT, "DarkSkillIconName" TEXT, "Name" TEXT, "MaxLevel" INTEGER, "MercenaryLevel" INTEGER, "UnlockID1" INTEGER, "UnlockLevel1" INTEGER, "UnlockID2" INTEGER, "UnlockLevel2" INTEGER, "ReadySkillEffect" TEXT, "CastSkillEffect" TEXT);
+
+CREATE TABLE "UpanishadSkill" ("ID" INTEGER, "Describe" TEXT, "SkillMainId" INTEGER, "CostItem1" INTEGER, "CostNum1" INTEGER, "CostItem2" INTEGER, "CostNum2" INTEGER);
+
+CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER, "StepData" INTEGER);
+
+CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
+
+CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

@@ -1,0 +1,1 @@
+public class QidaoSub2Table {}
