@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using KeraLua;
 
 namespace UniLua
@@ -116,15 +115,7 @@ namespace UniLua
         // Script names come without folder or extension: tried as given, with ".lua", and under streamingAssetsPath.
         private static string ResolvePath(string filename)
         {
-            List<string> roots = new List<string> { "" };
-            Type app = typeof(LuaState).Assembly.GetType("UnityEngine.Application");
-            PropertyInfo prop = app == null ? null : app.GetProperty("streamingAssetsPath", BindingFlags.Public | BindingFlags.Static);
-            string assets = prop == null ? null : prop.GetValue(null) as string;
-            if (!string.IsNullOrEmpty(assets))
-            {
-                roots.Add(assets);
-            }
-            foreach (string root in roots)
+            foreach (string root in new string[] { "", UnityEngine.Application.streamingAssetsPath })
             {
                 foreach (string name in new string[] { filename, filename + ".lua" })
                 {

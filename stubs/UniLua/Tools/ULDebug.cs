@@ -1,18 +1,16 @@
-// Stand-in for UniLua.Tools.ULDebug: the interpreter's log, written to the console.
-using System;
-
+// Stand-in for UniLua.Tools.ULDebug: the interpreter's log, handed to Unity's Debug.
 namespace UniLua.Tools
 {
     public static class ULDebug
     {
         public static void Log(object msg)
         {
-            Console.WriteLine(msg);
+            UnityEngine.Debug.Log(msg);
         }
 
         public static void LogError(object msg)
         {
-            Console.Error.WriteLine(msg);
+            UnityEngine.Debug.LogError(msg);
         }
     }
 }
