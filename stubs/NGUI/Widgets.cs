@@ -1,0 +1,82 @@
+// Stand-in for NGUI's widgets (UIRect, UIWidget, UILabel, UISprite, UITexture, UIPanel, UIRoot): they keep their state; nothing is drawn.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIRect : MonoBehaviour
+{
+}
+
+public class UIWidget : UIRect
+{
+    public Color color = Color.white;
+    public int depth;
+    public int width = 100;
+    public int height = 100;
+    // Counts MarkAsChanged calls (a redraw request).
+    protected int m_Changes;
+
+    public float alpha
+    {
+        get { return color.a; }
+        set { color.a = value; }
+    }
+
+    public void MarkAsChanged()
+    {
+        m_Changes++;
+    }
+
+    public virtual void MakePixelPerfect()
+    {
+        transform.localScale = Vector3.one;
+    }
+}
+
+public class UILabel : UIWidget
+{
+    public string text = "";
+    // Lets [rrggbb] colour codes in the text be read as colours rather than shown.
+    public bool supportEncoding = true;
+}
+
+public class UIBasicSprite : UIWidget
+{
+    public enum Type
+    {
+        Simple,
+        Sliced,
+        Tiled,
+        Filled,
+    }
+
+    public Type type = Type.Simple;
+}
+
+public class UISprite : UIBasicSprite
+{
+    public string spriteName = "";
+}
+
+public class UITexture : UIBasicSprite
+{
+    public Texture mainTexture;
+    public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
+}
+
+public class UIPanel : UIRect
+{
+    // Centre x, y and size x, y of the clipped area.
+    public Vector4 clipRange;
+}
+
+public class UIRoot : MonoBehaviour
+{
+    public enum Scaling
+    {
+        PixelPerfect,
+        FixedSize,
+        Constrained,
+    }
+
+    public Scaling scalingStyle = Scaling.PixelPerfect;
+}
