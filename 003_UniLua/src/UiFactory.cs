@@ -464,7 +464,7 @@ public class UiFactory : MonoBehaviour
     /// <summary>
     /// Same as the positioned overload, with the screen placed at (0, 0, 0).
     /// </summary>
-    public GameObject ShowUI(UiPrefabName uiprefabpath, bool bmutex, bool bmodal, UIEffectType effectType = UIEffectType.None, bool updateZValue = true)
+    public GameObject ShowUI(UiPrefabName uiprefabpath, bool bmutex = false, bool bmodal = false, UIEffectType effectType = UIEffectType.None, bool updateZValue = true)
     {
         return ShowUI(uiprefabpath, bmutex, bmodal, new Vector3(0f, 0f, 0f), effectType, updateZValue);
     }
@@ -513,7 +513,7 @@ public class UiFactory : MonoBehaviour
         return tempGameObject;
     }
 
-    public GameObject ShowModalUI(UiPrefabName uiprefabname, bool bmutex, UIEffectType effectType = UIEffectType.None)
+    public GameObject ShowModalUI(UiPrefabName uiprefabname, bool bmutex = false, UIEffectType effectType = UIEffectType.None)
     {
         return ShowModalUI(uiprefabname, bmutex, new Vector3(0f, 0f, 0f), effectType);
     }
