@@ -87,7 +87,7 @@ namespace UnityEngine
             // Art (textures, atlases, sounds, materials ...): a blank object of the asked type.
             Object blank = (Object)(type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
                 ? Activator.CreateInstance(type, true)
-                : Activator.CreateInstance(type, new object[type.GetConstructors()[0].GetParameters().Length]));
+                : type.GetConstructors()[0].Invoke(new object[type.GetConstructors()[0].GetParameters().Length]));
             blank.name = name;
             return blank;
         }
