@@ -177,25 +177,21 @@ namespace UnityEngine
         {
         }
 
-        public GameObject(string name) : this(name, true)
-        {
-        }
-
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
-        }
-
-        internal GameObject(string name, bool register)
+        public GameObject(string name)
         {
             this.name = name;
             m_transform = new Transform();
             m_transform.m_gameObject = this;
             m_components.Add(m_transform);
             EngineLoop.Register(this);
+        }
+
+        public GameObject(string name, params Type[] components) : this(name)
+        {
+            foreach (Type t in components)
+            {
+                AddComponent(t);
+            }
         }
 
         public Transform transform
@@ -248,6 +244,11 @@ namespace UnityEngine
         public Camera camera
         {
             get { return GetComponent<Camera>(); }
+        }
+
+        public Animation animation
+        {
+            get { return GetComponent<Animation>(); }
         }
 
         internal void SetActiveSilently(bool value)
@@ -461,9 +462,14 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (mb.CallByName(methodName, value, true))
+                try
+                {
+                    received |= mb.CallByName(methodName, value, true);
+                }
+                catch (TargetInvocationException e)
                 {
                     received = true;
+                    Debug.LogException(e.InnerException ?? e);
                 }
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
@@ -597,6 +603,11 @@ namespace UnityEngine
         public Camera camera
         {
             get { return m_gameObject.camera; }
+        }
+
+        public Animation animation
+        {
+            get { return m_gameObject.animation; }
         }
 
         public Component GetComponent(Type type)
