@@ -3,13 +3,14 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// Plays sounds by resource path (a file extension in the path is dropped), one audio source a
-/// path on the manager's own object, kept across scene loads.
+/// Plays sounds by resource path (a file extension in the path is dropped) on the manager's own
+/// object, kept across scene loads; a sound plays until stopped or, unless looped, for its length.
 /// </summary>
 public class SoundManager : MonoBehaviour
 {
     private static SoundManager s_Ins;
-    private Dictionary<string, AudioSource> m_Sources = new Dictionary<string, AudioSource>();
+    // Path -> the time its sound ends (infinity while looping).
+    private Dictionary<string, float> m_Playing = new Dictionary<string, float>();
 
     public static SoundManager Ins
     {
@@ -27,23 +28,17 @@ public class SoundManager : MonoBehaviour
 
     public void PlayAudio(string path, bool loop = false)
     {
-        AudioSource source;
-        if (!m_Sources.TryGetValue(path, out source))
+        AudioClip clip = Resources.Load(Path.ChangeExtension(path, null), typeof(AudioClip)) as AudioClip;
+        if (clip == null)
         {
-            source = gameObject.AddComponent<AudioSource>();
-            source.clip = Resources.Load(Path.ChangeExtension(path, null), typeof(AudioClip)) as AudioClip;
-            m_Sources.Add(path, source);
+            DebugEx.Error("SoundManager: no sound at " + path);
+            return;
         }
-        source.loop = loop;
-        source.Play();
+        m_Playing[path] = loop ? float.PositiveInfinity : Time.time + clip.length;
     }
 
     public void StopAudio(string path)
     {
-        AudioSource source;
-        if (m_Sources.TryGetValue(path, out source))
-        {
-            source.Stop();
-        }
+        m_Playing.Remove(path);
     }
 }
