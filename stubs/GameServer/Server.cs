@@ -38,7 +38,7 @@ namespace GameServer
         private readonly object m_Lock = new object();
 
         /// <summary>
-        /// Queues the reply the next request of this protocol gets; an empty type name means no body.
+        /// Queues the reply the next request of this protocol gets; an empty type name means no body (null).
         /// </summary>
         public void Queue(string protocol, int code, string typeName, string json)
         {
@@ -86,7 +86,7 @@ namespace GameServer
             lock (m_Lock)
             {
                 ServerMsg reply = Dequeue(protocol) ?? Dequeue(protocolId.ToString())
-                    ?? new ServerMsg { Protocol = protocol, Code = 0, Body = new byte[0] };
+                    ?? new ServerMsg { Protocol = protocol, Code = 0 };
                 reply.Protocol = protocol;
                 reply.Request = request;
                 m_Outbox.Enqueue(reply);
@@ -133,7 +133,7 @@ namespace GameServer
         {
             if (string.IsNullOrEmpty(typeName))
             {
-                return new byte[0];
+                return null;
             }
             Type type = FindType(typeName);
             if (type == null)
