@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using GameServer;
+using Net;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+public class NetTests
+{
+    private static List<string> Start()
+    {
+        EngineLoop.Reset();
+        Server.Ins.Clear();
+        Singleton<NotificationMG>.Depose();
+        BaseMonoMG<EventMG>.Ins.Init();
+        List<string> errors = new List<string>();
+        Action<LogType, string> onLog = (type, text) => { if (type == LogType.Error) errors.Add(text); };
+        Application.logMessageReceived += onLog;
+        return errors;
+    }
+
+    [Fact]
+    public void AddFriendReplyReachesItsHandlerOnTheFrameLoop()
+    {
+        List<string> errors = Start();
+        int added = 0;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Friend_Add_Success, () => added++);
+        Server.Ins.Queue("CP_ADD_FRIEND", (int)SrvErrorCode.SEC_OK, "", "");
+        Server.Ins.Queue((int)NetProtocol.CP_ADD_FRIEND, (int)SrvErrorCode.SEC_ROLE_NOT_FOUND, "", "");
+
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_ADD_FRIEND, new Cmd.RoleUid_Request { uid = 7 });
+        Assert.Equal(0, added);
+        EngineLoop.Frame();
+        Assert.Equal(1, added);
+
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_ADD_FRIEND, new Cmd.RoleUid_Request { uid = 8 });
+        EngineLoop.Frame();
+        Assert.Equal(1, added);
+        Assert.Contains("Add friend server return error: 1", errors);
+    }
+
+    [Fact]
+    public void ProtocolEventGetsCodeAndBodyOfReplyWithNoHandlerClass()
+    {
+        List<string> errors = Start();
+        List<object> heard = new List<object>();
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_SELF_WORLDBOSS, d => heard.Add(EventData.First(d)));
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_SELF_WORLDBOSS,
+            d => heard.Add(SerializerFunc.Deserialize<Cmd.WorldBossRole>((byte[])EventData.Second(d))));
+        Server.Ins.Queue("CP_SELF_WORLDBOSS", 11092, "WorldBossRole", "{\"count\":3}");
+
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_SELF_WORLDBOSS, null);
+        EngineLoop.Frame();
+
+        Assert.Equal((ushort)11092, heard[0]);
+        Assert.Equal(3, ((Cmd.WorldBossRole)heard[1]).count);
+        Assert.Contains("can't find class CP_SELF_WORLDBOSS_Handler", errors);
+    }
+
+    [Fact]
+    public void ServerPushReachesItsHandler()
+    {
+        List<string> errors = Start();
+        NetMG net = BaseMonoMG<NetMG>.Ins;
+        int lists = 0;
+        Singleton<NotificationMG>.Ins.AddListener<Cmd.RoleFriendInfo>(AllEvent.Friend_Recieve_Friend_List, r => lists++);
+
+        Server.Ins.Push("CP_LOAD_FRIEND", (int)SrvErrorCode.SEC_FRIENDLIST_NULL, "", "");
+        EngineLoop.Frame();
+        Assert.Equal(1, lists);
+        Assert.Empty(errors);
+    }
+}
