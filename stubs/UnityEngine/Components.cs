@@ -112,6 +112,11 @@ namespace UnityEngine
     {
         public string text = "";
         public byte[] bytes = new byte[0];
+
+        public override string ToString()
+        {
+            return text;
+        }
     }
 
     // An orthographic camera looking down its z axis: maps world points to pixels of the Screen and back.

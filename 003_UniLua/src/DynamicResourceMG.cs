@@ -1,0 +1,108 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// The start's version check and resource update, shown on the update panel, and prefab loading.
+/// The client carries its resources: an update installs the bundled version (asking first when
+/// only mobile data is on), and prefabs load from the client's resources.
+/// </summary>
+public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
+{
+    private const string kUpdatePanelPath = "ReservedResource/Prefab/Update/UpdatePanel";
+
+    public bool DownLoadFinished;
+    public bool isConfirmWifiDownload;
+
+    private string m_Platform;
+    private string m_Version;
+    private int m_SubVersion;
+    private bool m_UpdateFailed;
+    private UpdatePanelScript m_UpdatePanel;
+
+    public void SetVersionNs(string platform, string version, int subVersion)
+    {
+        m_Platform = platform;
+        m_Version = version ?? "";
+        m_SubVersion = subVersion;
+    }
+
+    public IEnumerator CheckVersionNeedDownLoad()
+    {
+        DownLoadFinished = false;
+        m_UpdateFailed = false;
+        if (m_UpdatePanel == null)
+        {
+            GameObject prefab = Resources.Load(kUpdatePanelPath) as GameObject;
+            m_UpdatePanel = NGUITools.AddChild(Singleton<UIMG>.Ins.Root, prefab).GetComponent<UpdatePanelScript>();
+        }
+        m_UpdatePanel.showInstruct(0);
+        m_UpdatePanel.UpdatePercent(0f, 0);
+        yield return null;
+
+        if (Application.internetReachability == NetworkReachability.NotReachable)
+        {
+            OnUpdateFailed();
+            yield break;
+        }
+
+        // The installed version is kept in the same keys VersionNsLogic shows.
+        bool needDownload = PlayerPrefs.GetString("Version", "") != (m_Version ?? "")
+            || PlayerPrefs.GetInt("SubVersion", -1) != m_SubVersion;
+        m_UpdatePanel.showInstruct(1);
+        m_UpdatePanel.Updateversion(m_Version + "." + m_SubVersion);
+        if (needDownload)
+        {
+            if (Application.internetReachability == NetworkReachability.ReachableViaCarrierDataNetwork && !isConfirmWifiDownload)
+            {
+                m_UpdatePanel.ShowWifiNotificationPrefab(this);
+                while (!isConfirmWifiDownload)
+                {
+                    if (m_UpdateFailed)
+                    {
+                        yield break;
+                    }
+                    yield return null;
+                }
+            }
+            m_UpdatePanel.showInstruct(2);
+            m_UpdatePanel.UpdatePercent(1f, 2);
+            PlayerPrefs.SetString("Version", m_Version ?? "");
+            PlayerPrefs.SetInt("SubVersion", m_SubVersion);
+            PlayerPrefs.Save();
+            yield return null;
+        }
+        m_UpdatePanel.UpdatePercent(1f, m_UpdatePanel.maxType - 1);
+        yield return null;
+        Destroy(m_UpdatePanel.gameObject);
+        m_UpdatePanel = null;
+        DownLoadFinished = true;
+    }
+
+    public void OnUpdateFailed()
+    {
+        m_UpdateFailed = true;
+        if (m_UpdatePanel != null)
+        {
+            m_UpdatePanel.ShowUpdateFailedPrefab();
+        }
+    }
+
+    public void HideUpdatePanelProgressNode()
+    {
+        if (m_UpdatePanel != null)
+        {
+            m_UpdatePanel.HideProgressNode();
+        }
+    }
+
+    public UnityEngine.Object WWWLoadAssetbundlePrefab(string path)
+    {
+        return Resources.Load(path);
+    }
+
+    public UnityEngine.Object WWWLoadAssetbundlePrefab(string path, Type type)
+    {
+        return Resources.Load(path, type);
+    }
+}
