@@ -40,17 +40,13 @@ public class PlatformMG : BaseMonoMG<PlatformMG>
     }
 
     /// <summary>
-    /// Asks the store for the details of the charge items the server listed.
+    /// Asks the store for the details of the Google Play charge items the server listed.
     /// </summary>
     public IEnumerator GetSkuDetail()
     {
         yield return null;
-        List<string> ids = new List<string>();
-        foreach (ChargeData data in Singleton<DataCenter>.Ins.m_ChargeDataList)
-        {
-            ids.Add(data.IDString);
-        }
-        if (ids.Count > 0)
+        List<string> ids = Singleton<DataCenter>.Ins.m_GPChargeIdList;
+        if (ids != null && ids.Count > 0)
         {
             m_Platform.GetSkuDetail(ids);
         }
