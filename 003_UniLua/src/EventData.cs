@@ -1,16 +1,26 @@
 /// <summary>
-/// Two values handed through an event as one object; First and Second read them back from that
+/// Up to three values handed through an event as one object; First and Second read the first two back from that
 /// object.
 /// </summary>
 public class EventData
 {
     private object m_First;
     private object m_Second;
+    private object m_Third;
 
     public EventData(object first, object second)
     {
         m_First = first;
         m_Second = second;
+    }
+
+    public EventData(object first) : this(first, null)
+    {
+    }
+
+    public EventData(object first, object second, object third) : this(first, second)
+    {
+        m_Third = third;
     }
 
     public static object First(object data)
