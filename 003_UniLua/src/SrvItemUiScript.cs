@@ -25,6 +25,8 @@ public class SrvItemUiScript : MonoBehaviour
         {
             GameObject newRole = NGUITools.AddChild(gameObject, DefaultTemplate);
             newRole.GetComponent<SrvItemSolt>().index = i;
+            newRole.GetComponent<SrvItemSolt>().SetSrvData(Singleton<DataCenter>.Ins.mGameLoginLogicData.srvList[i]);
+            newRole.GetComponent<SrvItemSolt>().m_OnSrvItemClickDele = slot => OnSelectionChange(slot.gameObject);
             newRole.name = i.ToString();
         }
         _table.Reposition();
