@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: puts the first scene's component on a new GameObject and runs frames,
-// reading commands from a script (or standard input).
+// reading commands from a script (or standard input). The game's log goes to Player.log; errors are shown too.
 using System;
 using System.IO;
 using System.Text;
@@ -10,6 +10,17 @@ public static class Player
     public static int Main(string[] args)
     {
         TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+        TextWriter output = Console.Out;
+        StreamWriter log = new StreamWriter("Player.log");
+        log.AutoFlush = true;
+        Console.SetOut(log);
+        Application.logMessageReceived += (type, text) =>
+        {
+            if (type != LogType.Log && type != LogType.Warning)
+            {
+                output.WriteLine("[" + type + "] " + text);
+            }
+        };
         new GameObject("GameStart").AddComponent<GameStart>();
         string line;
         int failed = 0;
@@ -20,11 +31,11 @@ public static class Player
             {
                 continue;
             }
-            Console.WriteLine("> " + line);
-            string error = Run(line);
+            output.WriteLine("> " + line);
+            string error = Run(line, output);
             if (error != null)
             {
-                Console.WriteLine("! " + error);
+                output.WriteLine("! " + error);
                 failed++;
             }
         }
@@ -32,7 +43,7 @@ public static class Player
     }
 
     // Runs one command; answers an error text, or null.
-    private static string Run(string line)
+    private static string Run(string line, TextWriter output)
     {
         string[] parts = line.Split(new[] { ' ' }, 2);
         string rest = parts.Length > 1 ? parts[1].Trim() : "";
@@ -102,7 +113,7 @@ public static class Player
                             }
                         }
                     }
-                    Console.Write(sb.ToString());
+                    output.Write(sb.ToString());
                     return null;
                 }
             default:
