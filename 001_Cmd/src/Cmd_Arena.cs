@@ -11,6 +11,38 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"AllRankingData")]
   public class AllRankingData : global::ProtoBuf.IExtensible
   {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+    private int _ranking = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"ranking", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int ranking
+    {
+      get { return _ranking; }
+      set { _ranking = value; }
+    }
+    private int _num = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int num
+    {
+      get { return _num; }
+      set { _num = value; }
+    }
+    private string _rolename = "";
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"rolename", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string rolename
+    {
+      get { return _rolename; }
+      set { _rolename = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -161,7 +193,7 @@ namespace Cmd
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChallengeData")]
-  public class ChallengeData : global::ProtoBuf.IExtensible
+  public partial class ChallengeData : global::ProtoBuf.IExtensible
   {
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -10,6 +10,30 @@ namespace Cmd
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Server")]
     public class Server : global::ProtoBuf.IExtensible
     {
+      private int _sid = default(int);
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int sid
+      {
+        get { return _sid; }
+        set { _sid = value; }
+      }
+      private string _name = "";
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue("")]
+      public string name
+      {
+        get { return _name; }
+        set { _name = value; }
+      }
+      private int _state = default(int);
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int state
+      {
+        get { return _state; }
+        set { _state = value; }
+      }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -46,6 +46,20 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossInfo")]
   public class GuildBossInfo : global::ProtoBuf.IExtensible
   {
+    private long _total_damage = default(long);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"total_damage", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long total_damage
+    {
+      get { return _total_damage; }
+      set { _total_damage = value; }
+    }
+    private readonly global::System.Collections.Generic.List<Cmd.GuildBossFightingPlayerInfo> _fighting_list = new global::System.Collections.Generic.List<Cmd.GuildBossFightingPlayerInfo>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"fighting_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.GuildBossFightingPlayerInfo> fighting_list
+    {
+      get { return _fighting_list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -11,6 +11,30 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Hero_Response")]
   public class Hero_Response : global::ProtoBuf.IExtensible
   {
+    private int _herotid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"herotid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int herotid
+    {
+      get { return _herotid; }
+      set { _herotid = value; }
+    }
+    private int _herolv = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"herolv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int herolv
+    {
+      get { return _herolv; }
+      set { _herolv = value; }
+    }
+    private int _advlv = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"advlv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int advlv
+    {
+      get { return _advlv; }
+      set { _advlv = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -75,6 +99,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroList_Response")]
   public class HeroList_Response : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.Hero_Response> _list = new global::System.Collections.Generic.List<Cmd.Hero_Response>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.Hero_Response> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

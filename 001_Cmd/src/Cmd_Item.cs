@@ -19,6 +19,22 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Eqiup_MagicValue")]
   public class Eqiup_MagicValue : global::ProtoBuf.IExtensible
   {
+    private int _type = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
+    private int _value = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int value
+    {
+      get { return _value; }
+      set { _value = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -145,6 +161,76 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ItemData_Response")]
   public class ItemData_Response : global::ProtoBuf.IExtensible
   {
+    private int _itemidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"itemidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int itemidx
+    {
+      get { return _itemidx; }
+      set { _itemidx = value; }
+    }
+    private int _templateidx = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"templateidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int templateidx
+    {
+      get { return _templateidx; }
+      set { _templateidx = value; }
+    }
+    private int _herotid = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"herotid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int herotid
+    {
+      get { return _herotid; }
+      set { _herotid = value; }
+    }
+    private int _itemnum = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"itemnum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int itemnum
+    {
+      get { return _itemnum; }
+      set { _itemnum = value; }
+    }
+    private int _level = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int level
+    {
+      get { return _level; }
+      set { _level = value; }
+    }
+    private readonly global::System.Collections.Generic.List<Cmd.Eqiup_MagicValue> _list = new global::System.Collections.Generic.List<Cmd.Eqiup_MagicValue>();
+    [global::ProtoBuf.ProtoMember(6, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.Eqiup_MagicValue> list
+    {
+      get { return _list; }
+    }
+    private int _hole_1 = default(int);
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"hole_1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int hole_1
+    {
+      get { return _hole_1; }
+      set { _hole_1 = value; }
+    }
+    private int _hole_2 = default(int);
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"hole_2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int hole_2
+    {
+      get { return _hole_2; }
+      set { _hole_2 = value; }
+    }
+    private int _hole_3 = default(int);
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"hole_3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int hole_3
+    {
+      get { return _hole_3; }
+      set { _hole_3 = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -150,16 +150,39 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// GuildBossInfo declares no fields yet, so only the extension data it was read with goes out.
+      /// Writes total_damage (64-bit, left out when zero) and each fighting_list entry as a sub-message, field 2.
       /// </summary>
       private static  void Write(global::Cmd.GuildBossInfo instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.GuildBossInfo)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.GuildBossInfo), instance.GetType()); }
+            if (instance.total_damage != default(long)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(instance.total_damage, dest); }
+            foreach (global::Cmd.GuildBossFightingPlayerInfo item in instance.fighting_list) {
+                  ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                  SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                  Write(item, dest);
+                  ProtoWriter.EndSubItem(token, dest);
+            }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.GuildBossInfo Read(global::Cmd.GuildBossInfo instance, ProtoReader source) {
             int field;
             while((field = source.ReadFieldHeader())>0) {
                   switch(field) {
+                        case 1:
+                              if(instance == null) {
+                                    instance = new global::Cmd.GuildBossInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.total_damage = source.ReadInt64();
+                              break;
+                        case 2:
+                              if(instance == null) {
+                                    instance = new global::Cmd.GuildBossInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              SubItemToken token2 = ProtoReader.StartSubItem(source);
+                              instance.fighting_list.Add(Read((global::Cmd.GuildBossFightingPlayerInfo)null, source));
+                              ProtoReader.EndSubItem(token2, source);
+                              break;
                         default:
                               if(instance == null) {
                                     instance = new global::Cmd.GuildBossInfo();
@@ -202,16 +225,107 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// HeroList_Response declares no fields yet, so only the extension data it was read with goes out.
+      /// Writes herotid, herolv and advlv, fields 1 to 3; zero ints are left out.
+      /// </summary>
+      private static  void Write(global::Cmd.Hero_Response instance, ProtoWriter dest) {
+            if(instance.GetType() != typeof(global::Cmd.Hero_Response)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.Hero_Response), instance.GetType()); }
+            if (instance.herotid != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.herotid, dest); }
+            if (instance.herolv != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.herolv, dest); }
+            if (instance.advlv != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.advlv, dest); }
+            ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+      }
+      private static  global::Cmd.Hero_Response Read(global::Cmd.Hero_Response instance, ProtoReader source) {
+            int field;
+            while((field = source.ReadFieldHeader())>0) {
+                  switch(field) {
+                        case 1:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.herotid = source.ReadInt32();
+                              break;
+                        case 2:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.herolv = source.ReadInt32();
+                              break;
+                        case 3:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.advlv = source.ReadInt32();
+                              break;
+                        default:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              source.AppendExtensionData((IExtensible)instance);
+                              break;
+                  }
+            }
+            if(instance == null) {
+                  instance = new global::Cmd.Hero_Response();
+                  ProtoReader.NoteObject(instance, source);
+            }
+            return instance;
+      }
+      /// <summary>
+      /// GuildBossFightingPlayerInfo declares no fields yet, so only the extension data it was read with goes out.
+      /// </summary>
+      private static  void Write(global::Cmd.GuildBossFightingPlayerInfo instance, ProtoWriter dest) {
+            if(instance.GetType() != typeof(global::Cmd.GuildBossFightingPlayerInfo)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.GuildBossFightingPlayerInfo), instance.GetType()); }
+            ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+      }
+      private static  global::Cmd.GuildBossFightingPlayerInfo Read(global::Cmd.GuildBossFightingPlayerInfo instance, ProtoReader source) {
+            int field;
+            while((field = source.ReadFieldHeader())>0) {
+                  switch(field) {
+                        default:
+                              if(instance == null) {
+                                    instance = new global::Cmd.GuildBossFightingPlayerInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              source.AppendExtensionData((IExtensible)instance);
+                              break;
+                  }
+            }
+            if(instance == null) {
+                  instance = new global::Cmd.GuildBossFightingPlayerInfo();
+                  ProtoReader.NoteObject(instance, source);
+            }
+            return instance;
+      }
+      /// <summary>
+      /// Writes each hero of list as a length-delimited Hero_Response, field 1.
       /// </summary>
       private static  void Write(global::Cmd.HeroList_Response instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.HeroList_Response)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.HeroList_Response), instance.GetType()); }
+            foreach (global::Cmd.Hero_Response item in instance.list) {
+                  ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                  SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                  Write(item, dest);
+                  ProtoWriter.EndSubItem(token, dest);
+            }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.HeroList_Response Read(global::Cmd.HeroList_Response instance, ProtoReader source) {
             int field;
             while((field = source.ReadFieldHeader())>0) {
                   switch(field) {
+                        case 1:
+                              if(instance == null) {
+                                    instance = new global::Cmd.HeroList_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              SubItemToken token1 = ProtoReader.StartSubItem(source);
+                              instance.list.Add(Read((global::Cmd.Hero_Response)null, source));
+                              ProtoReader.EndSubItem(token1, source);
+                              break;
                         default:
                               if(instance == null) {
                                     instance = new global::Cmd.HeroList_Response();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using Cmd;
 
 /// <summary>
 /// Central store that owns one instance of each data area; most of them are created in

@@ -1,0 +1,4 @@
+// 活动公告数据: DataCenter keeps one.
+public class ActivityNoticeDatas
+{
+}

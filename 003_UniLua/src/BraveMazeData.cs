@@ -1,0 +1,4 @@
+// 屠魔数据: DataCenter keeps one.
+public class BraveMazeData
+{
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Cmd
+{
+    // 挑战数据: the challenge's line-up and opponent, kept on the client beside the message fields.
+    public partial class ChallengeData
+    {
+        public bool isInChallenge;
+        public List<RoleData> choosedRole = new List<RoleData>();
+        public PlayerData m_ChallengePlayer;
+    }
+}

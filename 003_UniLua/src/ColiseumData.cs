@@ -1,0 +1,4 @@
+// 竞技场数据: DataCenter creates it at initialize.
+public class ColiseumData
+{
+}

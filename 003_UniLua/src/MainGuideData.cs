@@ -1,0 +1,4 @@
+// 新手引导数据: DataCenter keeps one.
+public class MainGuideData
+{
+}

@@ -1,0 +1,4 @@
+// 新手试练数据: DataCenter keeps one.
+public class NewbieTrainingLogicData
+{
+}

@@ -1,0 +1,13 @@
+// 英雄数据: one hero of a player.
+public class RoleData
+{
+    public int heroID;
+    public int _ConfigId;
+    public int _Level;
+    private int m_EvoloveStar;
+
+    public int GetEvoloveStar()
+    {
+        return m_EvoloveStar;
+    }
+}

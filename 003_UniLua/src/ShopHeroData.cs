@@ -1,0 +1,4 @@
+// 商店英雄: an entry of DataCenter's shop hero list.
+public class ShopHeroData
+{
+}

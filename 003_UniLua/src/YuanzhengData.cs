@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+// 远征数据: the expedition's line-up and opponent.
+public class YuanzhengData
+{
+    public bool isInYuanzheng;
+    public List<RoleData> choosedRole = new List<RoleData>();
+    public PlayerData m_ChallengePlayer;
+}
