@@ -10,6 +10,10 @@ CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNe
 CREATE TABLE "ActorAttribute" ("ID" INTEGER);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '');
+INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '');
+INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '');
+INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
 
@@ -176,5 +180,6 @@ CREATE TABLE "UpanishadSkill" ("ID" INTEGER, "Describe" TEXT, "SkillMainId" INTE
 CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER, "StepData" INTEGER);
 
 CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
+INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

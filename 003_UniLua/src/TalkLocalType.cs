@@ -1,0 +1,8 @@
+// 聊天频道
+public enum TalkLocalType
+{
+    Talk_Local_None,
+    Talk_Local_Public,
+    Talk_Local_Guild,
+    Talk_Local_World,
+}
