@@ -3,6 +3,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Balance_Reponse")]
   public class Balance_Reponse : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<global::Cmd.Balance_Reponse.Server> _servers = new global::System.Collections.Generic.List<global::Cmd.Balance_Reponse.Server>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"servers", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::Cmd.Balance_Reponse.Server> servers
+    {
+      get { return _servers; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -10,6 +16,30 @@ namespace Cmd
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Server")]
     public class Server : global::ProtoBuf.IExtensible
     {
+      private int _sid = default(int);
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int sid
+      {
+        get { return _sid; }
+        set { _sid = value; }
+      }
+      private string _name = "";
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue("")]
+      public string name
+      {
+        get { return _name; }
+        set { _name = value; }
+      }
+      private int _state = default(int);
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(int))]
+      public int state
+      {
+        get { return _state; }
+        set { _state = value; }
+      }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -19,6 +49,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Balance_Request")]
   public class Balance_Request : global::ProtoBuf.IExtensible
   {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

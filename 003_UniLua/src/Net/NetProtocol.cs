@@ -108,6 +108,17 @@ namespace Net
         CP_ROLE_PRAISE,
         CP_SEEK_ROLE,
         CP_SELL_ITEM,
-        CP_UNEQUIP_GEM
+        CP_UNEQUIP_GEM,
+        // Login, server list, role and the loads of the main scene that GlobalMG's controllers send.
+        CP_LOGIN_ACCOUNT,
+        CP_LOAD_SERVERLIST,
+        CP_LOGIN_SERVER,
+        CP_LOGIN_GAME,
+        CP_LOAD_ROLE,
+        CP_CREATE_ROLE,
+        CP_SERVER_TIME,
+        CP_LOAD_QUEST,
+        CP_LOAD_MAIL,
+        CP_LOAD_LEVEL
     }
 }
