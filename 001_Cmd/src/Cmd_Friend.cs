@@ -182,6 +182,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RecvPraiseReward_Request")]
   public class RecvPraiseReward_Request : global::ProtoBuf.IExtensible
   {
+    private int _reward_idx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"reward_idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int reward_idx
+    {
+      get { return _reward_idx; }
+      set { _reward_idx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -3,6 +3,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CreateGuild_Request")]
   public class CreateGuild_Request : global::ProtoBuf.IExtensible
   {
+    private string _guildname = "";
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"guildname", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string guildname
+    {
+      get { return _guildname; }
+      set { _guildname = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -76,6 +84,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossReward_Request")]
   public class GuildBossReward_Request : global::ProtoBuf.IExtensible
   {
+    private int _rewardidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int rewardidx
+    {
+      get { return _rewardidx; }
+      set { _rewardidx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -84,6 +100,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildContributionReward_Request")]
   public class GuildContributionReward_Request : global::ProtoBuf.IExtensible
   {
+    private int _rewardidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int rewardidx
+    {
+      get { return _rewardidx; }
+      set { _rewardidx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -43,6 +43,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TowerIdx_Request")]
   public class TowerIdx_Request : global::ProtoBuf.IExtensible
   {
+    private int _toweridx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"toweridx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int toweridx
+    {
+      get { return _toweridx; }
+      set { _toweridx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

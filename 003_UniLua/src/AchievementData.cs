@@ -1,5 +1,4 @@
 using UnityEngine;
-using Platform;
 
 /// <summary>
 /// 成就数据

@@ -1,4 +1,5 @@
 // 商店英雄: an entry of DataCenter's shop hero list.
 public class ShopHeroData
 {
+    public HeroShopConfig heroShopConfig;
 }

@@ -40,7 +40,7 @@ public class TimeMG
             DebugEx.Error("getSrvTime return error: " + EventData.First(_EventData));
             return;
         }
-        m_SrvTime = SerializerFunc.Deserialize<Cmd.HeartBeat_Response>(data).time;
+        m_SrvTime = SerializerFunc.Deserialize<ClientProtocol.HeartBeat_Response>(data).time;
         m_SyncTime = Time.realtimeSinceStartup;
     }
 

@@ -1,0 +1,126 @@
+using Cmd;
+using Net;
+
+/// <summary>
+/// Friend requests to the server; a callback given with a request runs when its success is
+/// broadcast by the reply's handler.
+/// </summary>
+public class FriendControllerMG : IFriendController
+{
+    private FriendAddSuccessCallBack m_AddCallBack;
+    private FriendAddSuccessCallBack m_DelCallBack;
+    private SearchFriendByNameCallBack m_SearchCallBack;
+    private SearchFriendByNameCallBack m_RecommendCallBack;
+
+    public static FriendControllerMG Initialize()
+    {
+        FriendControllerMG Ins = new FriendControllerMG();
+        NotificationMG n = Singleton<NotificationMG>.Ins;
+        n.AddListener(AllEvent.Friend_Add_Success, () => Ins.Call(ref Ins.m_AddCallBack));
+        n.AddListener(AllEvent.Friend_Del_Success, () => Ins.Call(ref Ins.m_DelCallBack));
+        n.AddListener<SimpleRole_List>(AllEvent.Friend_Recieve_New_Friend, list => Ins.Call(ref Ins.m_SearchCallBack, list));
+        n.AddListener<SimpleRole_List>(AllEvent.Friend_Recieve_Recommend_Friend, list => Ins.Call(ref Ins.m_RecommendCallBack, list));
+        return Ins;
+    }
+
+    private void Call(ref FriendAddSuccessCallBack callback)
+    {
+        FriendAddSuccessCallBack call = callback;
+        callback = null;
+        if (call != null)
+        {
+            call();
+        }
+    }
+
+    private void Call(ref SearchFriendByNameCallBack callback, SimpleRole_List list)
+    {
+        SearchFriendByNameCallBack call = callback;
+        callback = null;
+        if (call != null)
+        {
+            call(list);
+        }
+    }
+
+    private static RoleUid_Request Uid(int uid)
+    {
+        RoleUid_Request request = new RoleUid_Request();
+        request.uid = uid;
+        return request;
+    }
+
+    public void AddNewFriend(int uid, FriendAddSuccessCallBack callback)
+    {
+        m_AddCallBack = callback;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_ADD_FRIEND, Uid(uid));
+    }
+
+    public void AddNewFriend(SimpleRole friendInfor, FriendAddSuccessCallBack callback)
+    {
+        AddNewFriend(friendInfor.uid, callback);
+    }
+
+    /// <summary>
+    /// The friend list is one of the loads the main menu waits for: its reply, whatever its code,
+    /// counts as one system initialized.
+    /// </summary>
+    public void RefreshFriendList()
+    {
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_LOAD_FRIEND, OnFriendListLoaded);
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_LOAD_FRIEND, null);
+    }
+
+    private void OnFriendListLoaded(object _EventData)
+    {
+        EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_LOAD_FRIEND, OnFriendListLoaded);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Initialized_One_Sys);
+    }
+
+    public void SearchFriendByName(string name, SearchFriendByNameCallBack callback)
+    {
+        m_SearchCallBack = callback;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_FIND_ROLE, name);
+    }
+
+    public void RecommendFriend(SearchFriendByNameCallBack callback)
+    {
+        m_RecommendCallBack = callback;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_SEEK_ROLE, null);
+    }
+
+    public void DeleteFriend(int uid, FriendAddSuccessCallBack callback)
+    {
+        m_DelCallBack = callback;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_DEL_FRIEND, Uid(uid));
+    }
+
+    public void PrepareFriendChallange(int challangeFriendId)
+    {
+        Singleton<DataCenter>.Ins.m_FriendData.IsFriendChallangePrepare = true;
+        Singleton<DataCenter>.Ins.m_BattlePreparedType = BattlePrepareType.Friend;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, Uid(challangeFriendId));
+    }
+
+    public void PraiseFriend(int uid)
+    {
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_ROLE_PRAISE, uid);
+    }
+
+    public void GetPraisedReward(int awardId)
+    {
+        RecvPraiseReward_Request request = new RecvPraiseReward_Request();
+        request.reward_idx = awardId;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_RECV_PRAISE_REWARD, request);
+    }
+
+    public void LoadFriendLog()
+    {
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_LOAD_FRIEND_LOG, null);
+    }
+
+    public void RefreshBePraisedRewardList()
+    {
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_REFRESH_PRAISE_REWARD, null);
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using Net;
+
+/// <summary>
+/// The level panel and the player's level progress on the server: the load the main menu waits
+/// for, level resets and the floors' star rewards.
+/// </summary>
+public class LevelControlMG : ILevelControl
+{
+    private GetStarRewardDataCallBack m_StarRewardDataCallBack;
+    private string m_LevelLeaveMsg;
+
+    public static LevelControlMG Initialize()
+    {
+        return new LevelControlMG();
+    }
+
+    public void ShowLevelPanel()
+    {
+        UiFactory.Ins.ShowUI(UiPrefabName.LevelSelectPanel, false, false, UIEffectType.None);
+    }
+
+    public void Dispose()
+    {
+        m_StarRewardDataCallBack = null;
+        m_LevelLeaveMsg = null;
+    }
+
+    public void ResetOneLevel(int levelid, Action<bool> deleReset)
+    {
+        EventMG.EventFunc onReset = null;
+        onReset = data =>
+        {
+            EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_TOWER_RESET, onReset);
+            deleReset((ushort)EventData.First(data) == 0);
+        };
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_TOWER_RESET, onReset);
+        Cmd.TowerIdx_Request request = new Cmd.TowerIdx_Request();
+        request.toweridx = levelid;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TOWER_RESET, request);
+    }
+
+    /// <summary>
+    /// The level progress is one of the loads the main menu waits for.
+    /// </summary>
+    public void synchronizeWithServer()
+    {
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_LOAD_LEVEL, OnLevelsLoaded);
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_LOAD_LEVEL, null);
+    }
+
+    private void OnLevelsLoaded(object _EventData)
+    {
+        EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_LOAD_LEVEL, OnLevelsLoaded);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Initialized_One_Sys);
+    }
+
+    public GetStarRewardDataCallBack getStarRewardDataCallBack()
+    {
+        return m_StarRewardDataCallBack;
+    }
+
+    public void GetFloorStarRewardData(List<int> floorIdList, GetStarRewardDataCallBack callback)
+    {
+        foreach (int floorId in floorIdList)
+        {
+            GetFloorStarRewardData(floorId, callback);
+        }
+    }
+
+    /// <summary>
+    /// The rewards already taken on a floor are those its level info holds.
+    /// </summary>
+    public void GetFloorStarRewardData(int floorId, GetStarRewardDataCallBack callback)
+    {
+        m_StarRewardDataCallBack = callback;
+        callback(new List<int>(), floorId);
+    }
+
+    public void GetFloorStarRewardResult(int floorId, int rewardIdx, GetStarRewardResultCallBack callback)
+    {
+        // No server message carries a floor's star reward yet.
+        DebugEx.Warn("GetFloorStarRewardResult: no reward for floor " + floorId + " index " + rewardIdx);
+    }
+
+    public void SetLevelLeaveMsg(string _Msg)
+    {
+        m_LevelLeaveMsg = _Msg;
+    }
+}

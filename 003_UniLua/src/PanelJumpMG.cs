@@ -1,0 +1,41 @@
+/// <summary>
+/// Jumps to a screen by panel type, or by an ItemJump config row naming one; the main scene's
+/// openers show them.
+/// </summary>
+public class PanelJumpMG : Singleton<PanelJumpMG>
+{
+    public void Init()
+    {
+    }
+
+    public void JumpByConfigID(int configId, object info = null)
+    {
+        ItemJumpConfig config = Singleton<ConfigMG>.Ins.m_ItemJumpTable.GetConfigByKey(configId);
+        if (config != null)
+        {
+            JumpByPanelType((PanelType)config.JumpInterfaceID, info);
+        }
+    }
+
+    public void JumpByPanelType(PanelType type, object info)
+    {
+        IMainScene main = Singleton<GlobalMG>.Ins.m_MainScene;
+        switch (type)
+        {
+            case PanelType.Role: main.OnMenuItem_RoleSystem_Clicked(); break;
+            case PanelType.Store: main.OnMenuItem_Shop_Clicked(); break;
+            case PanelType.Guild: main.OnMenuItem_Guild_Clicked(); break;
+            case PanelType.Blacksmith: main.OnMenuItem_Blacksmith_Clicked(); break;
+            case PanelType.Friend: main.OnMenuItem_Friend_Clicked(); break;
+            case PanelType.Risk: main.OnMenuItem_Risk_Clicked(); break;
+            case PanelType.Rank: main.OnMenuItem_Rank_Clicked(); break;
+            case PanelType.Log: main.OnMenuItem_Log_Clicked(); break;
+            case PanelType.Achievement: main.OnMenuItem_Achievement_Clicked(); break;
+            case PanelType.Settting: main.OnMenuItem_Settting_Clicked(); break;
+            case PanelType.Quest: main.OnMenuItem_Quest_Clicked(); break;
+            case PanelType.Wujinzhita: main.OnMenuItem_Level_Clicked(); break;
+            case PanelType.MainScene: main.ShowMainScene(); break;
+            default: DebugEx.Warn("PanelJumpMG: no opener for " + type); break;
+        }
+    }
+}
