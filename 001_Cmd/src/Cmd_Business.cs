@@ -97,6 +97,30 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BusinessPay_Request")]
   public class BusinessPay_Request : global::ProtoBuf.IExtensible
   {
+    private string _order = "";
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"order", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string order
+    {
+      get { return _order; }
+      set { _order = value; }
+    }
+    private string _rep = "";
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rep", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string rep
+    {
+      get { return _rep; }
+      set { _rep = value; }
+    }
+    private string _rep_sign = "";
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rep_sign", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string rep_sign
+    {
+      get { return _rep_sign; }
+      set { _rep_sign = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
