@@ -84,13 +84,11 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossReward_Request")]
   public class GuildBossReward_Request : global::ProtoBuf.IExtensible
   {
-    private int _rewardidx = default(int);
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int rewardidx
+    private readonly global::System.Collections.Generic.List<int> _rewardidx = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> rewardidx
     {
       get { return _rewardidx; }
-      set { _rewardidx = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -100,13 +98,11 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildContributionReward_Request")]
   public class GuildContributionReward_Request : global::ProtoBuf.IExtensible
   {
-    private int _rewardidx = default(int);
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int rewardidx
+    private readonly global::System.Collections.Generic.List<int> _rewardidx = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"rewardidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> rewardidx
     {
       get { return _rewardidx; }
-      set { _rewardidx = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Platform;
 
 /// <summary>
 /// 成就数据

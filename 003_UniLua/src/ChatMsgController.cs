@@ -39,7 +39,7 @@ public class ChatMsgController : IChatMsgController
     public void AddNewMsgToLocalRecord(ChatToLocal_Response response)
     {
         ChatMsgItem item = new ChatMsgItem();
-        item.ChannelType = TalkLocalType.Talk_Local_Public;
+        item.ChannelType = (int)TalkLocalType.Talk_Local_Public;
         GetMsgRecord(TalkLocalType.Talk_Local_Public).Add(item);
     }
 
