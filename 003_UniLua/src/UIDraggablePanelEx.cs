@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// 循环列表: a scroll list that reuses a few row objects for any number of data rows.
+public class UIDraggablePanelEx : MonoBehaviour
+{
+    // Fills the row object go (pool slot iObjectIndex) with data row iDataIndex.
+    public delegate void ItemDataUpdate(GameObject go, int iObjectIndex, int iDataIndex);
+
+    // Number of data rows.
+    public int ItemMaxCount;
+
+    private List<GameObject> m_Items = new List<GameObject>();
+    private ItemDataUpdate m_ItemDataUpdate;
+    // Data row shown by the first row object.
+    private int m_FirstIndex;
+
+    public void AddChildGameObject(GameObject go)
+    {
+        m_Items.Add(go);
+    }
+
+    public void SetItemDataUpdate(ItemDataUpdate update)
+    {
+        m_ItemDataUpdate = update;
+    }
+
+    // Refills every row object; bResetPosition scrolls back to the first row.
+    public void UpdateAllItems(bool bResetPosition)
+    {
+        if (bResetPosition)
+        {
+            m_FirstIndex = 0;
+        }
+        m_FirstIndex = Mathf.Clamp(m_FirstIndex, 0, Mathf.Max(0, ItemMaxCount - m_Items.Count));
+        for (int i = 0; i < m_Items.Count; i++)
+        {
+            int iDataIndex = m_FirstIndex + i;
+            if (iDataIndex < ItemMaxCount)
+            {
+                m_Items[i].SetActive(true);
+                if (m_ItemDataUpdate != null)
+                {
+                    m_ItemDataUpdate(m_Items[i], i, iDataIndex);
+                }
+            }
+            else
+            {
+                m_Items[i].SetActive(false);
+            }
+        }
+    }
+
+    // Scrolls so that data row iDataIndex is the first shown.
+    public void EnsureVisible(int iDataIndex)
+    {
+        m_FirstIndex = iDataIndex;
+        UpdateAllItems(false);
+    }
+
+    public void ResetPosition()
+    {
+        UpdateAllItems(true);
+    }
+}
