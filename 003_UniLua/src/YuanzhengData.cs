@@ -6,4 +6,7 @@ public class YuanzhengData
     public bool isInYuanzheng;
     public List<RoleData> choosedRole = new List<RoleData>();
     public PlayerData m_ChallengePlayer;
+    // Level config id of the floor reached, 0 before the first.
+    public int currentTowerIdx;
+    public int leftResetCount;
 }

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+// 骨骼动画管理: makes skeletal animators.
+public class DBAnimationMG
+{
+    private static DBAnimationMG s_Instance;
+
+    public static DBAnimationMG Instance
+    {
+        get
+        {
+            if (s_Instance == null)
+            {
+                s_Instance = new DBAnimationMG();
+            }
+            return s_Instance;
+        }
+    }
+
+    // A new object carrying an animator of the skeleton skeletonName drawn with the atlas atlasName.
+    public DBAnimator createOneAnimator(string skeletonName, string atlasName)
+    {
+        GameObject go = new GameObject(skeletonName);
+        DBAnimator animator = go.AddComponent<DBAnimator>();
+        animator.m_SkeletonName = skeletonName;
+        animator.m_AtlasName = atlasName;
+        return animator;
+    }
+}

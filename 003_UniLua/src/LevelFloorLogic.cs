@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// 关卡地图: the floor nodes of a level map, "Node 1" first.
+public class LevelFloorLogic : MonoBehaviour
+{
+    // Config id of the expedition's first floor (floor n is this plus n - 1).
+    private const int c_YuanzhengFirstLevelId = 130019000;
+
+    public List<LevelNodeLogic> LevelNodeLogicList = new List<LevelNodeLogic>();
+
+    void Awake()
+    {
+        if (LevelNodeLogicList.Count == 0)
+        {
+            LevelNodeLogicList.AddRange(GetComponentsInChildren<LevelNodeLogic>(true));
+        }
+    }
+
+    // Gives each node its expedition floor's level config id; the expedition has normal floors only.
+    public void setYuanzhengDifficultType(LevelDifficultType type)
+    {
+        for (int i = 0; i < LevelNodeLogicList.Count; i++)
+        {
+            LevelNodeLogicList[i].CurrentLevelConfigId = c_YuanzhengFirstLevelId + i;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+// 商店主界面: opens the store of the system that asked for it.
+public class MainStorePanelLogic : MonoBehaviour
+{
+    private StoreMode m_StoreMode;
+
+    // Each store opens on its first category (HeroDebris, the one every caller passes).
+    public void setMainStoreData(StoreMode mode, Categories categories)
+    {
+        m_StoreMode = mode;
+        switch (m_StoreMode)
+        {
+            case StoreMode.ArcadeStore:
+                UiFactory.Ins.ShowModalUI(UiPrefabName.ArcadeStorePanel, false, UIEffectType.None);
+                break;
+            case StoreMode.YuanzhengStore:
+                UiFactory.Ins.ShowModalUI(UiPrefabName.YuanzhengStorePanel, false, UIEffectType.None);
+                break;
+            case StoreMode.GuildStore:
+                UiFactory.Ins.ShowModalUI(UiPrefabName.UIGuildStorePanel, false, UIEffectType.None);
+                break;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+// 远征宝箱: the chest of a cleared expedition floor.
+public class YuanzhengChestPaneLogic : MonoBehaviour
+{
+    public GameObject CloseBtn;
+
+    // Chest key: the floor's level config id plus 400000.
+    private int m_ChestId;
+
+    void Start()
+    {
+        UIEventListener.Get(CloseBtn).onClick = OnCloseBtnClick;
+    }
+
+    public void setLevelData(int chestId)
+    {
+        m_ChestId = chestId;
+    }
+
+    void OnCloseBtnClick(GameObject obj)
+    {
+        UiFactory.Ins.UnshowUI(gameObject, UIEffectType.None);
+    }
+}
