@@ -119,6 +119,8 @@ namespace Net
         CP_SERVER_TIME,
         CP_LOAD_QUEST,
         CP_LOAD_MAIL,
-        CP_LOAD_LEVEL
+        CP_LOAD_LEVEL,
+        // The arcade's (tower's) data, asked by ArcadeMG.RequestArcadeData.
+        CP_LOAD_TOWER
     }
 }
