@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 // 工具: helpers the screens share for finding children and filling their labels.
@@ -35,6 +36,131 @@ public static class UnityUtility
         if (label != null)
         {
             label.text = value;
+        }
+    }
+
+    // Shows or hides the descendant of parent named childName.
+    public static void SetChildObjectVisible(GameObject parent, string childName, bool visible)
+    {
+        GameObject child = null;
+        FindChildTraversing(parent.transform, childName, ref child);
+        if (child != null)
+        {
+            child.SetActive(visible);
+        }
+    }
+
+    // Sets the label under parent named childName to the localized text of key, in color.
+    public static void SetChildObjectLocalication(GameObject parent, string childName, string key)
+    {
+        SetChildObjectLocalication(parent, childName, key, Color.white);
+    }
+
+    public static void SetChildObjectLocalication(GameObject parent, string childName, string key, Color color)
+    {
+        SetChildObjectValue(parent, childName, Localization.instance.Get(key));
+        GameObject child = null;
+        FindChildTraversing(parent.transform, childName, ref child);
+        if (child != null && child.GetComponent<UILabel>() != null)
+        {
+            child.GetComponent<UILabel>().color = color;
+        }
+    }
+
+    // Shows the sprite iconName of atlas on the texture under parent named childName; a non-zero
+    // size rescales it.
+    public static void SetChildObjectImage(GameObject parent, string childName, string atlas, string iconName)
+    {
+        SetChildObjectImage(parent, childName, atlas, iconName, Vector2.zero);
+    }
+
+    public static void SetChildObjectImage(GameObject parent, string childName, string atlas, string iconName, Vector2 size)
+    {
+        GameObject child = null;
+        FindChildTraversing(parent.transform, childName, ref child);
+        if (child == null || child.GetComponent<UITexture>() == null)
+        {
+            return;
+        }
+        TexTexture tex = Singleton<TextureAtlasMG>.Ins.getTextureByName(iconName, atlas);
+        if (tex != null)
+        {
+            tex.setUITexture(child.GetComponent<UITexture>());
+        }
+        if (size != Vector2.zero)
+        {
+            child.transform.localScale = new Vector3(size.x, size.y, 1f);
+        }
+    }
+
+    // Quality 1 to 5: white, green, blue, purple, orange.
+    public static Color GetColorFromQuality(int quality)
+    {
+        switch (quality)
+        {
+            case 2: return new Color(0f, 1f, 0f, 1f);
+            case 3: return new Color(0f, 0.5f, 1f, 1f);
+            case 4: return new Color(0.7f, 0f, 1f, 1f);
+            case 5: return new Color(1f, 0.5f, 0f, 1f);
+            default: return Color.white;
+        }
+    }
+
+    // Sets the quality frame of the sprite under parent named childName: "slot_<quality>" for an
+    // item, "slot_<quality>_1" for a head.
+    public static void SetSpriteFromQuality(GameObject parent, string childName, int quality, bool bItem = false)
+    {
+        GameObject child = null;
+        FindChildTraversing(parent.transform, childName, ref child);
+        if (child != null && child.GetComponent<UISprite>() != null)
+        {
+            child.GetComponent<UISprite>().spriteName = "slot_" + quality + (bItem ? "" : "_1");
+        }
+    }
+
+    // The localized name of a base attribute (ItemConfig.BasicAttribute); null when the item has none.
+    public static LocalicationConfig GetBaseAttributeDesc(int basicAttribute)
+    {
+        if (basicAttribute <= 0)
+        {
+            return null;
+        }
+        return Singleton<ConfigMG>.Ins.m_LocalicationTable.GetConfigByKey("Attribute_" + basicAttribute);
+    }
+
+    // Server times are Unix seconds; the result is local time.
+    public static DateTime ConvertIntDateTime(double unixSeconds)
+    {
+        return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixSeconds).ToLocalTime();
+    }
+
+    public static string GetSerTimeToLocalTimeString(int serverTime)
+    {
+        return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");
+    }
+
+    public static void PlayButtonClickSound()
+    {
+        SoundManager.Ins.PlayAudio("Wave/Sound/sound_button.wav", false);
+    }
+
+    // A message from the text an item link carries (base64 of its encoded bytes).
+    public static T StringToObject<T>(string text)
+    {
+        return ProtoBuf.SerializerFunc.Deserialize<T>(Convert.FromBase64String(text));
+    }
+
+    // Scrolls the list holding root back to its start; content, when given, goes back to the origin.
+    public static void ResetScrollListView(GameObject root, GameObject content)
+    {
+        UIDraggablePanelEx panel = root.GetComponentInParent<UIDraggablePanelEx>();
+        if (panel != null)
+        {
+            panel.ResetPosition();
+        }
+        if (content != null)
+        {
+            content.transform.localPosition = Vector3.zero;
         }
     }
 }
