@@ -83,6 +83,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ArenaInfo")]
   public class ArenaInfo : global::ProtoBuf.IExtensible
   {
+    private int _group = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int group
+    {
+      get { return _group; }
+      set { _group = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

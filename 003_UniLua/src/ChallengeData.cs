@@ -8,5 +8,7 @@ namespace Cmd
         public bool isInChallenge;
         public List<RoleData> choosedRole = new List<RoleData>();
         public PlayerData m_ChallengePlayer;
+        // The player's own arena standing, null until the arena is loaded.
+        public ArenaInfo myArenaInfo;
     }
 }

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 public class ChatMsgData
 {
     public List<ChatMsgItem> ChatMsgRecord;
+    // Names of the private chat contacts by role uid.
+    public Dictionary<int, string> ContactNameDict = new Dictionary<int, string>();
 
     public void initialize()
     {
