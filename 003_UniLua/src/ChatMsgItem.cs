@@ -10,6 +10,7 @@ public class ChatMsgItem
     public int RoleHeadIconID;
     // The sender's guild and post in it; GuildIdx 0 when in none.
     public int GuildIdx;
+    public string GuildName;
     public int GuildPost;
     // The addressee of a private message, 0 for none.
     public int TargetuID;
