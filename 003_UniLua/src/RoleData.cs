@@ -4,6 +4,8 @@ public class RoleData
     public int heroID;
     public int _ConfigId;
     public int _Level;
+    public HeroDefenseType _DefenseType;
+    public RoleSkillDatas _skillDatas = new RoleSkillDatas();
     private int m_EvoloveStar;
 
     public int GetEvoloveStar()

@@ -1,0 +1,10 @@
+// 角色标记: whether an actor is one of the team's major heroes (not a summon or a hired helper).
+public class ActorMark
+{
+    private bool m_Major = true;
+
+    public bool IsMajor()
+    {
+        return m_Major;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+// 角色状态: the states (ActorStateType) an actor is in now.
+public class ActorState
+{
+    private List<ActorStateType> m_States = new List<ActorStateType>();
+
+    public bool IsState(ActorStateType state)
+    {
+        return m_States.Contains(state);
+    }
+}

@@ -1,0 +1,5 @@
+// 角色状态类型
+public enum ActorStateType
+{
+    Dead,
+}
