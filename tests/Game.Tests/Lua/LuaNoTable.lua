@@ -1,0 +1,2 @@
+-- Test script: returns no table.
+local x = 1
