@@ -289,7 +289,7 @@ namespace Cmd
   }
 
   /// <summary>
-  /// Wire values 0 to 3 as GetTeam_Request's Read and Write map them.
+  /// Wire values 0 to 3 as GetTeam_Request's Read and Write map them; the client's team kinds follow.
   /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"TeamType")]
   public enum TeamType
@@ -301,7 +301,21 @@ namespace Cmd
     [global::ProtoBuf.ProtoEnum(Name=@"CampPrama", Value=2)]
     CampPrama = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"SkyLadderPrama", Value=3)]
-    SkyLadderPrama = 3
+    SkyLadderPrama = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"TT_ALL", Value=4)]
+    TT_ALL = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"TEAM_FRIEND", Value=5)]
+    TEAM_FRIEND = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"REPETION", Value=6)]
+    REPETION = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"TYPE_FIGHT", Value=7)]
+    TYPE_FIGHT = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"YUANZHENG_TEAM", Value=8)]
+    YUANZHENG_TEAM = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"PVP_TEAM", Value=9)]
+    PVP_TEAM = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"SIEGE_ATTACKER_TEAM", Value=10)]
+    SIEGE_ATTACKER_TEAM = 10
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetTeam_Request")]

@@ -85,7 +85,7 @@ public class ChatContactPanelLogic : MonoBehaviour
     private void OnShowFriendTeamBtnClicked(GameObject go)
     {
         GameObject dataPanelGO = UiFactory.Ins.ShowModalUI(UiPrefabName.TeamInforPanel, false, UIEffectType.None);
-        dataPanelGO.GetComponent<TeamInforPanelLogic>().SetFriendUID(_friendUID, 0, TeamType.REPETION);
+        dataPanelGO.GetComponent<TeamInforPanelLogic>().SetFriendUID(_friendUID, 0, Cmd.TeamType.REPETION);
         Destroy(gameObject);
     }
 

@@ -1,3 +1,4 @@
+using Cmd;
 using UnityEngine;
 
 /// <summary>
