@@ -23,6 +23,16 @@ public class NetMG : BaseMonoMG<NetMG>
         Server.Ins.Request(_Protocol.ToString(), (int)_Protocol, info);
     }
 
+    private VirtualNetWork m_VirtualNetWork = new VirtualNetWork();
+
+    /// <summary>
+    /// In-level requests go to the game's own offline server, whose replies reach their handlers at once.
+    /// </summary>
+    public void SendToSrv<T>(NetProtocol _Protocol, T _MsgPack)
+    {
+        m_VirtualNetWork.sendMsg<T>(_Protocol, _MsgPack);
+    }
+
     /// <summary>
     /// Back from background the connection is dropped and made again; in process there is no socket,
     /// so replies already on their way are still delivered.

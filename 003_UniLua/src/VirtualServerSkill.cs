@@ -259,12 +259,12 @@ public class VirtualServerSkill : MonoBehaviour
                 continue;
             }
             int sameType = ActorUtility.IsSameTeamActor(fromid, combo.Key);
-            // IsSameTeamActor gives 0 for the same team, 1 for the other team and -1 for neither.
-            if (mainCfg.Target == 1 && sameType == 0) //自己 友军
+            // IsSameTeamActor gives 1 for the same team, 0 for the other team and -1 for neither.
+            if (mainCfg.Target == 1 && sameType == 1) //自己 友军
             {
                 _ids.Add(combo.Key);
             }
-            else if (mainCfg.Target == 2 && sameType == 1)
+            else if (mainCfg.Target == 2 && sameType == 0)
             {
                 _ids.Add(combo.Key);
             }
