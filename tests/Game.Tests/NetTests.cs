@@ -71,4 +71,19 @@ public class NetTests
         Assert.Equal(1, lists);
         Assert.Empty(errors);
     }
+
+    [Fact]
+    public void RequestBytesReachTheHandlerAsItsThirdArgument()
+    {
+        List<string> errors = Start();
+        Singleton<DataCenter>.Depose();
+        Singleton<DataCenter>.Ins.initialize();
+        Server.Ins.Queue("CP_GUILD_APPLY", (int)SrvErrorCode.SEC_OK, "", "");
+
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_GUILD_APPLY, new Cmd.GuildApply_Request { guildidx = 42 });
+        EngineLoop.Frame();
+
+        Assert.Equal(42, Singleton<DataCenter>.Ins.m_GuildData.myGuildInfo.apply_list[0].guildidx);
+        Assert.Empty(errors);
+    }
 }
