@@ -76,6 +76,7 @@ public class NetTests
     public void RequestBytesReachTheHandlerAsItsThirdArgument()
     {
         List<string> errors = Start();
+        Singleton<DataBaseMG>.Ins.initialize();
         Singleton<DataCenter>.Depose();
         Singleton<DataCenter>.Ins.initialize();
         Server.Ins.Queue("CP_GUILD_APPLY", (int)SrvErrorCode.SEC_OK, "", "");
