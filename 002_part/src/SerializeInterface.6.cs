@@ -342,32 +342,133 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// ItemList_Response declares no fields yet, so only the extension data it was read with goes out.
+      /// Writes each item of list as a length-delimited ItemData_Response, field 1.
       /// </summary>
       private static  void Write(global::Cmd.ItemList_Response instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.ItemList_Response)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.ItemList_Response), instance.GetType()); }
+            foreach (global::Cmd.ItemData_Response item in instance.list) {
+                  ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                  SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                  Write(item, dest);
+                  ProtoWriter.EndSubItem(token, dest);
+            }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.ItemList_Response Read(global::Cmd.ItemList_Response instance, ProtoReader source) {
-            int field;
-            while((field = source.ReadFieldHeader())>0) {
-                  switch(field) {
-                        default:
-                              if(instance == null) {
-                                    instance = new global::Cmd.ItemList_Response();
-                                    ProtoReader.NoteObject(instance, source);
-                              }
-                              source.AppendExtensionData((IExtensible)instance);
-                              break;
-                  }
-            }
             if(instance == null) {
                   instance = new global::Cmd.ItemList_Response();
                   ProtoReader.NoteObject(instance, source);
             }
+            int field;
+            while((field = source.ReadFieldHeader())>0) {
+                  switch(field) {
+                        case 1:
+                              SubItemToken token1 = ProtoReader.StartSubItem(source);
+                              instance.list.Add(Read((global::Cmd.ItemData_Response)null, source));
+                              ProtoReader.EndSubItem(token1, source);
+                              break;
+                        default:
+                              source.AppendExtensionData((IExtensible)instance);
+                              break;
+                  }
+            }
             return instance;
       }
-
+      /// <summary>
+      /// Writes itemidx, templateidx, herotid, itemnum and level (fields 1 to 5), each magic value of list (field 6) and the three holes (7 to 9); zero ints are left out.
+      /// </summary>
+      private static  void Write(global::Cmd.ItemData_Response instance, ProtoWriter dest) {
+            if(instance.GetType() != typeof(global::Cmd.ItemData_Response)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.ItemData_Response), instance.GetType()); }
+            if (instance.itemidx != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.itemidx, dest); }
+            if (instance.templateidx != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.templateidx, dest); }
+            if (instance.herotid != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.herotid, dest); }
+            if (instance.itemnum != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.itemnum, dest); }
+            if (instance.level != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.level, dest); }
+            foreach (global::Cmd.Eqiup_MagicValue item in instance.list) {
+                  ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+                  SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                  Write(item, dest);
+                  ProtoWriter.EndSubItem(token, dest);
+            }
+            if (instance.hole_1 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.hole_1, dest); }
+            if (instance.hole_2 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.hole_2, dest); }
+            if (instance.hole_3 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.hole_3, dest); }
+            ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+      }
+      private static  global::Cmd.ItemData_Response Read(global::Cmd.ItemData_Response instance, ProtoReader source) {
+            if(instance == null) {
+                  instance = new global::Cmd.ItemData_Response();
+                  ProtoReader.NoteObject(instance, source);
+            }
+            int field;
+            while((field = source.ReadFieldHeader())>0) {
+                  switch(field) {
+                        case 1:
+                              instance.itemidx = source.ReadInt32();
+                              break;
+                        case 2:
+                              instance.templateidx = source.ReadInt32();
+                              break;
+                        case 3:
+                              instance.herotid = source.ReadInt32();
+                              break;
+                        case 4:
+                              instance.itemnum = source.ReadInt32();
+                              break;
+                        case 5:
+                              instance.level = source.ReadInt32();
+                              break;
+                        case 6:
+                              SubItemToken token6 = ProtoReader.StartSubItem(source);
+                              instance.list.Add(Read((global::Cmd.Eqiup_MagicValue)null, source));
+                              ProtoReader.EndSubItem(token6, source);
+                              break;
+                        case 7:
+                              instance.hole_1 = source.ReadInt32();
+                              break;
+                        case 8:
+                              instance.hole_2 = source.ReadInt32();
+                              break;
+                        case 9:
+                              instance.hole_3 = source.ReadInt32();
+                              break;
+                        default:
+                              source.AppendExtensionData((IExtensible)instance);
+                              break;
+                  }
+            }
+            return instance;
+      }
+      /// <summary>
+      /// Writes type and value, fields 1 and 2; zero ints are left out.
+      /// </summary>
+      private static  void Write(global::Cmd.Eqiup_MagicValue instance, ProtoWriter dest) {
+            if(instance.GetType() != typeof(global::Cmd.Eqiup_MagicValue)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.Eqiup_MagicValue), instance.GetType()); }
+            if (instance.type != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.type, dest); }
+            if (instance.value != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.value, dest); }
+            ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+      }
+      private static  global::Cmd.Eqiup_MagicValue Read(global::Cmd.Eqiup_MagicValue instance, ProtoReader source) {
+            if(instance == null) {
+                  instance = new global::Cmd.Eqiup_MagicValue();
+                  ProtoReader.NoteObject(instance, source);
+            }
+            int field;
+            while((field = source.ReadFieldHeader())>0) {
+                  switch(field) {
+                        case 1:
+                              instance.type = source.ReadInt32();
+                              break;
+                        case 2:
+                              instance.value = source.ReadInt32();
+                              break;
+                        default:
+                              source.AppendExtensionData((IExtensible)instance);
+                              break;
+                  }
+            }
+            return instance;
+      }
       /// <summary>
       /// The key of a type is its place in knownTypes; a type the model does not know gets -1.
       /// </summary>
@@ -414,6 +515,8 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 145: Write((global::Cmd.GuildMemberList_Request)value, dest); return;
                   case 155: Write((global::Cmd.HeroHPInfo)value, dest); return;
                   case 158: Write((global::Cmd.HeroList_Response)value, dest); return;
+                  case 93: Write((global::Cmd.Eqiup_MagicValue)value, dest); return;
+                  case 164: Write((global::Cmd.ItemData_Response)value, dest); return;
                   case 166: Write((global::Cmd.ItemList_Response)value, dest); return;
                   case 236: Write((global::Cmd.SimpleRole)value, dest); return;
                   case 240: Write((global::Cmd.Skill_Response)value, dest); return;
@@ -463,6 +566,8 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 144: return Read((global::Cmd.GuildMemberList)value, source);
                   case 155: return Read((global::Cmd.HeroHPInfo)value, source);
                   case 158: return Read((global::Cmd.HeroList_Response)value, source);
+                  case 93: return Read((global::Cmd.Eqiup_MagicValue)value, source);
+                  case 164: return Read((global::Cmd.ItemData_Response)value, source);
                   case 166: return Read((global::Cmd.ItemList_Response)value, source);
                   case 236: return Read((global::Cmd.SimpleRole)value, source);
                   case 239: return Read((global::Cmd.Skill_Request)value, source);

@@ -50,6 +50,9 @@ CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTE
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
 
 CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
+INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
@@ -181,5 +184,6 @@ CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER
 
 CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
 INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000001, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

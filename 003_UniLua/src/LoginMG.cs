@@ -171,7 +171,10 @@ public class LoginMG : ILoginControl
         }
         byte[] data = (byte[])EventData.Second(_EventData);
         LoginData.srvList = data == null ? new List<Balance_Reponse.Server>() : SerializerFunc.Deserialize<Balance_Reponse>(data).servers;
+        // Initialize sizes the pages for the new list; the account stays logged in.
+        LoginInfo account = LoginData.loginInfo;
         LoginData.Initialize();
+        LoginData.loginInfo = account;
         LoginData.feedSrvInformationToViewModel();
         if (LoginData.srvList.Count > 0)
         {

@@ -64,15 +64,18 @@ public static class Player
                 }
             case "type":
                 {
-                    string[] p = rest.Split(new[] { ' ' }, 2);
-                    GameObject go = GameObject.Find(p[0]);
-                    UIInput inputField = go == null ? null : go.GetComponent<UIInput>();
-                    if (inputField == null)
+                    // PATH may hold spaces: the longest leading part that names an input is the path.
+                    for (int i = rest.Length; i > 0; i = rest.LastIndexOf(' ', i - 1))
                     {
-                        return "no input " + p[0];
+                        GameObject go = GameObject.Find(rest.Substring(0, i));
+                        UIInput inputField = go == null ? null : go.GetComponent<UIInput>();
+                        if (inputField != null)
+                        {
+                            inputField.text = i < rest.Length ? rest.Substring(i + 1) : "";
+                            return null;
+                        }
                     }
-                    inputField.text = p.Length > 1 ? p[1] : "";
-                    return null;
+                    return "no input " + rest;
                 }
             case "reply":
             case "push":
