@@ -94,6 +94,17 @@ public static class Player
                     }
                     return null;
                 }
+            case "pause":
+            case "focus":
+                {
+                    // The app goes to background (pause on / focus off) or comes back: every live object hears it.
+                    bool on = rest == "on";
+                    foreach (GameObject go in EngineLoop.LiveObjects())
+                    {
+                        go.SendMessage(parts[0] == "pause" ? "OnApplicationPause" : "OnApplicationFocus", on, SendMessageOptions.DontRequireReceiver);
+                    }
+                    return null;
+                }
             case "dump":
                 {
                     StringBuilder sb = new StringBuilder();
