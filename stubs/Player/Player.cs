@@ -98,11 +98,7 @@ public static class Player
             case "focus":
                 {
                     // The app goes to background (pause on / focus off) or comes back: every live object hears it.
-                    bool on = rest == "on";
-                    foreach (GameObject go in EngineLoop.LiveObjects())
-                    {
-                        go.SendMessage(parts[0] == "pause" ? "OnApplicationPause" : "OnApplicationFocus", on, SendMessageOptions.DontRequireReceiver);
-                    }
+                    EngineLoop.BroadcastAll(parts[0] == "pause" ? "OnApplicationPause" : "OnApplicationFocus", rest == "on");
                     return null;
                 }
             case "dump":
