@@ -156,7 +156,6 @@ public class UpdatePanelScript : MonoBehaviour {
         // Replaces the "{0}" placeholder in the current step text; once formatted, a later call
         // has no placeholder left unless showInstruct runs again.
         current = string.Format(current, version);
-        labelInstruct.text = current;
     }
 
     public int maxType = 5;
