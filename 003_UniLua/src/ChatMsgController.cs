@@ -3,11 +3,10 @@ using ChatProtocol;
 using Net;
 
 /// <summary>
-/// Chat records by channel, the count of unread private messages and the chat heartbeat.
+/// The chat record (DataCenter's, by channel), the count of unread private messages and the chat heartbeat.
 /// </summary>
 public class ChatMsgController : IChatMsgController
 {
-    private Dictionary<TalkLocalType, List<ChatMsgItem>> m_Records = new Dictionary<TalkLocalType, List<ChatMsgItem>>();
     private int m_PrivateMsgNum;
     private bool m_Heartbeat;
 
@@ -29,29 +28,28 @@ public class ChatMsgController : IChatMsgController
         return "[" + item._name + "]";
     }
 
+    private static void AddMsg(TalkLocalType channel)
+    {
+        ChatMsgItem item = new ChatMsgItem();
+        item.ChannelType = (int)channel;
+        Singleton<DataCenter>.Ins.m_ChatMsgData.ChatMsgRecord.Add(item);
+    }
+
     public void AddNewMsgToRoleRecord(ChatToRole_Response response)
     {
-        GetMsgRecord(TalkLocalType.Talk_Local_None).Add(new ChatMsgItem());
+        AddMsg(TalkLocalType.Talk_Local_None);
         m_PrivateMsgNum++;
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Chat_Update_Private_MSG_NUM);
     }
 
     public void AddNewMsgToLocalRecord(ChatToLocal_Response response)
     {
-        ChatMsgItem item = new ChatMsgItem();
-        item.ChannelType = (int)TalkLocalType.Talk_Local_Public;
-        GetMsgRecord(TalkLocalType.Talk_Local_Public).Add(item);
+        AddMsg(TalkLocalType.Talk_Local_Public);
     }
 
     public List<ChatMsgItem> GetMsgRecord(TalkLocalType talkType)
     {
-        List<ChatMsgItem> record;
-        if (!m_Records.TryGetValue(talkType, out record))
-        {
-            record = new List<ChatMsgItem>();
-            m_Records[talkType] = record;
-        }
-        return record;
+        return Singleton<DataCenter>.Ins.m_ChatMsgData.ChatMsgRecord.FindAll(m => m.ChannelType == (int)talkType);
     }
 
     public void SendWorldFlauntMsg(int itemId)
