@@ -502,6 +502,7 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 121: Write((global::Cmd.GetTeam_Request)value, dest); return;
                   case 122: Write((global::Cmd.Guild_Response)value, dest); return;
                   case 123: Write((global::Cmd.GuildApply_Request)value, dest); return;
+                  case 128: Write((global::Cmd.GuildBossFightingPlayerInfo)value, dest); return;
                   case 129: Write((global::Cmd.GuildBossInfo)value, dest); return;
                   case 136: Write((global::Cmd.GuildList)value, dest); return;
                   case 137: Write((global::Cmd.GuildList_Request)value, dest); return;
@@ -513,6 +514,7 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 143: Write((global::Cmd.GuildMemberData)value, dest); return;
                   case 144: Write((global::Cmd.GuildMemberList)value, dest); return;
                   case 145: Write((global::Cmd.GuildMemberList_Request)value, dest); return;
+                  case 150: Write((global::Cmd.Hero_Response)value, dest); return;
                   case 155: Write((global::Cmd.HeroHPInfo)value, dest); return;
                   case 158: Write((global::Cmd.HeroList_Response)value, dest); return;
                   case 93: Write((global::Cmd.Eqiup_MagicValue)value, dest); return;
@@ -553,6 +555,7 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 121: return Read((global::Cmd.GetTeam_Request)value, source);
                   case 122: return Read((global::Cmd.Guild_Response)value, source);
                   case 123: return Read((global::Cmd.GuildApply_Request)value, source);
+                  case 128: return Read((global::Cmd.GuildBossFightingPlayerInfo)value, source);
                   case 129: return Read((global::Cmd.GuildBossInfo)value, source);
                   case 135: return Read((global::Cmd.GuildDonate_Request)value, source);
                   case 136: return Read((global::Cmd.GuildList)value, source);
@@ -564,6 +567,7 @@ public sealed partial class SerializeInterface : TypeModel {
                   case 142: return Read((global::Cmd.GuildMemberChange_Request)value, source);
                   case 143: return Read((global::Cmd.GuildMemberData)value, source);
                   case 144: return Read((global::Cmd.GuildMemberList)value, source);
+                  case 150: return Read((global::Cmd.Hero_Response)value, source);
                   case 155: return Read((global::Cmd.HeroHPInfo)value, source);
                   case 158: return Read((global::Cmd.HeroList_Response)value, source);
                   case 93: return Read((global::Cmd.Eqiup_MagicValue)value, source);

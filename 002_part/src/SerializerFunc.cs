@@ -5,9 +5,9 @@ using System.Reflection;
 namespace ProtoBuf
 {
     /// <summary>
-    /// Encodes and decodes messages. A type whose Write (or Read) stands in the precompiled
-    /// SerializeInterface goes through it; any other type goes through protobuf-net's runtime
-    /// model built from the contract attributes. Both give the same bytes.
+    /// Encodes and decodes messages. A message whose type (its own type when encoding) has a Write
+    /// (or Read) in the precompiled SerializeInterface goes through it; any other goes through
+    /// protobuf-net's runtime model built from the contract attributes. Both give the same bytes.
     /// </summary>
     public static class SerializerFunc
     {
@@ -17,7 +17,7 @@ namespace ProtoBuf
         {
             using (MemoryStream stream = new MemoryStream())
             {
-                if (Precompiled<T>.Write)
+                if (Has("Write", msg.GetType(), typeof(ProtoWriter)))
                 {
                     m_Model.Serialize(stream, msg);
                 }
@@ -33,7 +33,7 @@ namespace ProtoBuf
         {
             using (MemoryStream stream = new MemoryStream(data))
             {
-                if (Precompiled<T>.Read)
+                if (Has("Read", typeof(T), typeof(ProtoReader)))
                 {
                     return (T)m_Model.Deserialize(stream, null, typeof(T));
                 }
@@ -41,17 +41,11 @@ namespace ProtoBuf
             }
         }
 
-        // Whether SerializeInterface holds a Write / Read for T, looked up once per type.
-        private static class Precompiled<T>
+        // Whether SerializeInterface holds a Write / Read for type.
+        private static bool Has(string name, Type type, Type io)
         {
-            public static readonly bool Write = Has("Write", typeof(ProtoWriter));
-            public static readonly bool Read = Has("Read", typeof(ProtoReader));
-
-            private static bool Has(string name, Type io)
-            {
-                return typeof(SerializeInterface).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static,
-                    null, new Type[] { typeof(T), io }, null) != null;
-            }
+            return typeof(SerializeInterface).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static,
+                null, new Type[] { type, io }, null) != null;
         }
     }
 }

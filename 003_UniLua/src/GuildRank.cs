@@ -1,10 +1,10 @@
 /// <summary>
-/// A member's post in the guild.
+/// A member's post in the guild, numbered as guildpost (EGuildPost).
 /// </summary>
 public enum GuildRank
 {
     None,
-    Presidents,
-    Vice_Presidents,
-    Ordinaries
+    Ordinaries = 1,
+    Vice_Presidents = 3,
+    Presidents = 4
 }

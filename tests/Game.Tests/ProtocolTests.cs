@@ -32,6 +32,10 @@ public class ProtocolTests
         Assert.Equal("Oak", back.guildname);
         Assert.Equal(900, back.total_contribution);
         Assert.NotNull(back.boss_info);
+
+        Hero_Response hero = new Hero_Response { herotid = 11, herolv = 20, advlv = 2 };
+        Assert.Equal(RuntimeBytes(hero), Encode(hero));
+        Assert.Equal(20, Encode(hero).Deserialize<Hero_Response>().herolv);
     }
 
     [Fact]
