@@ -16,11 +16,14 @@ public class ChatMsgController : IChatMsgController
     }
 
     /// <summary>
-    /// An item put in a message: its config id in brackets, which the receiver turns back into the item.
+    /// An item put in a message: its ItemData_Response encoded, in base64, which the receiver
+    /// (UnityUtility.StringToObject) turns back into the item.
     /// </summary>
     public static string ConvertItemToEncodedStr(ItemData item)
     {
-        return "[item=" + item._ConfigId + "]";
+        byte[] data = null;
+        ProtoBuf.SerializerFunc.Serialize(ref data, item.ItemDataToItemDataResponse());
+        return System.Convert.ToBase64String(data);
     }
 
     public static string ConvertItemToText(ItemData item)
@@ -57,7 +60,10 @@ public class ChatMsgController : IChatMsgController
         ItemData item = Singleton<GlobalMG>.Ins.m_PlayDataController.GetItemDataById(itemId);
         if (item != null)
         {
-            BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TALK_WORLD, ConvertItemToEncodedStr(item));
+            ChatToLocal_Request request = new ChatToLocal_Request();
+            request.message = ConvertItemToEncodedStr(item);
+            request.local = (int)TalkLocalType.Talk_Local_World;
+            BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TALK_WORLD, request);
         }
     }
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// Up to three values handed through an event as one object; First and Second read the first two back from that
+/// Up to three values handed through an event as one object; First, Second and Third read them back from that
 /// object.
 /// </summary>
 public class EventData
@@ -31,5 +31,10 @@ public class EventData
     public static object Second(object data)
     {
         return ((EventData)data).m_Second;
+    }
+
+    public static object Third(object data)
+    {
+        return ((EventData)data).m_Third;
     }
 }

@@ -9,7 +9,6 @@ using Net;
 public class LevelControlMG : ILevelControl
 {
     private GetStarRewardDataCallBack m_StarRewardDataCallBack;
-    private string m_LevelLeaveMsg;
 
     public static LevelControlMG Initialize()
     {
@@ -24,7 +23,6 @@ public class LevelControlMG : ILevelControl
     public void Dispose()
     {
         m_StarRewardDataCallBack = null;
-        m_LevelLeaveMsg = null;
     }
 
     public void ResetOneLevel(int levelid, Action<bool> deleReset)
@@ -70,12 +68,17 @@ public class LevelControlMG : ILevelControl
     }
 
     /// <summary>
-    /// The rewards already taken on a floor are those its level info holds.
+    /// The star rewards of a floor are those LevelData.StarRewardData holds for it (none when missing).
     /// </summary>
     public void GetFloorStarRewardData(int floorId, GetStarRewardDataCallBack callback)
     {
         m_StarRewardDataCallBack = callback;
-        callback(new List<int>(), floorId);
+        List<int> rewards;
+        if (!Singleton<DataCenter>.Ins.m_LevelData.StarRewardData.TryGetValue(floorId, out rewards))
+        {
+            rewards = new List<int>();
+        }
+        callback(rewards, floorId);
     }
 
     public void GetFloorStarRewardResult(int floorId, int rewardIdx, GetStarRewardResultCallBack callback)
@@ -84,8 +87,8 @@ public class LevelControlMG : ILevelControl
         DebugEx.Warn("GetFloorStarRewardResult: no reward for floor " + floorId + " index " + rewardIdx);
     }
 
+    // Nothing reads the leave message.
     public void SetLevelLeaveMsg(string _Msg)
     {
-        m_LevelLeaveMsg = _Msg;
     }
 }

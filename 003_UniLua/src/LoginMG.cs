@@ -76,7 +76,7 @@ public class LoginMG : ILoginControl
         if (err != (ushort)SrvErrorCode.SEC_OK)
         {
             DebugEx.Error(step + " return error: " + err);
-            Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Login_LoginSrv_Fail);
+            BaseMonoMG<AlertMsgData>.Ins.addPopGameAlert(ProvisoAlertType.kProvisoNoneAlert, GameAlertType.kPopNormal, MsgAlertType.kNone, new CombatEventData(210000101));
             return false;
         }
         return true;

@@ -1,6 +1,6 @@
 /// <summary>
-/// Jumps to a screen by panel type, or by an ItemJump config row naming one; the main scene's
-/// openers show them.
+/// Jumps to a screen by panel type, or by a JumpInterface config row naming one (its JumpSystem);
+/// the main scene's openers show them.
 /// </summary>
 public class PanelJumpMG : Singleton<PanelJumpMG>
 {
@@ -10,10 +10,10 @@ public class PanelJumpMG : Singleton<PanelJumpMG>
 
     public void JumpByConfigID(int configId, object info = null)
     {
-        ItemJumpConfig config = Singleton<ConfigMG>.Ins.m_ItemJumpTable.GetConfigByKey(configId);
+        JumpInterfaceConfig config = Singleton<ConfigMG>.Ins.m_JumpInterfaceTable.GetConfigByKey(configId);
         if (config != null)
         {
-            JumpByPanelType((PanelType)config.JumpInterfaceID, info);
+            JumpByPanelType((PanelType)config.JumpSystem, info);
         }
     }
 

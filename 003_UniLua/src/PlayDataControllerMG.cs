@@ -23,6 +23,7 @@ public class PlayDataControllerMG : IPlayDataController
     public void InitData()
     {
         Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Load_With_Srv, OnItemsLoad);
+        Singleton<NotificationMG>.Ins.AddListener<ItemData_Response>(AllEvent.Items_Load_One_With_Srv, OnItemLoadOne);
     }
 
     private Dictionary<int, ItemData> Items
@@ -38,6 +39,11 @@ public class PlayDataControllerMG : IPlayDataController
         }
         Singleton<DataCenter>.Ins.m_PlayerData.hasLoadItemNum = Items.Count;
         BroadcastCurrencies();
+    }
+
+    private void OnItemLoadOne(ItemData_Response item)
+    {
+        Items[item.itemidx] = new ItemData(item);
     }
 
     private void BroadcastCurrencies()
@@ -151,12 +157,9 @@ public class PlayDataControllerMG : IPlayDataController
         return list;
     }
 
+    // The gear is another player's (a guild helper's): it stays in the role's equipList, out of the bag.
     public RoleData InitHeroEquipment(RoleData role, ItemList_Response data)
     {
-        foreach (ItemData_Response item in data.list)
-        {
-            Items[item.itemidx] = new ItemData(item);
-        }
         return role;
     }
 
@@ -178,11 +181,8 @@ public class PlayDataControllerMG : IPlayDataController
 
     public void UseItem(int itemId, int num)
     {
+        // Called from CP_CONSUME_ITEM's reply: the use is only recorded, not sent again.
         SetCurrentUseItem(itemId, num);
-        ConsumeItem_Request request = new ConsumeItem_Request();
-        request.itemidx = itemId;
-        request.itemnum = num;
-        BaseMonoMG<NetMG>.Ins.SendToMainSrv(Net.NetProtocol.CP_CONSUME_ITEM, request);
     }
 
     public ItemData GetItemDataById(int _ItemID)

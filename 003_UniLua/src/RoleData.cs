@@ -12,4 +12,9 @@ public class RoleData
     {
         return m_EvoloveStar;
     }
+
+    public void SetEvoloveStar(int star)
+    {
+        m_EvoloveStar = star;
+    }
 }

@@ -50,20 +50,21 @@ public static class UnityUtility
         }
     }
 
-    // Sets the label under parent named childName to the localized text of key, in color.
+    // Sets the label under parent named childName to the localized text of key (in color, when given).
     public static void SetChildObjectLocalication(GameObject parent, string childName, string key)
     {
-        SetChildObjectLocalication(parent, childName, key, Color.white);
+        SetChildObjectValue(parent, childName, Localization.instance.Get(key));
     }
 
     public static void SetChildObjectLocalication(GameObject parent, string childName, string key, Color color)
     {
-        SetChildObjectValue(parent, childName, Localization.instance.Get(key));
         GameObject child = null;
         FindChildTraversing(parent.transform, childName, ref child);
-        if (child != null && child.GetComponent<UILabel>() != null)
+        UILabel label = child == null ? null : child.GetComponent<UILabel>();
+        if (label != null)
         {
-            child.GetComponent<UILabel>().color = color;
+            label.text = Localization.instance.Get(key);
+            label.color = color;
         }
     }
 
