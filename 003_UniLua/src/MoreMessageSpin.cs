@@ -3,22 +3,9 @@ using UnityEngine;
 /// <summary>
 /// The wait indicator shown while a request is out.
 /// </summary>
-public class MoreMessageSpin
+public class MoreMessageSpin : Singleton<MoreMessageSpin>
 {
-    private static MoreMessageSpin s_Ins;
     private GameObject m_Spin;
-
-    public static MoreMessageSpin Ins
-    {
-        get
-        {
-            if (s_Ins == null)
-            {
-                s_Ins = new MoreMessageSpin();
-            }
-            return s_Ins;
-        }
-    }
 
     public void Show()
     {
