@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using Cmd;
 
 /// <summary>
-/// Achievements by type, their progress counters, and which are finished and prized.
+/// The achievements' progress counters; no achievement list is kept, so the queries find none.
 /// </summary>
 public class AchievementControllerMG : IAchievementController
 {
-    private Dictionary<int, List<AchievementData>> m_Achievements = new Dictionary<int, List<AchievementData>>();
     private AchieveConditionDataStore m_ConditionStore = new AchieveConditionDataStore();
-    private AchieveDetailData m_DetailData;
 
     public static AchievementControllerMG Initialize()
     {
@@ -22,7 +20,6 @@ public class AchievementControllerMG : IAchievementController
 
     public void onInitAchievementDataReceived(AchieveDetailData data)
     {
-        m_DetailData = data;
         ReloadtAchievementDataStore();
     }
 
@@ -38,33 +35,16 @@ public class AchievementControllerMG : IAchievementController
 
     public List<AchievementData> GetCurrentShowAchievementData()
     {
-        List<AchievementData> show = new List<AchievementData>();
-        foreach (List<AchievementData> list in m_Achievements.Values)
-        {
-            AchievementData next = list.Find(a => !a.hasPrized);
-            if (next != null)
-            {
-                show.Add(next);
-            }
-        }
-        return show;
+        return new List<AchievementData>();
     }
 
     public Dictionary<int, List<AchievementData>> GetCurrentAchievementDictionary()
     {
-        return m_Achievements;
+        return new Dictionary<int, List<AchievementData>>();
     }
 
     public void ChangePrizedAchievementData(int achieveid)
     {
-        foreach (List<AchievementData> list in m_Achievements.Values)
-        {
-            AchievementData data = list.Find(a => a.id == achieveid);
-            if (data != null)
-            {
-                data.hasPrized = true;
-            }
-        }
     }
 
     public void PopFinishedAchievement(AchieveList achieve_list)
@@ -74,12 +54,7 @@ public class AchievementControllerMG : IAchievementController
 
     public int GetNotAwardAchievementNum()
     {
-        int num = 0;
-        foreach (List<AchievementData> list in m_Achievements.Values)
-        {
-            num += list.FindAll(a => a.hasFinished && !a.hasPrized).Count;
-        }
-        return num;
+        return 0;
     }
 
     public AchieveConditionDataStore GetAchieveConditionDataStore()

@@ -11,7 +11,6 @@ public class AlertMsgData : MonoBehaviour
 {
     private class Alert
     {
-        public ProvisoAlertType m_Proviso;
         public GameAlertType m_Type;
         public MsgAlertType m_MsgType;
         public CombatEventData m_Data;
@@ -41,7 +40,6 @@ public class AlertMsgData : MonoBehaviour
     public void addPopGameAlert(ProvisoAlertType proviso, GameAlertType type, MsgAlertType msgType, CombatEventData data, MsgPanelBoxDelegate button1Del = null, MsgPanelBoxDelegate button2Del = null)
     {
         Alert alert = new Alert();
-        alert.m_Proviso = proviso;
         alert.m_Type = type;
         alert.m_MsgType = msgType;
         alert.m_Data = data;
@@ -69,10 +67,10 @@ public class AlertMsgData : MonoBehaviour
         {
             text = string.Format(text, alert.m_Data.m_SecondObject);
         }
-        panel.transform.FindChild("Message").GetComponent<UILabel>().text = text;
-        GameObject cancel = panel.transform.FindChild("CancelButton").gameObject;
+        panel.transform.Find("Message").GetComponent<UILabel>().text = text;
+        GameObject cancel = panel.transform.Find("CancelButton").gameObject;
         cancel.SetActive(alert.m_MsgType == MsgAlertType.kMsgSecondAlert);
-        UIEventListener.Get(panel.transform.FindChild("OkButton").gameObject).onClick = delegate(GameObject go) { Close(panel, alert.m_Button1); };
+        UIEventListener.Get(panel.transform.Find("OkButton").gameObject).onClick = delegate(GameObject go) { Close(panel, alert.m_Button1); };
         UIEventListener.Get(cancel).onClick = delegate(GameObject go) { Close(panel, alert.m_Button2); };
     }
 

@@ -5,25 +5,20 @@ using System.Collections.Generic;
 /// </summary>
 public class ChargeController : IChargeController
 {
-    private static ChargeController m_Ins;
-
-    private List<int> m_NoFirstChargeIdList = new List<int>();
     private ChargeItemSlot m_CurrentSlot;
 
     public static ChargeController Initialize()
     {
-        m_Ins = new ChargeController();
-        return m_Ins;
+        return new ChargeController();
     }
 
     public static void Release()
     {
-        m_Ins = null;
     }
 
+    // Nothing reads which charges were already made once.
     public void setChargeFirstInfo(List<int> _noFirstChargeIdList)
     {
-        m_NoFirstChargeIdList = _noFirstChargeIdList;
     }
 
     public void SetChargeList(List<ChargeData> list = null)
@@ -59,14 +54,9 @@ public class ChargeController : IChargeController
         return m_CurrentSlot;
     }
 
+    // No charge data is known by its store id string.
     public ChargeData getChargeDataByIDString(string IDString)
     {
-        List<ChargeData> list = Singleton<DataCenter>.Ins.m_ChargeList;
-        int index;
-        if (list == null || !int.TryParse(IDString, out index) || index < 0 || index >= list.Count)
-        {
-            return null;
-        }
-        return list[index];
+        return null;
     }
 }

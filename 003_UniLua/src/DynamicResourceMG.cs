@@ -14,7 +14,6 @@ public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
     public bool DownLoadFinished;
     public bool isConfirmWifiDownload;
 
-    private string m_Platform;
     private string m_Version;
     private int m_SubVersion;
     private bool m_UpdateFailed;
@@ -22,7 +21,6 @@ public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
 
     public void SetVersionNs(string platform, string version, int subVersion)
     {
-        m_Platform = platform;
         m_Version = version ?? "";
         m_SubVersion = subVersion;
     }

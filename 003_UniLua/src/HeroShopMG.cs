@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The heroes for hire, one per row of the hero shop table, and their sale state.
+/// The heroes for hire, one per row of the hero shop table.
 /// </summary>
 public class HeroShopMG
 {
     public List<ShopHeroData> shopHerosList = new List<ShopHeroData>();
-
-    // Sale states set on a shop row, by its config id.
-    private Dictionary<int, Dictionary<OnSaleType, bool>> m_SaleStates = new Dictionary<int, Dictionary<OnSaleType, bool>>();
 
     public void Init()
     {
@@ -22,19 +19,14 @@ public class HeroShopMG
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Update_HeroShop_Data);
     }
 
+    // A row's sale state changed: the shop is shown again.
     public void SetHeroShop_ItemData(int templateidx, OnSaleType type, bool value)
     {
-        if (!m_SaleStates.ContainsKey(templateidx))
-        {
-            m_SaleStates[templateidx] = new Dictionary<OnSaleType, bool>();
-        }
-        m_SaleStates[templateidx][type] = value;
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Update_HeroShop_Data);
     }
 
     public void Release()
     {
         shopHerosList.Clear();
-        m_SaleStates.Clear();
     }
 }

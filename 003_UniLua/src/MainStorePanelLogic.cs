@@ -3,13 +3,10 @@ using UnityEngine;
 // 商店主界面: opens the store of the system that asked for it.
 public class MainStorePanelLogic : MonoBehaviour
 {
-    private StoreMode m_StoreMode;
-
     // Each store opens on its first category (HeroDebris, the one every caller passes).
     public void setMainStoreData(StoreMode mode, Categories categories)
     {
-        m_StoreMode = mode;
-        switch (m_StoreMode)
+        switch (mode)
         {
             case StoreMode.ArcadeStore:
                 UiFactory.Ins.ShowModalUI(UiPrefabName.ArcadeStorePanel, false, UIEffectType.None);

@@ -10,6 +10,8 @@ using ProtoBuf;
 /// </summary>
 public class NetMG : BaseMonoMG<NetMG>
 {
+    private VirtualNetWork m_VirtualNetWork = new VirtualNetWork();
+
     /// <summary>
     /// Encodes the message (none when null) and sends it to the main server.
     /// </summary>
@@ -22,8 +24,6 @@ public class NetMG : BaseMonoMG<NetMG>
         }
         Server.Ins.Request(_Protocol.ToString(), (int)_Protocol, info);
     }
-
-    private VirtualNetWork m_VirtualNetWork = new VirtualNetWork();
 
     /// <summary>
     /// In-level requests go to the game's own offline server, whose replies reach their handlers at once.

@@ -1,1 +1,4 @@
-public class NewActivityMG {}
+// 新活动: ConfigMG keeps one.
+public class NewActivityMG
+{
+}

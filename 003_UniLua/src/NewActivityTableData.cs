@@ -1,1 +1,4 @@
-public class NewActivityTableData {}
+// 新活动表数据: ConfigMG keeps one.
+public class NewActivityTableData
+{
+}

@@ -1,1 +1,4 @@
-public class RankMG {}
+// 排行榜: ConfigMG keeps one.
+public class RankMG
+{
+}

@@ -10,8 +10,6 @@ using System.Collections.Specialized;
 
 public static class SkillInterfaceForLua
 {
-    public const string LIB_NAME = "SkillInterfaceForLua.cs";
-
     // No skill script calls a C# function of this library yet: it opens empty.
     public static int OpenLib(ILuaState lua)
     {

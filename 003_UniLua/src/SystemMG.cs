@@ -7,7 +7,7 @@ using System.Collections.Generic;
 public class SystemMG : Singleton<SystemMG>
 {
     private HashSet<MaimSceneMenuType> m_Opened = new HashSet<MaimSceneMenuType>();
-    public UiSystemState m_UiSystemState = UiSystemState.None;
+    private UiSystemState m_UiSystemState = UiSystemState.None;
 
     public void Init()
     {
