@@ -17,7 +17,7 @@ namespace ProtoBuf
         {
             using (MemoryStream stream = new MemoryStream())
             {
-                if (Has("Write", msg.GetType(), typeof(ProtoWriter)))
+                if (msg != null && Has("Write", msg.GetType(), typeof(ProtoWriter)))
                 {
                     m_Model.Serialize(stream, msg);
                 }
