@@ -74,7 +74,7 @@ public class UIButton : UIButtonColor
     {
         get
         {
-            Collider col = collider;
+            Collider col = GetComponent<Collider>();
             return col != null ? col.enabled : m_Enabled;
         }
         set
@@ -84,7 +84,7 @@ public class UIButton : UIButtonColor
                 return;
             }
             m_Enabled = value;
-            Collider col = collider;
+            Collider col = GetComponent<Collider>();
             if (col != null)
             {
                 col.enabled = value;

@@ -13,17 +13,6 @@ namespace UnityEngine
         Exception = 4,
     }
 
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0,
-        OSXPlayer = 1,
-        WindowsPlayer = 2,
-        WindowsEditor = 7,
-        IPhonePlayer = 8,
-        Android = 11,
-        LinuxPlayer = 13,
-    }
-
     public enum NetworkReachability
     {
         NotReachable = 0,
@@ -33,9 +22,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        private static string s_loadedLevelName = "";
-        private static int s_loadedLevel;
-
         // Each Debug log: its type and text.
         public static event Action<LogType, string> logMessageReceived;
 
@@ -48,29 +34,12 @@ namespace UnityEngine
             }
         }
 
-        public static RuntimePlatform platform
-        {
-            get { return RuntimePlatform.Android; }
-        }
-
-        public static bool isPlaying
-        {
-            get { return true; }
-        }
-
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
         public static string version
         {
             get { return "1.0"; }
         }
 
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool runInBackground;
-        public static int targetFrameRate = -1;
 
         // Root of the data folders: $UNITY_DATA_DIR or the working directory.
         private static string Root
@@ -88,11 +57,6 @@ namespace UnityEngine
             return path.Replace('\\', '/');
         }
 
-        public static string dataPath
-        {
-            get { return Folder(Path.Combine(Root, "Data")); }
-        }
-
         public static string persistentDataPath
         {
             get
@@ -100,11 +64,6 @@ namespace UnityEngine
                 string dir = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DIR");
                 return Folder(string.IsNullOrEmpty(dir) ? Path.Combine(Root, "persistent") : dir);
             }
-        }
-
-        public static string temporaryCachePath
-        {
-            get { return Folder(Path.Combine(Root, "cache")); }
         }
 
         // The repo's 003_UniLua/StreamingAssets, found walking up from the working or the base directory.
@@ -130,75 +89,22 @@ namespace UnityEngine
             return null;
         }
 
-        public static string loadedLevelName
-        {
-            get { return s_loadedLevelName; }
-        }
-
-        public static int loadedLevel
-        {
-            get { return s_loadedLevel; }
-        }
-
-        public static bool isLoadingLevel
-        {
-            get { return EngineLoop.IsLoading; }
-        }
-
         // Loads a level (an empty scene here) at the next frame: objects not kept by DontDestroyOnLoad go.
-        public static void LoadLevel(string name)
-        {
-            QueueLevel(name, -1, new AsyncOperation());
-        }
-
-        public static void LoadLevel(int index)
-        {
-            QueueLevel(null, index, new AsyncOperation());
-        }
-
         public static AsyncOperation LoadLevelAsync(string name)
         {
             AsyncOperation op = new AsyncOperation();
-            QueueLevel(name, -1, op);
-            return op;
-        }
-
-        public static AsyncOperation LoadLevelAsync(int index)
-        {
-            AsyncOperation op = new AsyncOperation();
-            QueueLevel(null, index, op);
-            return op;
-        }
-
-        private static void QueueLevel(string name, int index, AsyncOperation op)
-        {
             EngineLoop.QueueLoad(delegate
             {
                 EngineLoop.ClearScene();
-                s_loadedLevelName = name ?? ("Level" + index);
-                s_loadedLevel = index;
                 op.m_done = true;
-                EngineLoop.BroadcastAll("OnLevelWasLoaded", s_loadedLevel);
+                EngineLoop.BroadcastAll("OnLevelWasLoaded", -1);
             });
-        }
-
-        public static void Quit()
-        {
-            Debug.Log("Application.Quit");
-        }
-
-        public static void OpenURL(string url)
-        {
-            Debug.Log("Application.OpenURL " + url);
+            return op;
         }
 
         internal static void ResetState()
         {
-            s_loadedLevelName = "";
-            s_loadedLevel = 0;
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-            runInBackground = false;
-            targetFrameRate = -1;
         }
     }
 
@@ -209,17 +115,7 @@ namespace UnityEngine
             Write(LogType.Log, message);
         }
 
-        public static void Log(object message, Object context)
-        {
-            Write(LogType.Log, message);
-        }
-
         public static void LogWarning(object message)
-        {
-            Write(LogType.Warning, message);
-        }
-
-        public static void LogWarning(object message, Object context)
         {
             Write(LogType.Warning, message);
         }
@@ -229,24 +125,9 @@ namespace UnityEngine
             Write(LogType.Error, message);
         }
 
-        public static void LogError(object message, Object context)
-        {
-            Write(LogType.Error, message);
-        }
-
         public static void LogException(Exception exception)
         {
             Write(LogType.Exception, exception);
-        }
-
-        public static void LogFormat(string format, params object[] args)
-        {
-            Write(LogType.Log, string.Format(format, args));
-        }
-
-        public static void LogErrorFormat(string format, params object[] args)
-        {
-            Write(LogType.Error, string.Format(format, args));
         }
 
         private static void Write(LogType type, object message)
@@ -261,8 +142,6 @@ namespace UnityEngine
     {
         public static int width = 960;
         public static int height = 640;
-        public static float dpi = 160f;
-        public static int sleepTimeout;
     }
 
     public static class Input
@@ -281,11 +160,6 @@ namespace UnityEngine
         public static string deviceUniqueIdentifier
         {
             get { return Environment.MachineName; }
-        }
-
-        public static string deviceModel
-        {
-            get { return "PC"; }
         }
     }
 }

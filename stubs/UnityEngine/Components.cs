@@ -125,15 +125,6 @@ namespace UnityEngine
         public bool orthographic = true;
         public float orthographicSize = 1f;
 
-        public static Camera main
-        {
-            get
-            {
-                GameObject go = GameObject.FindWithTag("MainCamera");
-                return go == null ? null : go.GetComponent<Camera>();
-            }
-        }
-
         private float HalfWidth
         {
             get { return orthographicSize * Screen.width / Screen.height; }

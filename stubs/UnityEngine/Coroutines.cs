@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's coroutine types: YieldInstruction, Coroutine, WaitForSeconds, WaitForEndOfFrame, AsyncOperation.
+// Stand-in for UnityEngine's coroutine types: YieldInstruction, Coroutine, WaitForSeconds, AsyncOperation.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,25 +14,6 @@ namespace UnityEngine
         }
     }
 
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-
-        public object Current
-        {
-            get { return null; }
-        }
-
-        public bool MoveNext()
-        {
-            return keepWaiting;
-        }
-
-        public void Reset()
-        {
-        }
-    }
-
     public sealed class WaitForSeconds : YieldInstruction
     {
         internal readonly float m_seconds;
@@ -43,27 +24,9 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
     public class AsyncOperation : YieldInstruction
     {
         internal bool m_done;
-
-        public bool isDone
-        {
-            get { return m_done; }
-        }
-
-        public float progress
-        {
-            get { return m_done ? 1f : 0f; }
-        }
-
-        public bool allowSceneActivation = true;
-
-        public int priority;
 
         internal override bool KeepWaiting
         {
@@ -75,20 +38,15 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour m_owner;
-        internal readonly IEnumerator m_root;
-        internal readonly string m_methodName;
         private readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         private object m_wait;
         private float m_resumeAt;
         private int m_stepFrame;
-        internal int m_endOfFrameStep = -1;
         internal bool m_done;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_owner = owner;
-            m_root = routine;
-            m_methodName = methodName;
             m_stack.Push(routine);
         }
 
@@ -97,18 +55,10 @@ namespace UnityEngine
             get { return !m_done; }
         }
 
-        // Whether the coroutine may go on in this phase of the frame.
-        internal bool Ready(bool endOfFrame)
+        // Whether the coroutine may go on in this frame.
+        internal bool Ready()
         {
-            if (m_done)
-            {
-                return false;
-            }
-            if (m_wait is WaitForEndOfFrame)
-            {
-                return endOfFrame && m_endOfFrameStep != Time.frameCount;
-            }
-            if (endOfFrame || m_stepFrame == Time.frameCount)
+            if (m_done || m_stepFrame == Time.frameCount)
             {
                 return false;
             }

@@ -1,18 +1,16 @@
 // Stand-in for Unity's player loop and UnityEngine.Time: the frame loop the Player and the tests drive (stand-in only API).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
     public static class Time
     {
         // The fixed step each frame advances by (unscaled).
-        public const float kFrameStep = 1f / 30f;
+        internal const float kFrameStep = 1f / 30f;
 
         internal static float s_time;
         internal static float s_unscaledTime;
-        internal static float s_levelLoadTime;
         internal static int s_frameCount;
         private static float s_timeScale = 1f;
 
@@ -21,29 +19,9 @@ namespace UnityEngine
             get { return kFrameStep * s_timeScale; }
         }
 
-        public static float unscaledDeltaTime
-        {
-            get { return kFrameStep; }
-        }
-
-        public static float fixedDeltaTime
-        {
-            get { return kFrameStep; }
-        }
-
         public static float time
         {
             get { return s_time; }
-        }
-
-        public static float unscaledTime
-        {
-            get { return s_unscaledTime; }
-        }
-
-        public static float timeSinceLevelLoad
-        {
-            get { return s_time - s_levelLoadTime; }
         }
 
         public static float realtimeSinceStartup
@@ -51,7 +29,7 @@ namespace UnityEngine
             get { return s_unscaledTime; }
         }
 
-        public static int frameCount
+        internal static int frameCount
         {
             get { return s_frameCount; }
         }
@@ -66,7 +44,6 @@ namespace UnityEngine
         {
             s_time = 0f;
             s_unscaledTime = 0f;
-            s_levelLoadTime = 0f;
             s_frameCount = 0;
             s_timeScale = 1f;
         }
@@ -133,11 +110,6 @@ namespace UnityEngine
             s_pendingLoads.Add(load);
         }
 
-        internal static bool IsLoading
-        {
-            get { return s_pendingLoads.Count > 0; }
-        }
-
         internal static void AddInvoke(MonoBehaviour target, string method, float delay, float repeat)
         {
             Invocation i = new Invocation();
@@ -148,18 +120,13 @@ namespace UnityEngine
             s_invokes.Add(i);
         }
 
-        internal static void CancelInvokes(MonoBehaviour target, string method)
+        internal static void CancelInvokes(MonoBehaviour target)
         {
-            s_invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
+            s_invokes.RemoveAll(i => i.target == (object)target);
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return s_invokes.Exists(i => i.target == (object)target && i.method == method);
-        }
-
-        // One frame: pending level loads, Start, Update, Invoke, coroutines, LateUpdate, end-of-frame coroutines,
-        // deferred destroys, then Time advances.
+        // One frame: pending level loads, Start, Update, Invoke, coroutines, LateUpdate, deferred destroys,
+        // then Time advances.
         public static void Frame()
         {
             InFrame = true;
@@ -210,22 +177,14 @@ namespace UnityEngine
                     s_invokes.Remove(i);
                     continue;
                 }
-                try
+                if (!i.target.CallByName(i.method, null, false))
                 {
-                    if (!i.target.CallByName(i.method, null, false))
-                    {
-                        Debug.LogError("Trying to Invoke method: " + i.target.GetType().Name + "." + i.method + " couldn't be called.");
-                    }
-                }
-                catch (TargetInvocationException e)
-                {
-                    Debug.LogException(e.InnerException ?? e);
+                    Debug.LogError("Trying to Invoke method: " + i.target.GetType().Name + "." + i.method + " couldn't be called.");
                 }
             }
 
-            RunCoroutines(false);
+            RunCoroutines();
             RunMessage("LateUpdate");
-            RunCoroutines(true);
 
             foreach (PendingDestroy d in s_destroys.ToArray())
             {
@@ -282,7 +241,6 @@ namespace UnityEngine
                 }
             }
             s_destroys.RemoveAll(d => d.target.m_destroyed);
-            Time.s_levelLoadTime = Time.s_time;
         }
 
         internal static void BroadcastAll(string method, object value)
@@ -291,14 +249,7 @@ namespace UnityEngine
             {
                 if (!b.m_destroyed && b.isActiveAndEnabled)
                 {
-                    try
-                    {
-                        b.CallByName(method, value, true);
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        Debug.LogException(e.InnerException ?? e);
-                    }
+                    b.CallByName(method, value, true);
                 }
             }
         }
@@ -315,7 +266,7 @@ namespace UnityEngine
         }
 
         // Steps the coroutines that may go on; passes repeat so one waiting for a coroutine that just ended goes on too.
-        private static void RunCoroutines(bool endOfFrame)
+        private static void RunCoroutines()
         {
             bool stepped = true;
             for (int pass = 0; stepped && pass < 10; pass++)
@@ -329,12 +280,8 @@ namespace UnityEngine
                     }
                     foreach (Coroutine co in b.m_coroutines.ToArray())
                     {
-                        if (co.Ready(endOfFrame))
+                        if (co.Ready())
                         {
-                            if (endOfFrame)
-                            {
-                                co.m_endOfFrameStep = Time.frameCount;
-                            }
                             co.Step();
                             stepped = true;
                         }

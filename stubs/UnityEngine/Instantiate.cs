@@ -57,7 +57,6 @@ namespace UnityEngine
             GameObject go = new GameObject(src.name);
             go.SetActiveSilently(false);
             actives.Add(new KeyValuePair<GameObject, bool>(go, src.activeSelf));
-            go.tag = src.tag;
             go.layer = src.layer;
             map[src] = go;
             map[src.transform] = go.transform;

@@ -25,16 +25,6 @@ namespace UnityEngine
             set { m_name = value; }
         }
 
-        public int GetInstanceID()
-        {
-            return m_id;
-        }
-
-        internal bool IsAlive
-        {
-            get { return !m_destroyed; }
-        }
-
         // Unity's null check: a destroyed object compares equal to null.
         private static bool IsNull(Object o)
         {
@@ -99,17 +89,7 @@ namespace UnityEngine
             Destroy(obj, 0f);
         }
 
-        public static void DestroyObject(Object obj, float t)
-        {
-            Destroy(obj, t);
-        }
-
         public static void DestroyImmediate(Object obj)
-        {
-            DestroyImmediate(obj, false);
-        }
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
         {
             if (IsNull(obj))
             {
@@ -144,23 +124,6 @@ namespace UnityEngine
             }
             return Cloner.Clone(original, null);
         }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            Transform t = o is GameObject ? ((GameObject)o).transform : (o is Component ? ((Component)o).transform : null);
-            if (t != null)
-            {
-                t.position = position;
-                t.rotation = rotation;
-            }
-            return o;
-        }
-
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Instantiate((Object)original);
-        }
     }
 
     public class GameObject : Object
@@ -169,8 +132,6 @@ namespace UnityEngine
         internal bool m_persistent;
         private bool m_activeSelf = true;
         private Transform m_transform;
-
-        public string tag = "Untagged";
         public int layer;
 
         public GameObject() : this("New Game Object")
@@ -184,14 +145,6 @@ namespace UnityEngine
             m_transform.m_gameObject = this;
             m_components.Add(m_transform);
             EngineLoop.Register(this);
-        }
-
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
         }
 
         public Transform transform
@@ -224,26 +177,9 @@ namespace UnityEngine
             }
         }
 
-        // Legacy name of activeSelf/SetActive in old Unity.
-        public bool active
-        {
-            get { return activeSelf; }
-            set { SetActive(value); }
-        }
-
         public Collider collider
         {
             get { return GetComponent<Collider>(); }
-        }
-
-        public Renderer renderer
-        {
-            get { return GetComponent<Renderer>(); }
-        }
-
-        public Camera camera
-        {
-            get { return GetComponent<Camera>(); }
         }
 
         public Animation animation
@@ -322,32 +258,7 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_components)
-            {
-                if (!c.m_destroyed && (c.GetType().Name == type || c.GetType().FullName == type))
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
-        public Component[] GetComponents(Type type)
-        {
-            List<Component> list = new List<Component>();
-            foreach (Component c in m_components)
-            {
-                if (!c.m_destroyed && type.IsInstanceOfType(c))
-                {
-                    list.Add(c);
-                }
-            }
-            return list.ToArray();
-        }
-
-        public T[] GetComponents<T>()
+        internal T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
             foreach (Component c in m_components)
@@ -362,31 +273,8 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            return GetComponentInChildren<T>(false);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
+            T[] all = GetComponentsInChildren<T>(false);
             return all.Length > 0 ? all[0] : default(T);
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            foreach (GameObject go in Hierarchy(false))
-            {
-                Component c = go.GetComponent(type);
-                if (c != null)
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return GetComponentsInChildren<T>(false);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive)
@@ -452,7 +340,7 @@ namespace UnityEngine
         }
 
         // Calls the named method on every MonoBehaviour of this object (with the value when it takes one argument).
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        private void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
             foreach (Component c in m_components.ToArray())
@@ -462,27 +350,11 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                try
-                {
-                    received |= mb.CallByName(methodName, value, true);
-                }
-                catch (TargetInvocationException e)
-                {
-                    received = true;
-                    Debug.LogException(e.InnerException ?? e);
-                }
+                received |= mb.CallByName(methodName, value, true);
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
             {
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-            }
-        }
-
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-        {
-            foreach (GameObject go in Hierarchy(false))
-            {
-                go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
             }
         }
 
@@ -511,18 +383,6 @@ namespace UnityEngine
                 if (t != null && t.gameObject.activeInHierarchy)
                 {
                     return t.gameObject;
-                }
-            }
-            return null;
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in EngineLoop.LiveObjects())
-            {
-                if (go.tag == tag && go.activeInHierarchy)
-                {
-                    return go;
                 }
             }
             return null;
@@ -584,35 +444,9 @@ namespace UnityEngine
             }
         }
 
-        public string tag
-        {
-            get { return m_gameObject.tag; }
-            set { m_gameObject.tag = value; }
-        }
-
-        public Collider collider
-        {
-            get { return m_gameObject.collider; }
-        }
-
-        public Renderer renderer
-        {
-            get { return m_gameObject.renderer; }
-        }
-
-        public Camera camera
-        {
-            get { return m_gameObject.camera; }
-        }
-
         public Animation animation
         {
             get { return m_gameObject.animation; }
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return m_gameObject.GetComponent(type);
         }
 
         public T GetComponent<T>()
@@ -620,69 +454,19 @@ namespace UnityEngine
             return m_gameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(string type)
-        {
-            return m_gameObject.GetComponent(type);
-        }
-
-        public T[] GetComponents<T>()
-        {
-            return m_gameObject.GetComponents<T>();
-        }
-
-        public Component[] GetComponents(Type type)
-        {
-            return m_gameObject.GetComponents(type);
-        }
-
         public T GetComponentInChildren<T>()
         {
             return m_gameObject.GetComponentInChildren<T>();
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return m_gameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            return m_gameObject.GetComponentInChildren(type);
-        }
-
         public T[] GetComponentsInChildren<T>()
         {
-            return m_gameObject.GetComponentsInChildren<T>();
+            return m_gameObject.GetComponentsInChildren<T>(false);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             return m_gameObject.GetComponentsInChildren<T>(includeInactive);
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            return m_gameObject.GetComponentInParent<T>();
-        }
-
-        public void SendMessage(string methodName)
-        {
-            m_gameObject.SendMessage(methodName);
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            m_gameObject.SendMessage(methodName, value);
-        }
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            m_gameObject.SendMessage(methodName, value, options);
-        }
-
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-        {
-            m_gameObject.BroadcastMessage(methodName, value, options);
         }
 
         // The object became active in the hierarchy (or the component was added to an active one).
@@ -741,7 +525,7 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled
+        internal bool isActiveAndEnabled
         {
             get { return m_enabled && m_gameObject != null && m_gameObject.activeInHierarchy; }
         }
@@ -765,8 +549,6 @@ namespace UnityEngine
         internal bool m_started;
         internal bool m_onEnabled;
         internal readonly List<Coroutine> m_coroutines = new List<Coroutine>();
-
-        public bool useGUILayout = true;
 
         // A method by name, looked up through the base types (private ones too), as Unity's messages are.
         internal MethodInfo FindMethod(string methodName, int argCount)
@@ -813,26 +595,28 @@ namespace UnityEngine
             {
                 return false;
             }
-            object ret = m.Invoke(this, args);
-            if (ret is IEnumerator)
-            {
-                StartCoroutine((IEnumerator)ret);
-            }
+            Call(m, args, false);
             return true;
         }
 
-        // Runs a lifecycle message, logging an exception as Unity does instead of passing it on.
+        // Runs a lifecycle message.
         internal void Message(string methodName)
         {
             MethodInfo m = FindMethod(methodName, 0);
-            if (m == null)
+            if (m != null)
             {
-                return;
+                Call(m, null, true);
             }
+        }
+
+        // Calls a message method and starts the coroutine it returns (for a lifecycle message, only while active);
+        // an exception it throws is logged, as Unity does, instead of passed on.
+        private void Call(MethodInfo m, object[] args, bool lifecycle)
+        {
             try
             {
-                object ret = m.Invoke(this, null);
-                if (ret is IEnumerator && m_gameObject.activeInHierarchy)
+                object ret = m.Invoke(this, args);
+                if (ret is IEnumerator && (!lifecycle || m_gameObject.activeInHierarchy))
                 {
                     StartCoroutine((IEnumerator)ret);
                 }
@@ -887,16 +671,11 @@ namespace UnityEngine
                 OnDeactivate();
             }
             StopAllCoroutines();
-            EngineLoop.CancelInvokes(this, null);
+            EngineLoop.CancelInvokes(this);
             if (m_awoken)
             {
                 Message("OnDestroy");
             }
-        }
-
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            return StartCoroutine(routine, null);
         }
 
         public Coroutine StartCoroutine(string methodName)
@@ -922,15 +701,10 @@ namespace UnityEngine
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            return StartCoroutine((IEnumerator)m.Invoke(this, args), methodName);
+            return StartCoroutine((IEnumerator)m.Invoke(this, args));
         }
 
-        public Coroutine StartCoroutine_Auto(IEnumerator routine)
-        {
-            return StartCoroutine(routine);
-        }
-
-        private Coroutine StartCoroutine(IEnumerator routine, string methodName)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null)
             {
@@ -941,43 +715,13 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine(this, routine, methodName);
+            Coroutine co = new Coroutine(this, routine);
             m_coroutines.Add(co);
             co.Step();
             return co;
         }
 
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine co in m_coroutines.ToArray())
-            {
-                if (co.m_root == routine)
-                {
-                    co.Stop();
-                }
-            }
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null && routine.m_owner == this)
-            {
-                routine.Stop();
-            }
-        }
-
-        public void StopCoroutine(string methodName)
-        {
-            foreach (Coroutine co in m_coroutines.ToArray())
-            {
-                if (co.m_methodName == methodName)
-                {
-                    co.Stop();
-                }
-            }
-        }
-
-        public void StopAllCoroutines()
+        internal void StopAllCoroutines()
         {
             foreach (Coroutine co in m_coroutines.ToArray())
             {
@@ -993,26 +737,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             EngineLoop.AddInvoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke()
-        {
-            EngineLoop.CancelInvokes(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            EngineLoop.CancelInvokes(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return EngineLoop.IsInvoking(this, methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 }
