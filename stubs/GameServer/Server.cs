@@ -72,11 +72,6 @@ namespace GameServer
             }
         }
 
-        public void Push(int protocol, int code, string typeName, string json)
-        {
-            Push(protocol.ToString(), code, typeName, json);
-        }
-
         /// <summary>
         /// Takes an encoded request; its answer is the next reply queued under the protocol's name or number,
         /// else code 0 and no body.
@@ -129,13 +124,13 @@ namespace GameServer
         /// <summary>
         /// Turns JSON into the named message type and encodes it with protobuf-net's runtime model.
         /// </summary>
-        public static byte[] Encode(string typeName, string json)
+        private static byte[] Encode(string typeName, string json)
         {
             if (string.IsNullOrEmpty(typeName))
             {
                 return null;
             }
-            Type type = FindType(typeName);
+            Type type = FindType(typeName, s_Namespaces);
             if (type == null)
             {
                 throw new ArgumentException("unknown message type " + typeName);
@@ -149,16 +144,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Finds a type by full name across the loaded assemblies; a bare name is tried in the message namespaces.
+        /// Finds a type by full name across the loaded assemblies; a bare name is also tried in the given namespaces.
         /// </summary>
-        public static Type FindType(string typeName)
+        internal static Type FindType(string typeName, string[] namespaces)
         {
             foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type type = assembly.GetType(typeName);
-                for (int i = 0; type == null && typeName.IndexOf('.') < 0 && i < s_Namespaces.Length; i++)
+                for (int i = 0; type == null && typeName.IndexOf('.') < 0 && i < namespaces.Length; i++)
                 {
-                    type = assembly.GetType(s_Namespaces[i] + "." + typeName);
+                    type = assembly.GetType(namespaces[i] + "." + typeName);
                 }
                 if (type != null)
                 {

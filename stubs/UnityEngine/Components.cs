@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine's built-in components and assets (colliders, renderers, meshes, camera, animation, audio clips, bundles): state only, no rendering.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,19 +11,11 @@ namespace UnityEngine
     public class BoxCollider : Collider
     {
         public Vector3 center = Vector3.zero;
-        public Vector3 size = Vector3.one;
     }
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public Material material;
-
-        public Material sharedMaterial
-        {
-            get { return material; }
-            set { material = value; }
-        }
     }
 
     public class MeshRenderer : Renderer
@@ -34,12 +25,6 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh mesh;
-
-        public Mesh sharedMesh
-        {
-            get { return mesh; }
-            set { mesh = value; }
-        }
     }
 
     public class Mesh : Object
@@ -47,45 +32,14 @@ namespace UnityEngine
         public Vector3[] vertices = new Vector3[0];
         public Vector2[] uv = new Vector2[0];
         public int[] triangles = new int[0];
-
-        public void Clear()
-        {
-            vertices = new Vector3[0];
-            uv = new Vector2[0];
-            triangles = new int[0];
-        }
-    }
-
-    public class Shader : Object
-    {
-        public static Shader Find(string name)
-        {
-            Shader s = new Shader();
-            s.name = name;
-            return s;
-        }
     }
 
     public class Material : Object
     {
-        public Shader shader;
         public Texture mainTexture;
-        public Color color = Color.white;
 
         internal Material()
         {
-        }
-
-        public Material(Shader shader)
-        {
-            this.shader = shader;
-        }
-
-        public Material(Material source)
-        {
-            shader = source.shader;
-            mainTexture = source.mainTexture;
-            color = source.color;
         }
     }
 
@@ -93,19 +47,6 @@ namespace UnityEngine
     {
         public int width;
         public int height;
-    }
-
-    public class Texture2D : Texture
-    {
-        internal Texture2D()
-        {
-        }
-
-        public Texture2D(int width, int height)
-        {
-            this.width = width;
-            this.height = height;
-        }
     }
 
     public class TextAsset : Object
@@ -122,8 +63,7 @@ namespace UnityEngine
     // An orthographic camera looking down its z axis: maps world points to pixels of the Screen and back.
     public class Camera : Behaviour
     {
-        public bool orthographic = true;
-        public float orthographicSize = 1f;
+        internal float orthographicSize = 1f;
 
         private float HalfWidth
         {
@@ -152,24 +92,16 @@ namespace UnityEngine
         StopAll = 4,
     }
 
-    public class AnimationClip : Object
-    {
-        public float length;
-    }
-
     public class AnimationState
     {
         public string name;
         public float speed = 1f;
-        public float time;
-        public AnimationClip clip;
     }
 
-    // Plays named clips: remembers which one plays; nothing moves.
+    // Keeps a state for each named clip; nothing moves.
     public class Animation : Behaviour
     {
         private readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
-        private string m_playing;
 
         public AnimationState this[string name]
         {
@@ -185,38 +117,6 @@ namespace UnityEngine
                 return s;
             }
         }
-
-        public bool isPlaying
-        {
-            get { return m_playing != null; }
-        }
-
-        public bool Play(string animation)
-        {
-            return Play(animation, PlayMode.StopSameLayer);
-        }
-
-        public bool Play(string animation, PlayMode mode)
-        {
-            m_playing = animation;
-            this[animation].time = 0f;
-            return true;
-        }
-
-        public void CrossFade(string animation, float fadeLength)
-        {
-            Play(animation);
-        }
-
-        public bool IsPlaying(string name)
-        {
-            return m_playing == name;
-        }
-
-        public void Stop()
-        {
-            m_playing = null;
-        }
     }
 
     public class AudioClip : Object
@@ -226,8 +126,5 @@ namespace UnityEngine
 
     public class AssetBundle : Object
     {
-        public void Unload(bool unloadAllLoadedObjects)
-        {
-        }
     }
 }

@@ -8,6 +8,7 @@ namespace UnityEngine
     internal static class PrefabPlaceholders
     {
         private const int kMaxDepth = 4;
+        private static readonly string[] kNamespaces = { "UnityEngine" };
         private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
 
         // The asset is not live: no lifecycle runs on it and Find does not see it; Instantiate wakes its copies.
@@ -115,43 +116,19 @@ namespace UnityEngine
             }
         }
 
-        // A component type by its name, across the loaded assemblies.
+        // A component type by its name: a game or NGUI class, or an engine one (UnityEngine namespace).
         private static Type FindType(string name)
         {
             Type found;
-            if (s_Types.TryGetValue(name, out found))
+            if (!s_Types.TryGetValue(name, out found))
             {
-                return found;
+                found = GameServer.Server.FindType(name, kNamespaces);
+                if (found == null || !typeof(Component).IsAssignableFrom(found))
+                {
+                    throw new ArgumentException("Prefab placeholder names an unknown component: " + name);
+                }
+                s_Types[name] = found;
             }
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type[] types;
-                try
-                {
-                    types = a.GetTypes();
-                }
-                catch (ReflectionTypeLoadException e)
-                {
-                    types = e.Types;
-                }
-                foreach (Type t in types)
-                {
-                    if (t != null && (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t))
-                    {
-                        found = t;
-                        break;
-                    }
-                }
-                if (found != null)
-                {
-                    break;
-                }
-            }
-            if (found == null)
-            {
-                throw new ArgumentException("Prefab placeholder names an unknown component: " + name);
-            }
-            s_Types[name] = found;
             return found;
         }
     }

@@ -11,7 +11,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
 
         // 003_UniLua/Resources, beside the streaming assets.
-        public static string Root
+        private static string Root
         {
             get { return Path.Combine(Path.GetDirectoryName(Application.streamingAssetsPath.TrimEnd('/', '\\')), "Resources"); }
         }
@@ -39,11 +39,6 @@ namespace UnityEngine
                 s_Loaded[key] = asset;
             }
             return asset;
-        }
-
-        public static T Load<T>(string path) where T : Object
-        {
-            return (T)Load(path, typeof(T));
         }
 
         private static Object Find(string path, Type type)
@@ -85,9 +80,7 @@ namespace UnityEngine
                 return null;
             }
             // Art (textures, atlases, sounds, materials ...): a blank object of the asked type.
-            Object blank = (Object)(type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
-                ? Activator.CreateInstance(type, true)
-                : type.GetConstructors()[0].Invoke(new object[type.GetConstructors()[0].GetParameters().Length]));
+            Object blank = (Object)Activator.CreateInstance(type, true);
             blank.name = name;
             return blank;
         }
