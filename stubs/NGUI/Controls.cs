@@ -1,5 +1,4 @@
 // Stand-in for NGUI's controls (event listener, buttons, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -49,25 +48,12 @@ public class UIEventListener : MonoBehaviour
     }
 }
 
-public class UIWidgetContainer : MonoBehaviour
+public class UIButton : MonoBehaviour
 {
-}
-
-public class UIButtonColor : UIWidgetContainer
-{
-    public Color disabledColor = Color.grey;
-    protected Color m_DefaultColor = Color.white;
-    protected bool m_ColorSaved;
-
-    protected UIWidget TargetWidget
-    {
-        get { return GetComponent<UIWidget>(); }
-    }
-}
-
-public class UIButton : UIButtonColor
-{
+    private static readonly Color kDisabledColor = Color.grey;
     private bool m_Enabled = true;
+    private Color m_DefaultColor = Color.white;
+    private bool m_ColorSaved;
 
     // A disabled button takes no taps: its collider is switched off when it has one.
     public bool isEnabled
@@ -95,7 +81,7 @@ public class UIButton : UIButtonColor
 
     public void UpdateColor(bool shouldBeEnabled, bool immediate)
     {
-        UIWidget w = TargetWidget;
+        UIWidget w = GetComponent<UIWidget>();
         if (w == null)
         {
             return;
@@ -105,7 +91,7 @@ public class UIButton : UIButtonColor
             m_DefaultColor = w.color;
             m_ColorSaved = true;
         }
-        w.color = shouldBeEnabled ? m_DefaultColor : disabledColor;
+        w.color = shouldBeEnabled ? m_DefaultColor : kDisabledColor;
     }
 }
 
@@ -172,7 +158,7 @@ public class UIInput : MonoBehaviour
     }
 }
 
-public class UIProgressBar : UIWidgetContainer
+public class UIProgressBar : MonoBehaviour
 {
     public Transform foreground;
 }
@@ -202,21 +188,10 @@ public class UIScrollBar : UIProgressBar
 {
 }
 
-// Lays its children out in cells: maxPerLine of them a line (0 = one line), sorted by name when asked.
-public class UIGrid : UIWidgetContainer
+// Lays its active children out in one line of cells, cellWidth apart.
+public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-    }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
-    public int maxPerLine;
     public float cellWidth = 200f;
-    public float cellHeight = 200f;
-    public bool sorted;
-    public bool hideInactive = true;
     public bool repositionNow;
 
     void Start()
@@ -235,102 +210,59 @@ public class UIGrid : UIWidgetContainer
     public void Reposition()
     {
         repositionNow = false;
-        List<Transform> list = new List<Transform>();
+        int x = 0;
         for (int i = 0; i < transform.childCount; i++)
         {
             Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf)
+            if (t.gameObject.activeSelf)
             {
-                list.Add(t);
-            }
-        }
-        if (sorted)
-        {
-            list.Sort(delegate(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); });
-        }
-        int x = 0;
-        int y = 0;
-        foreach (Transform t in list)
-        {
-            float z = t.localPosition.z;
-            t.localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * x, -cellHeight * y, z)
-                : new Vector3(cellWidth * y, -cellHeight * x, z);
-            if (++x >= maxPerLine && maxPerLine > 0)
-            {
-                x = 0;
-                ++y;
+                t.localPosition = new Vector3(cellWidth * x, 0f, t.localPosition.z);
+                x++;
             }
         }
     }
 }
 
-// Lays its children out by their widgets' sizes: columns of them a row (0 = one row), rows top down.
-public class UITable : UIWidgetContainer
+// Lays its active children out in one row, each as wide as its widgets.
+public class UITable : MonoBehaviour
 {
-    public int columns;
-    public Vector2 padding = Vector2.zero;
-    public bool sorted;
-    public bool hideInactive = true;
-
     public void Reposition()
     {
-        List<Transform> list = new List<Transform>();
+        float x = 0f;
         for (int i = 0; i < transform.childCount; i++)
         {
             Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf)
+            if (t.gameObject.activeSelf)
             {
-                list.Add(t);
-            }
-        }
-        if (sorted)
-        {
-            list.Sort(delegate(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); });
-        }
-        float x = 0f;
-        float y = 0f;
-        float rowHeight = 0f;
-        int col = 0;
-        foreach (Transform t in list)
-        {
-            Vector2 size = SizeOf(t);
-            t.localPosition = new Vector3(x + padding.x, -(y + padding.y), t.localPosition.z);
-            x += size.x + padding.x * 2f;
-            rowHeight = Mathf.Max(rowHeight, size.y + padding.y * 2f);
-            if (++col >= columns && columns > 0)
-            {
-                col = 0;
-                x = 0f;
-                y += rowHeight;
-                rowHeight = 0f;
+                t.localPosition = new Vector3(x, 0f, t.localPosition.z);
+                x += WidthOf(t);
             }
         }
     }
 
-    private static Vector2 SizeOf(Transform t)
+    // The width of the widest widget on the child or below it.
+    private static float WidthOf(Transform t)
     {
-        Vector2 size = Vector2.zero;
+        float width = 0f;
         foreach (UIWidget w in t.GetComponentsInChildren<UIWidget>())
         {
-            size.x = Mathf.Max(size.x, w.width);
-            size.y = Mathf.Max(size.y, w.height);
+            width = Mathf.Max(width, w.width);
         }
-        return size;
+        return width;
     }
 }
 
-// Keeps the last maxEntries lines and shows them in its label, one a line.
+// Keeps the last kMaxEntries lines and shows them in its label, one a line.
 public class UITextList : MonoBehaviour
 {
+    private const int kMaxEntries = 50;
     public UILabel textLabel;
-    public int maxEntries = 50;
     private List<string> m_Lines = new List<string>();
 
     public void Add(string text)
     {
         m_Lines.Add(text);
-        while (m_Lines.Count > maxEntries)
+        while (m_Lines.Count > kMaxEntries)
         {
             m_Lines.RemoveAt(0);
         }

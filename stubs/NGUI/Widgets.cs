@@ -1,19 +1,12 @@
-// Stand-in for NGUI's widgets (UIRect, UIWidget, UILabel, UISprite, UITexture, UIPanel, UIRoot): they keep their state; nothing is drawn.
+// Stand-in for NGUI's widgets (UIWidget, UILabel, UISprite, UITexture, UIPanel, UIRoot): they keep their state; nothing is drawn.
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UIRect : MonoBehaviour
-{
-}
-
-public class UIWidget : UIRect
+public class UIWidget : MonoBehaviour
 {
     public Color color = Color.white;
     public int depth;
     public int width = 100;
-    public int height = 100;
-    // Counts MarkAsChanged calls (a redraw request).
-    protected int m_Changes;
 
     public float alpha
     {
@@ -21,9 +14,9 @@ public class UIWidget : UIRect
         set { color.a = value; }
     }
 
+    // A redraw request: nothing is drawn.
     public void MarkAsChanged()
     {
-        m_Changes++;
     }
 
     public virtual void MakePixelPerfect()
@@ -63,7 +56,7 @@ public class UITexture : UIBasicSprite
     public Rect uvRect = new Rect(0f, 0f, 1f, 1f);
 }
 
-public class UIPanel : UIRect
+public class UIPanel : MonoBehaviour
 {
     // Centre x, y and size x, y of the clipped area.
     public Vector4 clipRange;

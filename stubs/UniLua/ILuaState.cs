@@ -18,9 +18,7 @@ namespace UniLua
     public interface ILuaState
     {
         void L_OpenLibs();
-        ThreadStatus L_LoadFile(string filename);
         ThreadStatus L_DoFile(string filename);
-        ThreadStatus L_DoString(string s);
         void L_RequireF(string moduleName, CSharpFunctionDelegate openFunc, bool global);
         void L_NewLib(NameFuncPair[] define);
         int L_Ref(int t);
@@ -39,7 +37,6 @@ namespace UniLua
         void PushUInt64(ulong n);
         void PushString(string s);
         void PushLightUserData(object o);
-        void PushCSharpFunction(CSharpFunctionDelegate f);
         void NewTable();
         void GetField(int index, string key);
         void RawGetI(int index, int n);

@@ -134,7 +134,7 @@ namespace UniLua
             m_Lua.OpenLibs();
         }
 
-        public ThreadStatus L_LoadFile(string filename)
+        private ThreadStatus L_LoadFile(string filename)
         {
             return (ThreadStatus)m_Lua.LoadFile(ResolvePath(filename));
         }
@@ -142,12 +142,6 @@ namespace UniLua
         public ThreadStatus L_DoFile(string filename)
         {
             ThreadStatus status = L_LoadFile(filename);
-            return status != ThreadStatus.LUA_OK ? status : PCall(0, LuaDef.LUA_MULTRET, 0);
-        }
-
-        public ThreadStatus L_DoString(string s)
-        {
-            ThreadStatus status = (ThreadStatus)m_Lua.LoadString(s, s);
             return status != ThreadStatus.LUA_OK ? status : PCall(0, LuaDef.LUA_MULTRET, 0);
         }
 
@@ -271,7 +265,7 @@ namespace UniLua
             m_Lua.PushLightUserData(new IntPtr(handle));
         }
 
-        public void PushCSharpFunction(CSharpFunctionDelegate f)
+        private void PushCSharpFunction(CSharpFunctionDelegate f)
         {
             m_Lua.RawGetInteger(LuaRegistry.Index, m_Shared.WrapRef);
             m_Lua.PushCFunction(Keep(f));

@@ -94,7 +94,6 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        public string name;
         public float speed = 1f;
     }
 
@@ -111,7 +110,6 @@ namespace UnityEngine
                 if (!m_states.TryGetValue(name, out s))
                 {
                     s = new AnimationState();
-                    s.name = name;
                     m_states[name] = s;
                 }
                 return s;

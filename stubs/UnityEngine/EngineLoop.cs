@@ -59,15 +59,9 @@ namespace UnityEngine
             public float repeat;
         }
 
-        private class PendingDestroy
-        {
-            public Object target;
-            public float at;
-        }
-
         private static readonly List<GameObject> s_objects = new List<GameObject>();
         private static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
-        private static readonly List<PendingDestroy> s_destroys = new List<PendingDestroy>();
+        private static readonly List<Object> s_destroys = new List<Object>();
         private static readonly List<Invocation> s_invokes = new List<Invocation>();
         private static readonly List<Action> s_pendingLoads = new List<Action>();
 
@@ -97,12 +91,9 @@ namespace UnityEngine
             return new List<GameObject>(s_objects);
         }
 
-        internal static void QueueDestroy(Object obj, float delay)
+        internal static void QueueDestroy(Object obj)
         {
-            PendingDestroy d = new PendingDestroy();
-            d.target = obj;
-            d.at = Time.time + delay;
-            s_destroys.Add(d);
+            s_destroys.Add(obj);
         }
 
         internal static void QueueLoad(Action load)
@@ -186,13 +177,10 @@ namespace UnityEngine
             RunCoroutines();
             RunMessage("LateUpdate");
 
-            foreach (PendingDestroy d in s_destroys.ToArray())
+            foreach (Object obj in s_destroys.ToArray())
             {
-                if (d.at <= Time.time + 1e-5f)
-                {
-                    s_destroys.Remove(d);
-                    d.target.DestroyNow();
-                }
+                s_destroys.Remove(obj);
+                obj.DestroyNow();
             }
 
             InFrame = false;
@@ -240,7 +228,7 @@ namespace UnityEngine
                     go.DestroyNow();
                 }
             }
-            s_destroys.RemoveAll(d => d.target.m_destroyed);
+            s_destroys.RemoveAll(obj => obj.m_destroyed);
         }
 
         internal static void BroadcastAll(string method, object value)

@@ -70,23 +70,19 @@ namespace UnityEngine
             return m_name + " (" + GetType().FullName + ")";
         }
 
+        // Destroys the object at the end of the frame.
         public static void Destroy(Object obj)
-        {
-            Destroy(obj, 0f);
-        }
-
-        public static void Destroy(Object obj, float t)
         {
             if (IsNull(obj))
             {
                 return;
             }
-            EngineLoop.QueueDestroy(obj, t);
+            EngineLoop.QueueDestroy(obj);
         }
 
         public static void DestroyObject(Object obj)
         {
-            Destroy(obj, 0f);
+            Destroy(obj);
         }
 
         public static void DestroyImmediate(Object obj)

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        // key -> [type ("i", "f", "s"), value as text]
+        // key -> [type ("i", "s"), value as text]
         private static Dictionary<string, string[]> s_values;
         private static string s_file;
 
@@ -44,31 +44,10 @@ namespace UnityEngine
             Save();
         }
 
-        public static int GetInt(string key)
-        {
-            return GetInt(key, 0);
-        }
-
         public static int GetInt(string key, int defaultValue)
         {
             string v = Get(key, "i");
             return v == null ? defaultValue : int.Parse(v);
-        }
-
-        public static float GetFloat(string key)
-        {
-            return GetFloat(key, 0f);
-        }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v = Get(key, "f");
-            return v == null ? defaultValue : float.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        public static string GetString(string key)
-        {
-            return GetString(key, "");
         }
 
         public static string GetString(string key, string defaultValue)
@@ -81,33 +60,9 @@ namespace UnityEngine
             Set(key, "i", value.ToString());
         }
 
-        public static void SetFloat(string key, float value)
-        {
-            Set(key, "f", value.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
-        }
-
         public static void SetString(string key, string value)
         {
             Set(key, "s", value ?? "");
-        }
-
-        public static bool HasKey(string key)
-        {
-            return Values.ContainsKey(key);
-        }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values.Remove(key))
-            {
-                Save();
-            }
-        }
-
-        public static void DeleteAll()
-        {
-            Values.Clear();
-            Save();
         }
 
         public static void Save()
