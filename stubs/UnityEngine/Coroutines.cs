@@ -37,7 +37,7 @@ namespace UnityEngine
     // A running coroutine: a stack of enumerators (a yielded IEnumerator runs nested) and what the top one waits for.
     public sealed class Coroutine : YieldInstruction
     {
-        internal readonly MonoBehaviour m_owner;
+        private readonly MonoBehaviour m_owner;
         private readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         private object m_wait;
         private float m_resumeAt;
