@@ -1,18 +1,16 @@
 // Stand-in for Unity's player loop and UnityEngine.Time: the frame loop the Player and the tests drive (stand-in only API).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
     public static class Time
     {
         // The fixed step each frame advances by (unscaled).
-        public const float kFrameStep = 1f / 30f;
+        internal const float kFrameStep = 1f / 30f;
 
         internal static float s_time;
         internal static float s_unscaledTime;
-        internal static float s_levelLoadTime;
         internal static int s_frameCount;
         private static float s_timeScale = 1f;
 
@@ -21,29 +19,9 @@ namespace UnityEngine
             get { return kFrameStep * s_timeScale; }
         }
 
-        public static float unscaledDeltaTime
-        {
-            get { return kFrameStep; }
-        }
-
-        public static float fixedDeltaTime
-        {
-            get { return kFrameStep; }
-        }
-
         public static float time
         {
             get { return s_time; }
-        }
-
-        public static float unscaledTime
-        {
-            get { return s_unscaledTime; }
-        }
-
-        public static float timeSinceLevelLoad
-        {
-            get { return s_time - s_levelLoadTime; }
         }
 
         public static float realtimeSinceStartup
@@ -51,7 +29,7 @@ namespace UnityEngine
             get { return s_unscaledTime; }
         }
 
-        public static int frameCount
+        internal static int frameCount
         {
             get { return s_frameCount; }
         }
@@ -66,7 +44,6 @@ namespace UnityEngine
         {
             s_time = 0f;
             s_unscaledTime = 0f;
-            s_levelLoadTime = 0f;
             s_frameCount = 0;
             s_timeScale = 1f;
         }
@@ -82,15 +59,9 @@ namespace UnityEngine
             public float repeat;
         }
 
-        private class PendingDestroy
-        {
-            public Object target;
-            public float at;
-        }
-
         private static readonly List<GameObject> s_objects = new List<GameObject>();
         private static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
-        private static readonly List<PendingDestroy> s_destroys = new List<PendingDestroy>();
+        private static readonly List<Object> s_destroys = new List<Object>();
         private static readonly List<Invocation> s_invokes = new List<Invocation>();
         private static readonly List<Action> s_pendingLoads = new List<Action>();
 
@@ -120,22 +91,14 @@ namespace UnityEngine
             return new List<GameObject>(s_objects);
         }
 
-        internal static void QueueDestroy(Object obj, float delay)
+        internal static void QueueDestroy(Object obj)
         {
-            PendingDestroy d = new PendingDestroy();
-            d.target = obj;
-            d.at = Time.time + delay;
-            s_destroys.Add(d);
+            s_destroys.Add(obj);
         }
 
         internal static void QueueLoad(Action load)
         {
             s_pendingLoads.Add(load);
-        }
-
-        internal static bool IsLoading
-        {
-            get { return s_pendingLoads.Count > 0; }
         }
 
         internal static void AddInvoke(MonoBehaviour target, string method, float delay, float repeat)
@@ -148,18 +111,13 @@ namespace UnityEngine
             s_invokes.Add(i);
         }
 
-        internal static void CancelInvokes(MonoBehaviour target, string method)
+        internal static void CancelInvokes(MonoBehaviour target)
         {
-            s_invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
+            s_invokes.RemoveAll(i => i.target == (object)target);
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return s_invokes.Exists(i => i.target == (object)target && i.method == method);
-        }
-
-        // One frame: pending level loads, Start, Update, Invoke, coroutines, LateUpdate, end-of-frame coroutines,
-        // deferred destroys, then Time advances.
+        // One frame: pending level loads, Start, Update, Invoke, coroutines, LateUpdate, deferred destroys,
+        // then Time advances.
         public static void Frame()
         {
             InFrame = true;
@@ -210,30 +168,19 @@ namespace UnityEngine
                     s_invokes.Remove(i);
                     continue;
                 }
-                try
+                if (!i.target.CallByName(i.method, null, false))
                 {
-                    if (!i.target.CallByName(i.method, null, false))
-                    {
-                        Debug.LogError("Trying to Invoke method: " + i.target.GetType().Name + "." + i.method + " couldn't be called.");
-                    }
-                }
-                catch (TargetInvocationException e)
-                {
-                    Debug.LogException(e.InnerException ?? e);
+                    Debug.LogError("Trying to Invoke method: " + i.target.GetType().Name + "." + i.method + " couldn't be called.");
                 }
             }
 
-            RunCoroutines(false);
+            RunCoroutines();
             RunMessage("LateUpdate");
-            RunCoroutines(true);
 
-            foreach (PendingDestroy d in s_destroys.ToArray())
+            foreach (Object obj in s_destroys.ToArray())
             {
-                if (d.at <= Time.time + 1e-5f)
-                {
-                    s_destroys.Remove(d);
-                    d.target.DestroyNow();
-                }
+                s_destroys.Remove(obj);
+                obj.DestroyNow();
             }
 
             InFrame = false;
@@ -281,8 +228,7 @@ namespace UnityEngine
                     go.DestroyNow();
                 }
             }
-            s_destroys.RemoveAll(d => d.target.m_destroyed);
-            Time.s_levelLoadTime = Time.s_time;
+            s_destroys.RemoveAll(obj => obj.m_destroyed);
         }
 
         internal static void BroadcastAll(string method, object value)
@@ -291,14 +237,7 @@ namespace UnityEngine
             {
                 if (!b.m_destroyed && b.isActiveAndEnabled)
                 {
-                    try
-                    {
-                        b.CallByName(method, value, true);
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        Debug.LogException(e.InnerException ?? e);
-                    }
+                    b.CallByName(method, value, true);
                 }
             }
         }
@@ -315,7 +254,7 @@ namespace UnityEngine
         }
 
         // Steps the coroutines that may go on; passes repeat so one waiting for a coroutine that just ended goes on too.
-        private static void RunCoroutines(bool endOfFrame)
+        private static void RunCoroutines()
         {
             bool stepped = true;
             for (int pass = 0; stepped && pass < 10; pass++)
@@ -329,12 +268,8 @@ namespace UnityEngine
                     }
                     foreach (Coroutine co in b.m_coroutines.ToArray())
                     {
-                        if (co.Ready(endOfFrame))
+                        if (co.Ready())
                         {
-                            if (endOfFrame)
-                            {
-                                co.m_endOfFrameStep = Time.frameCount;
-                            }
                             co.Step();
                             stepped = true;
                         }
