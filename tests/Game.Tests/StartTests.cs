@@ -6,60 +6,21 @@ using Xunit;
 
 public class StartTests
 {
-    private const string kLogin = "UI Root (2D)/LoginPanel(Clone)/";
-
-    // A fresh world with the first scene's component, run until the login screen is up.
-    private static void Boot()
-    {
-        EngineLoop.Reset();
-        Server.Ins.Clear();
-        Singleton<NotificationMG>.Depose();
-        Singleton<GameStateMG>.Depose();
-        Singleton<GlobalMG>.Depose();
-        Singleton<DataCenter>.Depose();
-        Singleton<LoseFocus>.Depose();
-        new GameObject("GameStart").AddComponent<GameStart>();
-        EngineLoop.Run(60);
-    }
-
-    private static void Login(string servers)
-    {
-        GameObject.Find(kLogin + "UserName").GetComponent<UIInput>().text = "tester";
-        Server.Ins.Queue("CP_LOGIN_ACCOUNT", 0, "LobbyUid_Reponse", "{\"uid\": 1001}");
-        Server.Ins.Queue("CP_LOAD_SERVERLIST", 0, "Balance_Reponse", "{\"servers\": [" + servers + "]}");
-        GameObject.Find(kLogin + "LoginBtn").SendMessage("OnClick");
-        EngineLoop.Run(5);
-    }
-
-    // Server choice, role load and the main menu state; the bag answers only when items is given.
-    private static void EnterGame(string items)
-    {
-        Login("{\"sid\": 1, \"name\": \"Local\", \"state\": 1}");
-        Server.Ins.Queue("CP_LOGIN_SERVER", 0, "LoginP_Reponse", "{\"ticket\": 77}");
-        Server.Ins.Queue("CP_LOAD_ROLE", 0, "Role_Reponse", "{\"rolename\": \"Aria\", \"viplevel\": 1}");
-        if (items != null)
-        {
-            Server.Ins.Queue("CP_LOAD_ITEM", 0, "ItemList_Response", "{\"list\": [" + items + "]}");
-        }
-        GameObject.Find("UI Root (2D)/SrvSelectPanel(Clone)/Table/0").SendMessage("OnClick");
-        EngineLoop.Run(10);
-    }
-
     // J5: the splash state runs to its end and the login state opens the login screen.
     [Fact]
     public void StartReachesLoginScreen()
     {
-        Boot();
+        Play.Boot();
         Assert.Equal(GameState.LOGIN_STATE, Singleton<GameStateMG>.Ins.currentGameState);
-        Assert.NotNull(GameObject.Find(kLogin + "LoginBtn"));
+        Assert.NotNull(GameObject.Find(Play.kLogin + "LoginBtn"));
     }
 
     // J6: account, server, role and the loads answered from the queue end on the main scene.
     [Fact]
     public void LoginWithRepliesReachesMainSceneWithRoleNameAndWealth()
     {
-        Boot();
-        EnterGame("{\"itemidx\": 1, \"templateidx\": 120603001, \"itemnum\": 5000}");
+        Play.Boot();
+        Play.EnterGame("{\"itemidx\": 1, \"templateidx\": 120603001, \"itemnum\": 5000}");
         EngineLoop.Run(10);
 
         Assert.Equal(1001, Singleton<DataCenter>.Ins.m_PlayerData.PlayerId);
@@ -71,8 +32,8 @@ public class StartTests
     [Fact]
     public void ServerListReplyPagesByTwenty()
     {
-        Boot();
-        Login(string.Join(", ", Enumerable.Range(100, 45).Select(i => "{\"sid\": " + i + "}")));
+        Play.Boot();
+        Play.Login(string.Join(", ", Enumerable.Range(100, 45).Select(i => "{\"sid\": " + i + "}")));
 
         GameLoginLogicData data = Singleton<DataCenter>.Ins.mGameLoginLogicData;
         Assert.Equal(new[] { 20, 20, 5 }, data.AllSrvUiUtems.Select(p => p.SrvUiUtemList.Count));
@@ -84,12 +45,12 @@ public class StartTests
     [Fact]
     public void UnansweredLoadsLogOutOnce()
     {
-        Boot();
+        Play.Boot();
         int alerts = 0;
         NotificationMG.Callback<UiPrefabName, GameObject> onShown = (name, go) => alerts += name == UiPrefabName.MsgBoard ? 1 : 0;
         Singleton<NotificationMG>.Ins.AddListener(AllEvent.UiFactory_Displayed_Prefab, onShown);
         Singleton<ConfigMG>.Ins.m_SettingTable.GetConfigByKey("LoadingTime").Value = "1";
-        EnterGame(null);
+        Play.EnterGame(null);
         EngineLoop.Run(90);
 
         Assert.Equal(1, alerts);
