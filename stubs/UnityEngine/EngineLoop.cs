@@ -120,6 +120,8 @@ namespace UnityEngine
         // then Time advances.
         public static void Frame()
         {
+            // Destroys asked between frames (a tap, a test's call) end the frame before: they come first.
+            DestroyQueued();
             InFrame = true;
             if (s_pendingLoads.Count > 0)
             {
@@ -176,17 +178,21 @@ namespace UnityEngine
 
             RunCoroutines();
             RunMessage("LateUpdate");
-
-            foreach (Object obj in s_destroys.ToArray())
-            {
-                s_destroys.Remove(obj);
-                obj.DestroyNow();
-            }
+            DestroyQueued();
 
             InFrame = false;
             Time.s_frameCount++;
             Time.s_time += Time.deltaTime;
             Time.s_unscaledTime += Time.kFrameStep;
+        }
+
+        private static void DestroyQueued()
+        {
+            foreach (Object obj in s_destroys.ToArray())
+            {
+                s_destroys.Remove(obj);
+                obj.DestroyNow();
+            }
         }
 
         public static void Run(int frames)
