@@ -118,7 +118,12 @@ public class DataBaseMG : Singleton<DataBaseMG>
 	private SqliteConnection GetConnection(DatabaseType type)
 	{
 		if (type == DatabaseType.ConfigDB)
+		{
+			// The start's version check reads IPConfig before the splash state initializes the databases.
+			if (m_ConfigDB == null)
+				initialize();
 			return m_ConfigDB;
+		}
 
 		if (m_UserDB == null)
 		{

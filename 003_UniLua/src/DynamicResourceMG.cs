@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The start's version check and resource update, shown on the update panel, and prefab loading.
-/// The client carries its resources: an update installs the bundled version (asking first when
-/// only mobile data is on), and prefabs load from the client's resources.
+/// The update server tells of a newer build (the new-build notice) or resource version, which is
+/// installed (asking first when only mobile data is on); prefabs load from the client's resources.
 /// </summary>
 public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
 {
@@ -44,11 +44,25 @@ public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
             yield break;
         }
 
-        // The installed version is kept in the same keys VersionNsLogic shows.
-        bool needDownload = PlayerPrefs.GetString("Version", "") != (m_Version ?? "")
-            || PlayerPrefs.GetInt("SubVersion", -1) != m_SubVersion;
+        // The update server at the platform's ResUpdateURL reports the newest build and resources; the
+        // installed version is kept in the same keys VersionNsLogic shows.
+        IPConfigConfig config = Singleton<ConfigMG>.Ins.m_IPConfigTable.GetConfigByKey(PlatformMG.ReadPlatformStr());
+        UpdateServer.Release newest = UpdateServer.Server.Ins.Ask(config.ResUpdateURL, CurrentBundleVersion.version,
+            PlayerPrefs.GetString("Version", m_Version), PlayerPrefs.GetInt("SubVersion", m_SubVersion));
+        if (newest == null)
+        {
+            OnUpdateFailed();
+            yield break;
+        }
+        if (new Version(newest.Build) > new Version(CurrentBundleVersion.version))
+        {
+            m_UpdatePanel.ShowNoticePrefab();
+            yield break;
+        }
+        bool needDownload = PlayerPrefs.GetString("Version", "") != newest.Version
+            || PlayerPrefs.GetInt("SubVersion", -1) != newest.SubVersion;
         m_UpdatePanel.showInstruct(1);
-        m_UpdatePanel.Updateversion(m_Version + "." + m_SubVersion);
+        m_UpdatePanel.Updateversion(newest.Version + "." + newest.SubVersion);
         if (needDownload)
         {
             if (Application.internetReachability == NetworkReachability.ReachableViaCarrierDataNetwork && !isConfirmWifiDownload)
@@ -65,9 +79,10 @@ public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
             }
             m_UpdatePanel.showInstruct(2);
             m_UpdatePanel.UpdatePercent(1f, 2);
-            PlayerPrefs.SetString("Version", m_Version ?? "");
-            PlayerPrefs.SetInt("SubVersion", m_SubVersion);
+            PlayerPrefs.SetString("Version", newest.Version);
+            PlayerPrefs.SetInt("SubVersion", newest.SubVersion);
             PlayerPrefs.Save();
+            m_UpdatePanel.BundleVersionLabel.text = VersionNsLogic.GetVersionText();
             yield return null;
         }
         m_UpdatePanel.UpdatePercent(1f, m_UpdatePanel.maxType - 1);
