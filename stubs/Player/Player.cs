@@ -101,6 +101,36 @@ public static class Player
                     EngineLoop.BroadcastAll(parts[0] == "pause" ? "OnApplicationPause" : "OnApplicationFocus", rest == "on");
                     return null;
                 }
+            case "update":
+                {
+                    // BUILD VERSION SUBVERSION: the newest client build and resource version the update server reports.
+                    string[] p = rest.Split(' ');
+                    Version build;
+                    int subVersion;
+                    if (p.Length != 3 || !Version.TryParse(p[0], out build) || !int.TryParse(p[2], out subVersion))
+                    {
+                        return "update takes BUILD VERSION SUBVERSION, e.g. update 1.1 2 3";
+                    }
+                    UpdateServer.Server.Ins.Publish(p[0], p[1], subVersion);
+                    return null;
+                }
+            case "network":
+                {
+                    // The phone's network: none, mobile (carrier data) or wifi.
+                    switch (rest)
+                    {
+                        case "none":
+                            Application.internetReachability = NetworkReachability.NotReachable;
+                            return null;
+                        case "mobile":
+                            Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
+                            return null;
+                        case "wifi":
+                            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+                            return null;
+                    }
+                    return "network takes none, mobile or wifi";
+                }
             case "dump":
                 {
                     StringBuilder sb = new StringBuilder();
