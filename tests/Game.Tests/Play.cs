@@ -11,8 +11,8 @@ public static class Play
     public const string kMainScene = "UI Root (2D)/MainScene(Clone)/";
     public const string kGold = "{\"itemidx\": 1, \"templateidx\": 120603001, \"itemnum\": 5000}";
 
-    // Run until the login screen is up.
-    public static void Boot()
+    // Run until the login screen is up (or the frames given: 0 leaves the start to the caller).
+    public static void Boot(int frames = 60)
     {
         EngineLoop.Reset();
         Server.Ins.Clear();
@@ -22,7 +22,7 @@ public static class Play
         Singleton<DataCenter>.Depose();
         Singleton<LoseFocus>.Depose();
         new GameObject("GameStart").AddComponent<GameStart>();
-        EngineLoop.Run(60);
+        EngineLoop.Run(frames);
     }
 
     public static void Login(string servers)
