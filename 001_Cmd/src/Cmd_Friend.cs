@@ -43,6 +43,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendEnergyData")]
   public class FriendEnergyData : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.FriendEnergy_Response> _list = new global::System.Collections.Generic.List<Cmd.FriendEnergy_Response>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.FriendEnergy_Response> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -75,6 +81,54 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendLog")]
   public class FriendLog : global::ProtoBuf.IExtensible
   {
+    private int _type = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
+    private int _from = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"from", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int from
+    {
+      get { return _from; }
+      set { _from = value; }
+    }
+    private string _from_name = "";
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"from_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string from_name
+    {
+      get { return _from_name; }
+      set { _from_name = value; }
+    }
+    private string _to_name = "";
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"to_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string to_name
+    {
+      get { return _to_name; }
+      set { _to_name = value; }
+    }
+    private int _val = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"val", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int val
+    {
+      get { return _val; }
+      set { _val = value; }
+    }
+    private int _time = default(int);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int time
+    {
+      get { return _time; }
+      set { _time = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -88,6 +142,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendLog_List")]
   public class FriendLog_List : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.FriendLog> _log_list = new global::System.Collections.Generic.List<Cmd.FriendLog>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"log_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.FriendLog> log_list
+    {
+      get { return _log_list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -96,6 +156,30 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendPraiseDropInfo")]
   public class FriendPraiseDropInfo : global::ProtoBuf.IExtensible
   {
+    private int _idx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int idx
+    {
+      get { return _idx; }
+      set { _idx = value; }
+    }
+    private int _itemid = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"itemid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int itemid
+    {
+      get { return _itemid; }
+      set { _itemid = value; }
+    }
+    private int _itemnum = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemnum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int itemnum
+    {
+      get { return _itemnum; }
+      set { _itemnum = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -104,6 +188,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FriendPraiseDropList")]
   public class FriendPraiseDropList : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo> _list = new global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -198,6 +288,46 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RoleFriendInfo")]
   public class RoleFriendInfo : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.SimpleRole> _friend_list = new global::System.Collections.Generic.List<Cmd.SimpleRole>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"friend_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.SimpleRole> friend_list
+    {
+      get { return _friend_list; }
+    }
+    private int _praise_count = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"praise_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int praise_count
+    {
+      get { return _praise_count; }
+      set { _praise_count = value; }
+    }
+    private int _bepraise_count = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"bepraise_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int bepraise_count
+    {
+      get { return _bepraise_count; }
+      set { _bepraise_count = value; }
+    }
+    private readonly global::System.Collections.Generic.List<int> _praise_list = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"praise_list", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> praise_list
+    {
+      get { return _praise_list; }
+    }
+    private readonly global::System.Collections.Generic.List<int> _reward_list = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(5, Name=@"reward_list", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> reward_list
+    {
+      get { return _reward_list; }
+    }
+    private readonly global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo> _drop_list = new global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo>();
+    [global::ProtoBuf.ProtoMember(6, Name=@"drop_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.FriendPraiseDropInfo> drop_list
+    {
+      get { return _drop_list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

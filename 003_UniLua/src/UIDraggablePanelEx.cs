@@ -26,7 +26,7 @@ public class UIDraggablePanelEx : MonoBehaviour
     }
 
     // Refills every row object; bResetPosition scrolls back to the first row.
-    public void UpdateAllItems(bool bResetPosition)
+    public void UpdateAllItems(bool bResetPosition = false)
     {
         if (bResetPosition)
         {

@@ -135,6 +135,12 @@ public static class UnityUtility
         return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixSeconds).ToLocalTime();
     }
 
+    // A server time to the minute, in local time.
+    public static string GetSerTimeToLocalTimeStringNotSeconds(int serverTime)
+    {
+        return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm");
+    }
+
     public static string GetSerTimeToLocalTimeString(int serverTime)
     {
         return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");

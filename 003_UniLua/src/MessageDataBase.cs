@@ -1,0 +1,12 @@
+// 提示信息: the message boxes' texts, by their id (the Localization key the alert shows).
+public class MessageDataBase
+{
+    public enum MessageID
+    {
+        Search_Friend_Fail = 210000060,
+        Search_Yet_No_Data = 210000061,
+        Get_Friend_Energy_Gift_Fail1 = 210000062,
+        Praise_Friend_Fail1 = 210000063,
+        Praise_Friend_Fail2 = 210000064,
+    }
+}
