@@ -44,6 +44,9 @@ CREATE TABLE "EquitStrengthen" ("ID" INTEGER);
 CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 
 CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "Itemdrop" TEXT);
+INSERT INTO "FriendPraise" VALUES (350000001, 1, '0', '0');
+INSERT INTO "FriendPraise" VALUES (350000002, 3, '0', '0');
+INSERT INTO "FriendPraise" VALUES (350000003, 5, '3', '0');
 
 CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
 
@@ -53,10 +56,12 @@ CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER
 INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120609001, 'Item_120609001', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'horn', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
+INSERT INTO "KeyWord" VALUES (1, 'damn');
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
 
@@ -69,6 +74,7 @@ CREATE TABLE "Lua" ("ID" INTEGER, "LuaFile" TEXT, "LuaFunc" TEXT, "LuaParam" TEX
 CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
 
 CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Quality" INTEGER);
+INSERT INTO "MercenaryHead" VALUES (100100001, 'head_01', 'HeadAtlas', 3);
 
 CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
 
@@ -93,6 +99,7 @@ CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleTy
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+INSERT INTO "Setting1" VALUES ('FriendPraiseRefresh', 10);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');

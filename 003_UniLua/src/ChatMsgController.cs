@@ -31,23 +31,50 @@ public class ChatMsgController : IChatMsgController
         return "[" + item._name + "]";
     }
 
-    private static void AddMsg(TalkLocalType channel)
+    /// <summary>
+    /// Records a message of a channel; a sender other than ourselves becomes a contact.
+    /// </summary>
+    private static ChatMsgItem AddMsg(int channel, int uid, string name, string message, int time)
     {
         ChatMsgItem item = new ChatMsgItem();
-        item.ChannelType = (int)channel;
-        Singleton<DataCenter>.Ins.m_ChatMsgData.ChatMsgRecord.Add(item);
+        item.ChannelType = channel;
+        item.RoleUID = uid;
+        item.RoleName = name;
+        item.MsgCotent = message;
+        item.SendTime = time;
+        ChatMsgData data = Singleton<DataCenter>.Ins.m_ChatMsgData;
+        data.ChatMsgRecord.Add(item);
+        if (uid != Singleton<DataCenter>.Ins.mGameLoginLogicData.loginInfo.u_id)
+        {
+            data.ContactNameDict[uid] = name;
+        }
+        return item;
     }
 
+    /// <summary>
+    /// A private message from another player is one more unread.
+    /// </summary>
     public void AddNewMsgToRoleRecord(ChatToRole_Response response)
     {
-        AddMsg(TalkLocalType.Talk_Local_None);
-        m_PrivateMsgNum++;
-        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Chat_Update_Private_MSG_NUM);
+        ChatMsgItem item = AddMsg((int)TalkLocalType.Talk_Local_None, response.uid, response.rolename, response.message, response.time);
+        item.RoleLevel = response.level;
+        item.RoleVipLevel = response.viplevel;
+        item.RoleHeadIconID = response.avatar;
+        item.TargetuID = response.targetuid;
+        item.TargetName = response.targetname;
+        if (response.uid != Singleton<DataCenter>.Ins.mGameLoginLogicData.loginInfo.u_id)
+        {
+            m_PrivateMsgNum++;
+            Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Chat_Update_Private_MSG_NUM);
+        }
     }
 
     public void AddNewMsgToLocalRecord(ChatToLocal_Response response)
     {
-        AddMsg(TalkLocalType.Talk_Local_Public);
+        ChatMsgItem item = AddMsg(response.local, response.uid, response.rolename, response.message, response.time);
+        item.RoleLevel = response.level;
+        item.RoleVipLevel = response.viplevel;
+        item.RoleHeadIconID = response.avatar;
     }
 
     public List<ChatMsgItem> GetMsgRecord(TalkLocalType talkType)

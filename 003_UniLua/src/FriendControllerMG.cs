@@ -1,9 +1,10 @@
+using System.Collections.Generic;
 using Cmd;
 using Net;
 
 /// <summary>
 /// Friend requests to the server; a callback given with a request runs when its success is
-/// broadcast by the reply's handler.
+/// broadcast by the reply's handler. The replies' friends and praise state go into FriendData.
 /// </summary>
 public class FriendControllerMG : IFriendController
 {
@@ -20,7 +21,37 @@ public class FriendControllerMG : IFriendController
         n.AddListener(AllEvent.Friend_Del_Success, () => Ins.Call(ref Ins.m_DelCallBack));
         n.AddListener<SimpleRole_List>(AllEvent.Friend_Recieve_New_Friend, list => Ins.Call(ref Ins.m_SearchCallBack, list));
         n.AddListener<SimpleRole_List>(AllEvent.Friend_Recieve_Recommend_Friend, list => Ins.Call(ref Ins.m_RecommendCallBack, list));
+        n.AddListener<RoleFriendInfo>(AllEvent.Friend_Recieve_Friend_List, Ins.OnFriendList);
+        n.AddListener<int>(AllEvent.Friend_Praise_Success, Ins.OnPraised);
+        n.AddListener<int>(AllEvent.Friend_Get_Praised_Reward_Success, idx => Singleton<DataCenter>.Ins.m_FriendData.addReceivedAwardId(idx));
+        n.AddListener<List<FriendPraiseDropInfo>>(AllEvent.Friend_Refresh_Praised_Reward_Success, list => Singleton<DataCenter>.Ins.m_FriendData.m_PraisedRewardList = list);
         return Ins;
+    }
+
+    /// <summary>
+    /// The friend list's reply holds the friends and today's praise state: it replaces what the
+    /// client kept.
+    /// </summary>
+    private void OnFriendList(RoleFriendInfo info)
+    {
+        FriendData data = Singleton<DataCenter>.Ins.m_FriendData;
+        data.m_FriendSimpleData.Clear();
+        foreach (SimpleRole role in info.friend_list)
+        {
+            data.m_FriendSimpleData[role.uid] = role;
+        }
+        data.m_praiseCount = info.praise_count;
+        data.m_BePraiseCount = info.bepraise_count;
+        data.m_PraisedFriends = new List<int>(info.praise_list);
+        data.m_ReceivedAwardList = new List<int>(info.reward_list);
+        data.m_PraisedRewardList = new List<FriendPraiseDropInfo>(info.drop_list);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Friend_Praise_Point_Item);
+    }
+
+    private void OnPraised(int uid)
+    {
+        Singleton<DataCenter>.Ins.m_FriendData.AddFriendToPraisedFriendsList(uid);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Friend_Praise_Point_Item);
     }
 
     private void Call(ref FriendAddSuccessCallBack callback)

@@ -24,6 +24,7 @@ public class PlayDataControllerMG : IPlayDataController
     {
         Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Load_With_Srv, OnItemsLoad);
         Singleton<NotificationMG>.Ins.AddListener<ItemData_Response>(AllEvent.Items_Load_One_With_Srv, OnItemLoadOne);
+        Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Token_Change, delta => SetCurrencyNum(ResourceType.TOKEN, GetCurrencyNum(ResourceType.TOKEN) + delta));
     }
 
     private Dictionary<int, ItemData> Items

@@ -131,7 +131,7 @@ public static class Player
         }
     }
 
-    // An active object and its active children, with the text of their labels, sprites and inputs.
+    // An active object and its active children, with the text of their labels, sprites and inputs, and their buttons switched off.
     private static void Dump(Transform t, int depth, StringBuilder sb)
     {
         sb.Append(' ', depth * 2).Append(t.name);
@@ -149,6 +149,11 @@ public static class Player
         if (sprite != null && sprite.spriteName.Length > 0)
         {
             sb.Append(" [sprite ").Append(sprite.spriteName).Append("]");
+        }
+        UIButton button = t.GetComponent<UIButton>();
+        if (button != null && !button.isEnabled)
+        {
+            sb.Append(" [disabled]");
         }
         sb.Append('\n');
         for (int i = 0; i < t.childCount; i++)
