@@ -1,0 +1,192 @@
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+public class FriendTests
+{
+    internal const string kPanel = "UI Root (2D)/FriendPanel(Clone)/";
+    private const string kAlert = "UI Root (2D)/MsgPanel(Clone)/";
+    // Praised Cleo today (1 of VIP 1's 5 praises), praised 3 times, the first praise reward taken.
+    private const string kPraise = "\"praise_count\": 1, \"bepraise_count\": 3, \"praise_list\": [2003], \"reward_list\": [350000001], "
+        + "\"drop_list\": [{\"idx\": 350000002, \"itemid\": 120609001, \"itemnum\": 2}]";
+
+    internal static string Friends(string praise, params string[] names)
+    {
+        string roles = string.Join(", ", names.Select((n, i) => "{\"uid\": " + (2002 + i) + ", \"rolename\": \"" + n + "\", \"avatar\": 100100001}"));
+        return "{\"friend_list\": [" + roles + "]" + (praise == null ? "" : ", " + praise) + "}";
+    }
+
+    // From the start (gold and 120 tokens in the bag) to the friend screen, the friend list
+    // answered with friendInfo.
+    internal static void OpenFriends(string friendInfo, string energy = "{}")
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 2, \"templateidx\": 120603002, \"itemnum\": 120}");
+        EngineLoop.Run(10);
+        Server.Ins.Queue("CP_LOAD_FRIEND", 0, "RoleFriendInfo", friendInfo);
+        Server.Ins.Queue("CP_LOAD_FRIENDSENERGY", 0, "FriendEnergyData", energy);
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Friend");
+        EngineLoop.Run(5);
+    }
+
+    internal static string Text(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    private static string[] Names()
+    {
+        return GameObject.Find(kPanel + "FriendGrid").transform.GetComponentsInChildren<FriendItemUILogic>().Select(i => i.Namelabel.text).ToArray();
+    }
+
+    private static bool Enabled(string path)
+    {
+        return GameObject.Find(kPanel + path).GetComponent<UIButton>().isEnabled;
+    }
+
+    // J16: the list from the reply; a player found by name is added and a friend deleted, each
+    // followed by the list's reload; the rule screen opens.
+    [Fact]
+    public void FriendScreenListsAddsAndDeletes()
+    {
+        OpenFriends(Friends(null, "Bob", "Cleo"));
+        Assert.Equal(new[] { "Bob", "Cleo" }, Names());
+
+        Server.Ins.Queue("CP_SEEK_ROLE", 0, "SimpleRole_List", "{}");
+        Play.Click(kPanel + "AddBtn");
+        EngineLoop.Run(2);
+        GameObject.Find("UI Root (2D)/FriendAddPanel(Clone)/NameInput").GetComponent<UIInput>().text = "Eve";
+        Server.Ins.Queue("CP_FIND_ROLE", 0, "SimpleRole_List", "{\"list\": [{\"uid\": 2005, \"rolename\": \"Eve\"}]}");
+        Play.Click("UI Root (2D)/FriendAddPanel(Clone)/SearchBtn");
+        EngineLoop.Run(2);
+        Server.Ins.Queue("CP_ADD_FRIEND", 0, "", "");
+        Server.Ins.Queue("CP_LOAD_FRIEND", 0, "RoleFriendInfo", Friends(null, "Bob", "Cleo", "Dan", "Eve"));
+        Play.Click("UI Root (2D)/FriendAddPanel(Clone)/RoleGrid/2005/AddFriendBtn");
+        EngineLoop.Run(3);
+        Assert.Equal(new[] { "Bob", "Cleo", "Dan", "Eve" }, Names());
+
+        Play.Click(kPanel + "FriendGrid/2003/FriendDelBtn");
+        Server.Ins.Queue("CP_DEL_FRIEND", 0, "", "");
+        Server.Ins.Queue("CP_LOAD_FRIEND", 0, "RoleFriendInfo", Friends(null, "Bob"));
+        Play.Click(kAlert + "OkButton");
+        EngineLoop.Run(3);
+        Assert.Equal(new[] { "Bob" }, Names());
+        Assert.Equal("1", Text(kPanel + "FriendNumLabel"));
+        Assert.False(Singleton<DataCenter>.Ins.m_FriendData.isMyFriend(2003));
+
+        Play.Click(kPanel + "RuleBtn");
+        EngineLoop.Run(1);
+        Assert.Equal("Friend_013", Text("UI Root (2D)/FriendRulePanel(Clone)/rule"));
+    }
+
+    // The log's text (a localization key) follows its type, who sent it and, for a praise, its value.
+    [Fact]
+    public void FriendLogTextFollowsTypeSenderAndValue()
+    {
+        OpenFriends(Friends(null, "Bob"));
+        string[] logs = { "1, \"from\": 1001", "1, \"from\": 2002", "3, \"from\": 1001", "2, \"from\": 1001, \"val\": 0", "2, \"from\": 2002, \"val\": 1", "4, \"from\": 2002" };
+        Server.Ins.Queue("CP_LOAD_FRIEND_LOG", 0, "FriendLog_List", "{\"log_list\": [" + string.Join(", ", logs.Select(l => "{\"time\": 1700000300, \"type\": " + l + "}")) + "]}");
+        Play.Click(kPanel + "ReportBtn");
+        EngineLoop.Run(3);
+
+        string[] texts = GameObject.Find("UI Root (2D)/FriendReportPanel(Clone)/ReportNode").transform.GetComponentsInChildren<BattleReportItemLogic>().Select(i => i.DescLabel.text).ToArray();
+        Assert.Equal(new[] { "Friend_008", "Friend_009", "Friend_015", "Friend_017", "Friend_011", "" }, texts);
+    }
+
+    // A name not found and an empty recommendation alert; "no friends yet" empties the list.
+    [Fact]
+    public void SearchMissesAlertAndNoFriendsEmptiesTheList()
+    {
+        OpenFriends(Friends(null, "Bob"));
+        Play.Click(kPanel + "AddBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("210000061", Text(kAlert + "Message"));
+        Play.Click(kAlert + "OkButton");
+        Server.Ins.Queue("CP_FIND_ROLE", (int)SrvErrorCode.SEC_ROLE_NOT_FOUND, "", "");
+        Play.Click("UI Root (2D)/FriendAddPanel(Clone)/SearchBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("210000060", Text(kAlert + "Message"));
+
+        Server.Ins.Queue("CP_LOAD_FRIEND", (int)SrvErrorCode.SEC_FRIENDLIST_NULL, "", "");
+        Singleton<GlobalMG>.Ins.m_FriendController.RefreshFriendList();
+        EngineLoop.Run(2);
+        Assert.Empty(Names());
+        Assert.Equal("0", Text(kPanel + "FriendNumLabel"));
+    }
+
+    // J17: energy sent to Bob and the friends' energy collected; Bob praised (one praise less here
+    // and on the main scene); the praise rewards drawn again for tokens and the second one taken.
+    [Fact]
+    public void EnergyAndPraiseFollowTheReplies()
+    {
+        OpenFriends(Friends(kPraise, "Bob", "Cleo"), "{\"list\": [{\"uid\": 2002}, {\"uid\": 2003}]}");
+        Assert.Equal("2", Text(kPanel + "EnergyNumLabel"));
+        int now = Singleton<GlobalMG>.Ins.m_TimeMG.getCurrentTime();
+        Server.Ins.Queue("CP_GET_FRIENDSENERGY", 0, "FriendEnergy_Response", "{\"uid\": 2002, \"updatetime\": " + now + "}");
+        Play.Click(kPanel + "FriendGrid/2002/SendEnergyBtn");
+        Server.Ins.Queue("CP_AWARD_FRIENDSENERGY", 0, "ItemList_Response", "{}");
+        Play.Click(kPanel + "GetEnergyBtn");
+        EngineLoop.Run(2);
+        Assert.False(Enabled("FriendGrid/2002/SendEnergyBtn"));
+        Assert.Equal("0", Text(kPanel + "EnergyNumLabel"));
+        Assert.False(Enabled("GetEnergyBtn"));
+
+        Assert.Equal("4", Text(kPanel + "PraiseNumLabel"));
+        Server.Ins.Queue("CP_ROLE_PRAISE", 0, "ItemList_Response", "{}");
+        Play.Click(kPanel + "FriendGrid/2002/PraiseBtn");
+        EngineLoop.Run(2);
+        Assert.False(Enabled("FriendGrid/2002/PraiseBtn"));
+        Assert.Equal("3", Text(kPanel + "PraiseNumLabel"));
+        Assert.Equal("3", Text(Play.kMainScene + "PraisePoint"));
+
+        Server.Ins.Queue("CP_REFRESH_PRAISE_REWARD", 0, "FriendPraiseDropList", "{\"list\": [{\"idx\": 350000002, \"itemid\": 120609001, \"itemnum\": 4}]}");
+        Play.Click(kPanel + "RefreshRewardBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("110", Text(Play.kMainScene + "Token"));
+        Assert.Equal("4", Text(kPanel + "RewardGrid/350000002/ItemNum"));
+        Server.Ins.Queue("CP_RECV_PRAISE_REWARD", 0, "ItemList_Response", "{}");
+        Play.Click(kPanel + "RewardGrid/350000002");
+        EngineLoop.Run(2);
+        Assert.NotNull(GameObject.Find(kPanel + "RewardGrid/350000002/HasRewardMark"));
+    }
+
+    // A reward taken shows so; one whose praises are reached can be taken; one short of praises or
+    // of VIP level sends nothing (the VIP need alerts). All praises used: no friend can be praised.
+    [Fact]
+    public void RewardStatesAndPraisesLeftFollowTheRules()
+    {
+        OpenFriends(Friends("\"praise_count\": 5, \"bepraise_count\": 3, \"reward_list\": [350000001]", "Bob"));
+        Assert.NotNull(GameObject.Find(kPanel + "RewardGrid/350000001/HasRewardMark"));
+        Assert.NotNull(GameObject.Find(kPanel + "RewardGrid/350000002/RewardEffect"));
+        Assert.Equal(Color.grey, GameObject.Find(kPanel + "RewardGrid/350000003/ItemIcon").GetComponent<UITexture>().color);
+        Assert.False(Enabled("FriendGrid/2002/PraiseBtn"));
+        Assert.Equal("0", Text(Play.kMainScene + "PraisePoint"));
+
+        Play.Click(kPanel + "RewardGrid/350000003");
+        Assert.Null(Server.Ins.Receive());
+        Assert.Equal("210000058", Text(kAlert + "Message"));
+
+        OpenFriends(Friends("\"bepraise_count\": 0", "Bob"));
+        Play.Click(kPanel + "RewardGrid/350000001");
+        Assert.Null(Server.Ins.Receive());
+        Assert.Null(GameObject.Find(kAlert + "Message"));
+    }
+
+    // Praised already, not a friend, energy full: each alerts, and no praise is counted.
+    [Theory]
+    [InlineData("CP_ROLE_PRAISE", "PraiseBtn", SrvErrorCode.SEC_FRIENDPRAISE_FAILED_PRAISED, "210000063")]
+    [InlineData("CP_ROLE_PRAISE", "PraiseBtn", SrvErrorCode.SEC_FRIENDPRAISE_NOT_FIND_FRIEND, "210000064")]
+    [InlineData("CP_GET_FRIENDSENERGY", "SendEnergyBtn", SrvErrorCode.SEC_ADD_FRIENDSENERGY_IS_FULL, "210000062")]
+    public void RefusedPraiseOrEnergyAlerts(string protocol, string button, SrvErrorCode code, string alert)
+    {
+        OpenFriends(Friends(kPraise, "Bob"));
+        Server.Ins.Queue(protocol, (int)code, "FriendEnergy_Response", "{\"uid\": 2002, \"updatetime\": " + Singleton<GlobalMG>.Ins.m_TimeMG.getCurrentTime() + "}");
+        Play.Click(kPanel + "FriendGrid/2002/" + button);
+        EngineLoop.Run(2);
+
+        Assert.Equal(alert, Text(kAlert + "Message"));
+        Assert.Equal("4", Text(kPanel + "PraiseNumLabel"));
+        Assert.Equal(button == "SendEnergyBtn", !Enabled("FriendGrid/2002/SendEnergyBtn"));
+    }
+}
