@@ -4,7 +4,7 @@ using System.Text.Json;
 
 namespace MiniJSON
 {
-    public static class Json
+    public class Json
     {
         public static object Deserialize(string json)
         {

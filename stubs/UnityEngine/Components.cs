@@ -15,7 +15,21 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public Material material;
+        private Material m_Material;
+
+        // As Unity's: the renderer's own material, made on first use when none was given.
+        public Material material
+        {
+            get
+            {
+                if (m_Material == null)
+                {
+                    m_Material = new Material();
+                }
+                return m_Material;
+            }
+            set { m_Material = value; }
+        }
     }
 
     public class MeshRenderer : Renderer
