@@ -10,7 +10,7 @@ CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNe
 CREATE TABLE "ActorAttribute" ("ID" INTEGER);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '');
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', '', '', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');

@@ -180,6 +180,7 @@ public class LoginMG : ILoginControl
         {
             LoginData.logicSrvInfo.logicServId = LoginData.srvList[0].sid;
         }
+        DataEyeMG.DCEventOnEventBeforeLogin(AllDataEyeEent.BEGIN_LOGIN_EVENT_GET_SRVLIST_FINISH);
         UiFactory.Ins.UnshowUI(loginPanel);
         srvSelectPanel = UiFactory.Ins.ShowUI(UiPrefabName.SrvSelectPanel);
     }

@@ -47,6 +47,7 @@ public class UIMG
             {
                 m_Root = new GameObject(kRootName);
                 m_Root.AddComponent<UIRoot>();
+                m_Root.AddComponent<UIScaleAdjust>();
             }
             return m_Root;
         }
