@@ -55,6 +55,7 @@ INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0,
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
+INSERT INTO "JumpInterface" VALUES (360200007, 9, 0);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 

@@ -117,9 +117,7 @@ public class NewGuideMainScene : MonoBehaviour
      /// <param name="type"></param>
     public void SetNewSystemOpened(MaimSceneMenuType type)
     {
-        // Stores the key as the prefix plus the enum name, for example "MaimSceneMenuTypeGuild";
-        // OnNewSystemClick stores only the enum name.
-        LoginDataMG.setValue("MaimSceneMenuType" + type, "1");
+        LoginDataMG.setValue(type.ToString(), "1");
         SetNewSystemFirstEffect(MaimSceneMenus[(int)type], false);
 
     }

@@ -28,9 +28,23 @@ public class SystemMG : Singleton<SystemMG>
         return open;
     }
 
+    /// <summary>
+    /// Open, and not yet marked seen on this device (the main scene marks it when its button is tapped).
+    /// </summary>
+    public bool GetSystemIfNewOpenAndShowFirstEffect(MaimSceneMenuType type)
+    {
+        return m_Opened.Contains(type) && LoginDataMG.getValue(type.ToString()) != "1";
+    }
+
+    /// <summary>
+    /// A system newly opened is told to the main scene.
+    /// </summary>
     public void OpenSystemIfOpen(MaimSceneMenuType type)
     {
-        m_Opened.Add(type);
+        if (m_Opened.Add(type))
+        {
+            Singleton<NotificationMG>.Ins.Broadcast(AllEvent.On_System_Opened);
+        }
     }
 
     public void SetUiSystemState(UiSystemState state)
