@@ -39,6 +39,7 @@ public class SdkTests
     {
         Play.Boot();
         DCAgent.Told.Clear();
+        GameObject.Find(Play.kLogin + "UserName").GetComponent<UIInput>().text = "tester";
         Server.Ins.Queue("CP_LOAD_SERVERLIST", 3, "", "");
         Server.Ins.Queue("CP_LOGIN_ACCOUNT", 0, "LobbyUid_Reponse", "{\"uid\": 1001}");
         Play.Click(Play.kLogin + "LoginBtn");
