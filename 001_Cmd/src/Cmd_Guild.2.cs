@@ -120,6 +120,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildDonate_List")]
   public class GuildDonate_List : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.GuildDonate_Request> _list = new global::System.Collections.Generic.List<Cmd.GuildDonate_Request>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.GuildDonate_Request> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -354,6 +360,20 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildShop_Response")]
   public class GuildShop_Response : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.GuildShopData> _list = new global::System.Collections.Generic.List<Cmd.GuildShopData>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.GuildShopData> list
+    {
+      get { return _list; }
+    }
+    private int _guildshoplv = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"guildshoplv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int guildshoplv
+    {
+      get { return _guildshoplv; }
+      set { _guildshoplv = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -362,6 +382,22 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildShopData")]
   public class GuildShopData : global::ProtoBuf.IExtensible
   {
+    private int _templateidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"templateidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int templateidx
+    {
+      get { return _templateidx; }
+      set { _templateidx = value; }
+    }
+    private int _num = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int num
+    {
+      get { return _num; }
+      set { _num = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -24,7 +24,7 @@ public class ClientLogic : MonoBehaviour
         _ins = null;
     }
 
-    public void SendEventToLogic(CombatEvent eventName, int targetid, object data, delEventFinished onfinish)
+    public void SendEventToLogic(CombatEvent eventName, int targetid = 0, object data = null, delEventFinished onfinish = null)
     {
         foreach (iCombatLogic logic in GetComponentsInChildren<iCombatLogic>())
         {

@@ -3,4 +3,5 @@ public enum CombatEvent
 {
     Level_Active_Trigger,
     Actor_AI_Cast_Skill,
+    Network_Received_Level_result,
 }

@@ -140,6 +140,18 @@ public static class UnityUtility
         return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
+    // Month, day, hours and minutes of a server time, in local time.
+    public static string GetSerTimeToLocalTimeStringMDHM(int serverTime)
+    {
+        return ConvertIntDateTime(serverTime).ToString("MM-dd HH:mm");
+    }
+
+    // A role whose last active time is 0 is online now.
+    public static string getOnLineOrOffLine(int lastActiveTime)
+    {
+        return Localization.instance.Get(lastActiveTime == 0 ? "Online" : "Offline");
+    }
+
     public static void PlayButtonClickSound()
     {
         SoundManager.Ins.PlayAudio("Wave/Sound/sound_button.wav", false);

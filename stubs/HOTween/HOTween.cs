@@ -7,6 +7,7 @@ using UnityEngine;
 
 namespace Holoville.HOTween.Core
 {
+    public delegate void TweenCallback();
     public delegate void TweenCallbackWParms(Holoville.HOTween.TweenEvent p_callbackData);
 }
 
@@ -29,6 +30,11 @@ namespace Holoville.HOTween
         {
             m_Props.Add(new KeyValuePair<string, object>(p_propName, p_endVal));
             return this;
+        }
+
+        public TweenParms OnComplete(TweenCallback p_function)
+        {
+            return OnComplete(delegate(TweenEvent e) { p_function(); });
         }
 
         public TweenParms OnComplete(TweenCallbackWParms p_function, params object[] p_funcParms)
