@@ -67,8 +67,11 @@ CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 CREATE TABLE "Lua" ("ID" INTEGER, "LuaFile" TEXT, "LuaFunc" TEXT, "LuaParam" TEXT);
 
 CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
+INSERT INTO "MemberPermission" VALUES (380100001, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0);
+INSERT INTO "MemberPermission" VALUES (380100004, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 
 CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Quality" INTEGER);
+INSERT INTO "MercenaryHead" VALUES (1, 'head_01', 'HeadAtlas', 3);
 
 CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
 
@@ -93,11 +96,15 @@ CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleTy
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+INSERT INTO "Setting1" VALUES ('UnionCreateCost', 100);
+INSERT INTO "Setting1" VALUES ('UnionApplyNum', 2);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
+INSERT INTO "Setting" VALUES ('UnionPostLength', '40');
+INSERT INTO "Setting" VALUES ('UnionNameLength', '14');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
@@ -163,6 +170,8 @@ CREATE TABLE "UnionContribution" ("ID" INTEGER, "Type" INTEGER, "Contribution" I
 CREATE TABLE "UnionLevel" ("ID" INTEGER, "UnionLevelLevel" INTEGER, "UnionLevelExp" INTEGER, "RelateLevelID" INTEGER, "CostGold" INTEGER, "EnterNum" INTEGER, "LevelDesc" TEXT, "DropStaffID1" INTEGER, "DropStaffID2" INTEGER, "DropStaffID3" INTEGER, "InsetAtlas" TEXT, "InsetName" TEXT, "BattleTime" INTEGER);
 
 CREATE TABLE "UnionMain" ("ID" INTEGER, "UnionIconAtlas" TEXT, "UnionIconName" TEXT, "UnionLevel" INTEGER, "UnionExp" INTEGER, "FuntionNum" INTEGER, "FuntionNum2" INTEGER);
+INSERT INTO "UnionMain" VALUES (380000002, '', '', 2, 1200, 30, 0);
+INSERT INTO "UnionMain" VALUES (380000003, '', '', 3, 2400, 35, 0);
 
 CREATE TABLE "UnionMessage" ("ID" INTEGER, "MessageType" INTEGER, "MessageText" TEXT);
 

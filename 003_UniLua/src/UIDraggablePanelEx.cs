@@ -80,9 +80,11 @@ public class UIDraggablePanelEx : MonoBehaviour
         UpdateAllItems(false);
     }
 
+    // Scrolls back to the first row; the rows are refilled by the next UpdateAllItems, as the caller may not have set the
+    // new row count yet.
     public void ResetPosition()
     {
-        UpdateAllItems(true);
+        m_FirstIndex = 0;
     }
 
     // A drag up shows the next data row; past the last one it asks for more.

@@ -1,4 +1,5 @@
-// Stand-in for NGUI's tweeners (UITweener, TweenAlpha, TweenPosition): they run over the engine's frames and call onFinished.
+// Stand-in for NGUI's tweeners (UITweener, TweenAlpha, TweenPosition): they run over the engine's frames and call onFinished
+// (and the event receiver's callWhenFinished).
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -13,6 +14,9 @@ public abstract class UITweener : MonoBehaviour
     public delegate void OnFinished(UITweener tween);
 
     public OnFinished onFinished;
+    // Who hears callWhenFinished(tween) at the end; properties, so the placeholders leave them unset unless they name them.
+    public GameObject eventReceiver { get; set; }
+    public string callWhenFinished { get; set; }
     public Style style = Style.Once;
     public float delay;
     public float duration = 1f;
@@ -65,6 +69,10 @@ public abstract class UITweener : MonoBehaviour
             if (onFinished != null)
             {
                 onFinished(this);
+            }
+            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
+            {
+                eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
             }
         }
     }

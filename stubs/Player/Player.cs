@@ -64,14 +64,17 @@ public static class Player
                 }
             case "type":
                 {
-                    // PATH may hold spaces: the longest leading part that names an input is the path.
+                    // PATH may hold spaces: the longest leading part that names an input is the path. The text is
+                    // typed into the selected input and confirmed.
                     for (int i = rest.Length; i > 0; i = rest.LastIndexOf(' ', i - 1))
                     {
                         GameObject go = GameObject.Find(rest.Substring(0, i));
                         UIInput inputField = go == null ? null : go.GetComponent<UIInput>();
                         if (inputField != null)
                         {
+                            inputField.selected = true;
                             inputField.text = i < rest.Length ? rest.Substring(i + 1) : "";
+                            inputField.Submit();
                             return null;
                         }
                     }
