@@ -50,9 +50,11 @@ CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTE
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
 
 CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
-INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120100101, 'Item_Potion', '', 0, 1, 0, 0, 2, 0, 0, 'IconAtlas', 'potion', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603006, 'Item_GuildHonour', '', 0, 2, 0, 0, 4, 0, 0, 'IconAtlas', 'honour', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
@@ -98,6 +100,11 @@ CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT,
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
 INSERT INTO "Setting1" VALUES ('UnionCreateCost', 100);
 INSERT INTO "Setting1" VALUES ('UnionApplyNum', 2);
+INSERT INTO "Setting1" VALUES ('UnionContributionPeak', 10000);
+INSERT INTO "Setting1" VALUES ('UnionShopInitial', 10);
+INSERT INTO "Setting1" VALUES ('UnionShopPeak', 50);
+INSERT INTO "Setting1" VALUES ('UnionShopStep', 10);
+INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
@@ -105,6 +112,7 @@ INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
 INSERT INTO "Setting" VALUES ('UnionPostLength', '40');
 INSERT INTO "Setting" VALUES ('UnionNameLength', '14');
+INSERT INTO "Setting" VALUES ('UnionRecruitLength', '40');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
@@ -162,6 +170,8 @@ CREATE TABLE "TriggerMore" ("ID" INTEGER, "TriggerType" TEXT, "TriggerID" TEXT);
 CREATE TABLE "Trigger" ("ID" INTEGER, "Type" INTEGER, "ConditionType" INTEGER, "Condition" INTEGER, "CastDelay" INTEGER, "CD" INTEGER);
 
 CREATE TABLE "UnionActive" ("ID" INTEGER, "ActiveNum" INTEGER, "ActiveReward" INTEGER, "RewardNum" INTEGER);
+INSERT INTO "UnionActive" VALUES (390000001, 100, 120100101, 2);
+INSERT INTO "UnionActive" VALUES (390000002, 300, 120603006, 30);
 
 CREATE TABLE "UnionBoss" ("ID" INTEGER, "Type" INTEGER, "DmgMin" INTEGER, "DmgMax" INTEGER, "Contribution" INTEGER, "ShopPoint" INTEGER, "ItemId1" INTEGER, "ItemNum1" INTEGER, "ItemId2" INTEGER, "ItemNum2" INTEGER, "ItemId3" INTEGER, "ItemNum3" INTEGER);
 
@@ -172,16 +182,25 @@ CREATE TABLE "UnionLevel" ("ID" INTEGER, "UnionLevelLevel" INTEGER, "UnionLevelE
 CREATE TABLE "UnionMain" ("ID" INTEGER, "UnionIconAtlas" TEXT, "UnionIconName" TEXT, "UnionLevel" INTEGER, "UnionExp" INTEGER, "FuntionNum" INTEGER, "FuntionNum2" INTEGER);
 INSERT INTO "UnionMain" VALUES (380000002, '', '', 2, 1200, 30, 0);
 INSERT INTO "UnionMain" VALUES (380000003, '', '', 3, 2400, 35, 0);
+INSERT INTO "UnionMain" VALUES (380001001, '', '', 1, 100, 2, 800);
+INSERT INTO "UnionMain" VALUES (380001002, '', '', 2, -1, 3, 700);
+INSERT INTO "UnionMain" VALUES (380002001, '', '', 1, 200, 0, 0);
+INSERT INTO "UnionMain" VALUES (380002002, '', '', 2, -1, 0, 0);
 
 CREATE TABLE "UnionMessage" ("ID" INTEGER, "MessageType" INTEGER, "MessageText" TEXT);
 
 CREATE TABLE "UnionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "UnionShop" VALUES (381000001, 120100101, 5, 120603006, 20);
+INSERT INTO "UnionShop" VALUES (381000002, 120603001, 1000, 120603006, 40);
+INSERT INTO "UnionShop" VALUES (381000003, 120100101, 20, 120603006, 60);
 
 CREATE TABLE "UnionShopExp" ("ID" INTEGER, "UnionShopLevel" INTEGER, "UnionShopExp" INTEGER);
 
 CREATE TABLE "UnionShopItem" ("ID" INTEGER, "ShopItemID" INTEGER, "UnlockLevel" INTEGER, "LevelNum1" INTEGER, "LevelNum2" INTEGER, "LevelNum3" INTEGER, "LevelNum4" INTEGER, "LevelNum5" INTEGER, "LevelNum6" INTEGER, "LevelNum7" INTEGER, "LevelNum8" INTEGER, "LevelNum9" INTEGER, "LevelNum10" INTEGER, "NeedContribution" INTEGER);
 
 CREATE TABLE "UnionStaff" ("ID" INTEGER, "Type" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "ItemNumUp" INTEGER, "AddShopExp" INTEGER, "AddBossExp" INTEGER, "AddContribution" INTEGER, "AddShopToken" INTEGER, "UnionLevelNum" INTEGER);
+INSERT INTO "UnionStaff" VALUES (380200001, 1, 120603001, 1000, 500, 10, 0, 20, 5, 1);
+INSERT INTO "UnionStaff" VALUES (380200002, 2, 120603002, 20, 10, 0, 15, 30, 8, 1);
 
 CREATE TABLE "Unlock" ("ID" INTEGER, "SystemType" INTEGER, "Value" INTEGER);
 

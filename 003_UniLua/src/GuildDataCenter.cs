@@ -583,7 +583,7 @@ public class GuildDataCenter
         else
         {
             int expNum = 0;
-            UnionMainConfig unionTableConfig = Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey(getMyGuildDetailInfo().bosslv + 380001000);//boss等级经验信息
+            UnionMainConfig unionTableConfig = Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey(getMyGuildDetailInfo().bosslv + 380002000);//boss等级经验信息
             contributionValue = unionStaffTableConfig.AddContribution;
             expNum = unionStaffTableConfig.AddBossExp;
             //工会增加联盟贡献
@@ -628,7 +628,7 @@ public class GuildDataCenter
             // stopped where the row's UnionExp is -1.
             while (getMyGuildDetailInfo().bossexp >= unionTableConfig.UnionExp)
             {
-                if (Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey((getMyGuildDetailInfo().bosslv + 380001000)).UnionExp == -1)
+                if (Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey((getMyGuildDetailInfo().bosslv + 380002000)).UnionExp == -1)
                 {
                     getMyGuildDetailInfo().bossexp = unionTableConfig.UnionExp;
                     expNum = 0;

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's controls (event listener, buttons, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
+// Stand-in for NGUI's controls (event listener, buttons, button message, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -45,6 +45,22 @@ public class UIEventListener : MonoBehaviour
             listener = go.AddComponent<UIEventListener>();
         }
         return listener;
+    }
+}
+
+// A tap sends functionName(this object) to the target (this object when unset); properties, so the placeholders
+// leave them unset unless they name them.
+public class UIButtonMessage : MonoBehaviour
+{
+    public GameObject target { get; set; }
+    public string functionName { get; set; }
+
+    void OnClick()
+    {
+        if (enabled && !string.IsNullOrEmpty(functionName))
+        {
+            (target != null ? target : gameObject).SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
+        }
     }
 }
 

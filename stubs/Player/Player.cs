@@ -59,6 +59,13 @@ public static class Player
                     {
                         return "no object " + rest;
                     }
+                    // A tap hits an object through its collider: one switched off takes no tap.
+                    Collider collider = go.GetComponent<Collider>();
+                    if (collider != null && !collider.enabled)
+                    {
+                        output.WriteLine("  (its collider is off: the tap is not taken)");
+                        return null;
+                    }
                     go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                     return null;
                 }

@@ -116,10 +116,13 @@ namespace UnityEngine
             s_invokes.RemoveAll(i => i.target == (object)target);
         }
 
-        // One frame: pending level loads, Start, Update, Invoke, coroutines, LateUpdate, deferred destroys,
+        // One frame: destroys asked for before it, pending level loads, Start, Update, Invoke, coroutines, LateUpdate,
+        // deferred destroys,
         // then Time advances.
         public static void Frame()
         {
+            // Destroys asked for between frames (a tap, a test's call) belong to the frame that ended.
+            DestroyPending();
             InFrame = true;
             if (s_pendingLoads.Count > 0)
             {
@@ -177,16 +180,21 @@ namespace UnityEngine
             RunCoroutines();
             RunMessage("LateUpdate");
 
-            foreach (Object obj in s_destroys.ToArray())
-            {
-                s_destroys.Remove(obj);
-                obj.DestroyNow();
-            }
+            DestroyPending();
 
             InFrame = false;
             Time.s_frameCount++;
             Time.s_time += Time.deltaTime;
             Time.s_unscaledTime += Time.kFrameStep;
+        }
+
+        private static void DestroyPending()
+        {
+            foreach (Object obj in s_destroys.ToArray())
+            {
+                s_destroys.Remove(obj);
+                obj.DestroyNow();
+            }
         }
 
         public static void Run(int frames)
