@@ -59,6 +59,7 @@ INSERT INTO "Item" VALUES (120603006, 'Item_GuildHonour', '', 0, 2, 0, 0, 4, 0, 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
+INSERT INTO "KeyWord" VALUES (1, 'admin');
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
 
@@ -174,6 +175,8 @@ INSERT INTO "UnionActive" VALUES (390000001, 100, 120100101, 2);
 INSERT INTO "UnionActive" VALUES (390000002, 300, 120603006, 30);
 
 CREATE TABLE "UnionBoss" ("ID" INTEGER, "Type" INTEGER, "DmgMin" INTEGER, "DmgMax" INTEGER, "Contribution" INTEGER, "ShopPoint" INTEGER, "ItemId1" INTEGER, "ItemNum1" INTEGER, "ItemId2" INTEGER, "ItemNum2" INTEGER, "ItemId3" INTEGER, "ItemNum3" INTEGER);
+INSERT INTO "UnionBoss" VALUES (382000001, 2, 10000, 0, 0, 0, 120603006, 20, 120100101, 1, 0, 0);
+INSERT INTO "UnionBoss" VALUES (382000002, 2, 50000, 0, 0, 0, 120603006, 50, 0, 0, 0, 0);
 
 CREATE TABLE "UnionContribution" ("ID" INTEGER, "Type" INTEGER, "Contribution" INTEGER, "Peak" INTEGER);
 
