@@ -156,8 +156,8 @@ public class GuildTests
         Assert.Equal(message, TakeAlert());
     }
 
-    // J11: the ranking lists the guilds; a search replaces them; apply and cancel switch the row's button; a row's tap
-    // opens the guild's detail with its members.
+    // J11: the ranking lists the guilds and a drag past the last asks for the next page; a search replaces them; apply
+    // and cancel switch the row's button; a row's tap opens the guild's detail with its members.
     [Fact]
     public void RankingFindApplyCancelAndDetail()
     {
@@ -167,6 +167,8 @@ public class GuildTests
         EngineLoop.Run(3);
         Transform rows = GameObject.Find(kRanking + "DragPanel").transform;
         Assert.Equal("Frost", rows.GetChild(1).Find("GuildNameText").GetComponent<UILabel>().text);
+        List<GuildList_Request> next = Sent<GuildList_Request>(NetProtocol.CP_LOAD_GUILDLIST, () => rows.gameObject.SendMessage("OnDrag", new Vector2(0f, 40f)));
+        Assert.Equal(new[] { 2, 10 }, new[] { next[0].idx, next[0].num });
 
         Reply("CP_FIND_GUILD", "GuildList", "{\"list\": [" + kFrost + "]}");
         Type(kRanking + "GuildSearchTextInput", "Frost");
