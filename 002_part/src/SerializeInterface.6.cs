@@ -199,16 +199,32 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// HeroHPInfo declares no fields yet, so only the extension data it was read with goes out.
+      /// Writes heroid and hp, fields 1 and 2; zero ints are left out.
       /// </summary>
       private static  void Write(global::Cmd.HeroHPInfo instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.HeroHPInfo)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.HeroHPInfo), instance.GetType()); }
+            if (instance.heroid != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.heroid, dest); }
+            if (instance.hp != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.hp, dest); }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.HeroHPInfo Read(global::Cmd.HeroHPInfo instance, ProtoReader source) {
             int field;
             while((field = source.ReadFieldHeader())>0) {
                   switch(field) {
+                        case 1:
+                              if(instance == null) {
+                                    instance = new global::Cmd.HeroHPInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.heroid = source.ReadInt32();
+                              break;
+                        case 2:
+                              if(instance == null) {
+                                    instance = new global::Cmd.HeroHPInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.hp = source.ReadInt32();
+                              break;
                         default:
                               if(instance == null) {
                                     instance = new global::Cmd.HeroHPInfo();
