@@ -179,6 +179,30 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RankingData")]
   public class RankingData : global::ProtoBuf.IExtensible
   {
+    private int _ranking = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ranking", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int ranking
+    {
+      get { return _ranking; }
+      set { _ranking = value; }
+    }
+    private string _rolename = "";
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rolename", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string rolename
+    {
+      get { return _rolename; }
+      set { _rolename = value; }
+    }
+    private int _templateidx = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"templateidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int templateidx
+    {
+      get { return _templateidx; }
+      set { _templateidx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -187,6 +211,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RankingList")]
   public class RankingList : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.RankingData> _list = new global::System.Collections.Generic.List<Cmd.RankingData>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.RankingData> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -9,6 +9,22 @@ namespace Cmd
     {
       get { return _list; }
     }
+    private int _guild_upcount = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"guild_upcount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int guild_upcount
+    {
+      get { return _guild_upcount; }
+      set { _guild_upcount = value; }
+    }
+    private int _expedition_upcount = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"expedition_upcount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int expedition_upcount
+    {
+      get { return _expedition_upcount; }
+      set { _expedition_upcount = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -53,14 +53,22 @@ CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER
 INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120701001, 'Item_ArcadeChest', '', 0, 0, 0, 0, 2, 0, 0, 'IconAtlas', 'arcade_chest', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120701002, 'Item_ArcadeScroll', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'arcade_scroll', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
+INSERT INTO "LevelContent" VALUES (130404005, 0, 120701001, 120701002, 120603001);
+INSERT INTO "LevelContent" VALUES (130404006, 0, 120701001, 120701002, 120603001);
+INSERT INTO "LevelContent" VALUES (130404007, 0, 120701002, 120701001, 120603001);
 
 CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER);
+INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 300, 0);
+INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0);
+INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0);
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
@@ -93,6 +101,7 @@ CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleTy
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+INSERT INTO "Setting1" VALUES ('DungeonResetGold', 50);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
@@ -185,5 +194,6 @@ CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER
 CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
 INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000001, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000004, 4, 0, 0, 0, 0, 2, 3, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

@@ -32,7 +32,11 @@ public class MainSceneMG : IMainScene
             { "Friend", OnMenuItem_Friend_Clicked }, { "Risk", OnMenuItem_Risk_Clicked },
             { "Rank", OnMenuItem_Rank_Clicked }, { "Log", OnMenuItem_Log_Clicked },
             { "Achievement", OnMenuItem_Achievement_Clicked }, { "Settting", OnMenuItem_Settting_Clicked },
-            { "Transfer", OnTransferBtnClicked }, { "Quest", OnMenuItem_Quest_Clicked }
+            { "Transfer", OnTransferBtnClicked }, { "Quest", OnMenuItem_Quest_Clicked },
+            // The modes' buttons (NewGuideMainScene's Shilianchang, WorldBoss and Yuanzheng).
+            { "Shilianchang", () => Singleton<ArcadeMG>.Ins.ShowArcadePanel(true) },
+            { "WorldBoss", Singleton<WorldBossMG>.Ins.ShowWorldBossPanel },
+            { "Yuanzheng", () => YuanzhengPanelLogic.getYuanzhengDataAndShow(true) }
         };
         foreach (Transform t in go.GetComponentsInChildren<Transform>(true))
         {

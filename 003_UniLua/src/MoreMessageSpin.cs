@@ -14,4 +14,13 @@ public class MoreMessageSpin : Singleton<MoreMessageSpin>
             m_Spin = UiFactory.Ins.ShowModalUI(UiPrefabName.WaitProBar);
         }
     }
+
+    public void Hide()
+    {
+        if (m_Spin != null)
+        {
+            UiFactory.Ins.UnshowUI(m_Spin);
+            m_Spin = null;
+        }
+    }
 }

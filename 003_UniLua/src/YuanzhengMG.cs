@@ -13,7 +13,18 @@ public class YuanzhengMG : Singleton<YuanzhengMG>
     private Dictionary<int, int> m_MyHeroHp = new Dictionary<int, int>();
     private Dictionary<int, int> m_EnemyHeroHp = new Dictionary<int, int>();
 
-    public void SetHeroHp(List<HeroHPInfo> myHeros, List<HeroHPInfo> enemyHeros)
+    /// <summary>
+    /// The server's tower info: the floor reached (a level config id, 0 before the first), the
+    /// resets left and both sides' life.
+    /// </summary>
+    public void SetTowerInfo(ExpeditionTowerInfo info)
+    {
+        Singleton<DataCenter>.Ins.m_YuanzhengData.currentTowerIdx = info.curr_toweridx;
+        Singleton<DataCenter>.Ins.m_YuanzhengData.leftResetCount = info.reset_count;
+        SetHeroHp(info.my_hero_state, info.enemy_hero_state);
+    }
+
+    private void SetHeroHp(List<HeroHPInfo> myHeros, List<HeroHPInfo> enemyHeros)
     {
         m_MyHeroHp.Clear();
         foreach (HeroHPInfo info in myHeros)

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's controls (event listener, buttons, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
+// Stand-in for NGUI's controls (event listener, buttons, button message, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -45,6 +45,22 @@ public class UIEventListener : MonoBehaviour
             listener = go.AddComponent<UIEventListener>();
         }
         return listener;
+    }
+}
+
+// A tap sends functionName(this object) to the target (this object when unset); properties, so the placeholders
+// leave them unset unless they name them.
+public class UIButtonMessage : MonoBehaviour
+{
+    public GameObject target { get; set; }
+    public string functionName { get; set; }
+
+    void OnClick()
+    {
+        if (enabled && !string.IsNullOrEmpty(functionName))
+        {
+            (target != null ? target : gameObject).SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
+        }
     }
 }
 
@@ -95,22 +111,31 @@ public class UIButton : MonoBehaviour
     }
 }
 
-// A toggle: a tap flips it; its check sprite shows when checked.
+// A toggle: a tap flips it; its check sprite shows when checked, and each change is sent to the event
+// receiver as functionName(bool). The receiver is a property, so the placeholders leave it unset unless they name it.
 public class UICheckbox : MonoBehaviour
 {
     public UISprite checkSprite;
     [SerializeField]
     private bool m_Checked = true;
 
+    public GameObject eventReceiver { get; set; }
+    public string functionName { get; set; } = "OnActivate";
+
     public bool isChecked
     {
         get { return m_Checked; }
         set
         {
+            bool changed = m_Checked != value;
             m_Checked = value;
             if (checkSprite != null)
             {
                 checkSprite.alpha = value ? 1f : 0f;
+            }
+            if (changed && eventReceiver != null && !string.IsNullOrEmpty(functionName))
+            {
+                eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
             }
         }
     }
@@ -155,6 +180,20 @@ public class UIInput : MonoBehaviour
     {
         get { return m_Selected; }
         set { m_Selected = value; }
+    }
+
+    // Who hears the submit (the input itself when unset), and as what; properties, so the placeholders leave them
+    // unset unless they name them.
+    public GameObject eventReceiver { get; set; }
+    public string functionName { get; set; } = "OnSubmit";
+
+    // The typed text is confirmed (the Enter key, or the phone keyboard's done): the receiver hears
+    // functionName(text) and the input is no longer selected.
+    public void Submit()
+    {
+        GameObject receiver = eventReceiver != null ? eventReceiver : gameObject;
+        receiver.SendMessage(functionName, m_Text, SendMessageOptions.DontRequireReceiver);
+        m_Selected = false;
     }
 }
 

@@ -121,6 +121,13 @@ namespace Net
         CP_LOAD_MAIL,
         CP_LOAD_LEVEL,
         // The arcade's (tower's) data, asked by ArcadeMG.RequestArcadeData.
-        CP_LOAD_TOWER
+        CP_LOAD_TOWER,
+        // The arcade's enter, run result, one-key sweep, reset, bought reset and rank list, asked by ArcadeMG.
+        CP_ENTER_PROGRD,
+        CP_PROGRD_RESULT,
+        CP_PROGRD_MOPUP,
+        CP_RESET_PROGRD,
+        CP_BUY_PROGRD_RESET,
+        CP_PROGRD_RANK
     }
 }
