@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// 出战队伍: the team a mode's fight takes; the start button hands on to the mode's callback.
+// 出战队伍: the team screen a mode's fight opens; its start button hands on to the mode's callback.
 public class EditRoleQueue : MonoBehaviour
 {
     public GameObject StartBtn;
@@ -15,14 +15,8 @@ public class EditRoleQueue : MonoBehaviour
         UIEventListener.Get(CloseBtn).onClick = OnCloseBtnClick;
     }
 
-    // An empty team shows an alert and starts nothing.
     void OnStartBtnClick(GameObject obj)
     {
-        if (Singleton<DataCenter>.Ins.choosedRole.Count <= 0)
-        {
-            BaseMonoMG<AlertMsgData>.Ins.addPopGameAlert(ProvisoAlertType.kProvisoNoneAlert, GameAlertType.kPopNormal, MsgAlertType.kNone, new CombatEventData(210100003), null, null);
-            return;
-        }
         UiFactory.Ins.UnshowUI(gameObject);
         if (mCallback != null)
         {
