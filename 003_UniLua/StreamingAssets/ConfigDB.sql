@@ -42,6 +42,8 @@ CREATE TABLE "EquitEvolve" ("ID" INTEGER, "EvolveItemID1" INTEGER, "EvolveItemNu
 CREATE TABLE "EquitStrengthen" ("ID" INTEGER);
 
 CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "ExpeditionShop" VALUES (390001001, 120701001, 1, 120603005, 30);
+INSERT INTO "ExpeditionShop" VALUES (390001002, 120701002, 2, 120603005, 80);
 
 CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "Itemdrop" TEXT);
 
@@ -55,6 +57,7 @@ INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0,
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120701001, 'Item_ArcadeChest', '', 0, 0, 0, 0, 2, 0, 0, 'IconAtlas', 'arcade_chest', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120701002, 'Item_ArcadeScroll', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'arcade_scroll', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603005, 'Item_ExpeditionToken', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'expedition_token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
@@ -102,6 +105,10 @@ CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT,
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
 INSERT INTO "Setting1" VALUES ('DungeonResetGold', 50);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopInitial', 10);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopPeak', 30);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopStep', 5);
+INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Three event centers: server replies by protocol, system (UI) events and game events. A post
-/// hands its listeners an EventData of its two values, at once or in EventMG's next Update.
+/// hands its listeners an EventData of its values, at once or in EventMG's next Update.
 /// </summary>
 public class EventMG : BaseMonoMG<EventMG>
 {
@@ -61,7 +61,13 @@ public class EventMG : BaseMonoMG<EventMG>
         public void PostEvent(T _Event, object _First = null, object _Second = null,
             EventHandleType _HandleType = EventHandleType.InUpdate)
         {
-            EventData data = new EventData(_First, _Second);
+            PostEvent(_Event, _First, _Second, null, _HandleType);
+        }
+
+        // A server reply's event also carries the request it answers (Third).
+        public void PostEvent(T _Event, object _First, object _Second, object _Third, EventHandleType _HandleType)
+        {
+            EventData data = new EventData(_First, _Second, _Third);
             if (_HandleType == EventHandleType.Immediately)
             {
                 HandleEvent(_Event, data);

@@ -82,6 +82,6 @@ public class NetMG : BaseMonoMG<NetMG>
                 DebugEx.Error("Exception when Call HandleMsg with {0},error Info is {1}", className, e.ToString());
             }
         }
-        EventMG.ProtocolEvent.PostEvent(_Protocol, _usErrorcode, _MsgBuffer, EventHandleType.Immediately);
+        EventMG.ProtocolEvent.PostEvent(_Protocol, _usErrorcode, _MsgBuffer, _MsgSend, EventHandleType.Immediately);
     }
 }
