@@ -1,0 +1,273 @@
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+public class ModeTests
+{
+    private const string kRoot = "UI Root (2D)/";
+    private const string kArcade = kRoot + "ArcadePanel(Clone)/";
+    private const string kBoss = kRoot + "WorldBossPanel(Clone)/";
+    private const string kYuanzheng = kRoot + "YuanzhengPanel(Clone)/";
+    private const string kStore = kRoot + "YuanzhengStorePanel(Clone)/";
+    private const string kAlert = kRoot + "MsgPanel(Clone)/Message";
+    private const string kFloor5 = "{\"templateidx\": 130004005, \"highestidx\": 130004006, \"score\": 350, \"resetcount\": 1, \"buyreset\": 1}";
+
+    // From the start to the main scene on VIP 4 (arcade resets 2 + 3 to buy, 3 world boss attempts),
+    // with 100 expedition tokens; the main menu's loads take the arcade's data. The modes' managers start afresh.
+    private static void ToMainScene(string arcade = kFloor5)
+    {
+        Singleton<ArcadeMG>.Depose();
+        Singleton<WorldBossMG>.Depose();
+        Singleton<YuanzhengMG>.Depose();
+        Play.Boot();
+        Reply("CP_LOAD_TOWER", "ProGrd_Response", arcade);
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 4, \"templateidx\": 120603005, \"itemnum\": 100}");
+        EngineLoop.Run(10);
+        Singleton<DataCenter>.Ins.m_PlayerData.VIPLevel = 4;
+    }
+
+    private static void Reply(string protocol, string type, string json, int code = 0)
+    {
+        Server.Ins.Queue(protocol, code, type, json);
+    }
+
+    private static void Tap(string path, int frames = 3)
+    {
+        Play.Click(path);
+        EngineLoop.Run(frames);
+    }
+
+    private static string Text(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // J20: the arcade screen shows the server's floor, points and resets; the rank list finds the player's
+    // place; a sweep's reward is kept and the data asked again moves the screen to the next floor.
+    [Fact]
+    public void ArcadeScreenRankAndSweep()
+    {
+        ToMainScene();
+        Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
+        Tap(Play.kMainScene + "Shilianchang", 5);
+        Assert.Equal("Floor 5", Text(kArcade + "RightNodeLogic/LevelNameLabel"));
+        Assert.Equal("Points: 350", Text(kArcade + "LeftNodeLogic/ArcadeCreditLabel"));
+        Assert.Equal("3/4", Text(kArcade + "RightNodeLogic/ResetTimeLabel"));
+        Assert.Equal("Item_ArcadeChest", Text(kArcade + "RightNodeLogic/AwardItems/AwardItem1/NameLaber"));
+
+        Reply("CP_PROGRD_RANK", "RankingList", "{\"list\": [{\"ranking\": 1, \"rolename\": \"Bran\", \"templateidx\": 130004025}, "
+            + "{\"ranking\": 2, \"rolename\": \"Aria\", \"templateidx\": 130004006}]}");
+        Tap(kArcade + "LeftNodeLogic/WorldRankBtn");
+        Assert.Equal("Rank: 2", Text(kArcade + "LeftNodeLogic/ArcadeCurrentRankLabel"));
+        Assert.Equal("25", Text(kRoot + "ArcadeRankPanel(Clone)/m_Grid/RankingItem(Clone)/m_Hurt"));
+
+        Reply("CP_ENTER_PROGRD", "", "");
+        Reply("CP_PROGRD_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 9, \"templateidx\": 120701001, \"itemnum\": 2}]}");
+        Reply("CP_LOAD_TOWER", "ProGrd_Response", "{\"templateidx\": 130004006, \"highestidx\": 130004006, \"score\": 400}");
+        Tap(kArcade + "RightNodeLogic/WipeOutBtn", 5);
+        Assert.Equal(120701001, Singleton<ArcadeMG>.Ins._ArcadeRewardItems.list[0].templateidx);
+        Assert.Equal("Floor 6", Text(kArcade + "RightNodeLogic/LevelNameLabel"));
+    }
+
+    // The arcade's buttons check before asking: a floor not cleared can't be swept, VIP 4 has no one-key
+    // sweep, no free reset left asks to buy one at the set gold, none to buy either refuses.
+    [Theory]
+    [InlineData("WipeOutBtn", 130004007, 1, 1, "210000084")]
+    [InlineData("WipeOutOneKeyBtn", 130004005, 1, 1, "210000133")]
+    [InlineData("ResetBtn", 130004005, 0, 1, "210000123")]
+    [InlineData("ResetBtn", 130004005, 0, 0, "210000124")]
+    public void ArcadeButtonsRefuse(string button, int floor, int resets, int buyable, string alert)
+    {
+        ToMainScene("{\"templateidx\": " + floor + ", \"highestidx\": 130004006, \"resetcount\": " + resets + ", \"buyreset\": " + buyable + "}");
+        Tap(Play.kMainScene + "Shilianchang", 5);
+        Tap(kArcade + "RightNodeLogic/" + button);
+        Assert.Equal(alert, Text(kAlert));
+    }
+
+    // J20: entering a floor the server allows opens the team screen, whose start tells the level code the floor.
+    [Fact]
+    public void ArcadeEnterStartsTheFloor()
+    {
+        ToMainScene();
+        int started = 0;
+        NotificationMG.Callback<int> onStart = id => started = id;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Select_Arcade_Level, onStart);
+        Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
+        Tap(Play.kMainScene + "Shilianchang", 5);
+        Reply("CP_ENTER_PROGRD", "", "");
+        Tap(kArcade + "RightNodeLogic/EnterBtn");
+        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn");
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Select_Arcade_Level, onStart);
+        Assert.Equal(130004005, started);
+    }
+
+    // From the main menu's start-time query to the world boss panel: start and end are set around now.
+    private static void OpenWorldBoss(int startFromNow, int endFromNow, int selfCode = 0)
+    {
+        ToMainScene();
+        int now = TimeMG.Instance().getCurrentTime();
+        Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo = new Cmd.WorldBossInfo { templateidx = 150001001, starttime = now + startFromNow, endtime = now + endFromNow };
+        Reply("CP_SELF_WORLDBOSS", "WorldBossRole", "{\"count\": 1}", selfCode);
+        Tap(Play.kMainScene + "WorldBoss", 2);
+    }
+
+    // J21: inside the window the panel shows the attempts; the ranking lists the entries; entering asks the
+    // server and tells the level code; the result screen counts the damage up and lays out the rewards.
+    [Fact]
+    public void WorldBossPanelRankingEnterAndResult()
+    {
+        OpenWorldBoss(-100, 3600);
+        Assert.Equal("1/3", Text(kBoss + "m_LabelChallenge"));
+
+        Reply("CP_RANK_WORLDBOSS", "BossRoleList", "{\"list\": [{\"index\": 1, \"totaldamage\": 90000, \"rolename\": \"Bran\"}, "
+            + "{\"index\": 2, \"totaldamage\": 5000, \"rolename\": \"Aria\"}]}");
+        Tap(kBoss + "RankingBtn");
+        Assert.Equal(2, GameObject.Find(kRoot + "WorldBossRankingPanel(Clone)/m_Grid").transform.childCount);
+        Assert.Equal("[FF8C00]Bran[-]", Text(kRoot + "WorldBossRankingPanel(Clone)/m_Grid/RankingItem(Clone)/m_Name1"));
+
+        bool started = false;
+        NotificationMG.Callback onStart = () => started = true;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
+        Reply("CP_ENTER_WORLDBOSS", "WorldBossInfo", "{\"templateidx\": 150001001, \"currenthp\": 780000}");
+        Tap(kBoss + "ChallengeBtn");
+        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn");
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
+        Assert.True(started);
+        Assert.Equal(780000, Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.currenthp);
+
+        Singleton<DataCenter>.Ins.m_WorldBossData.m_iHurtValue = 800;
+        // A reward's item id is its itemidx, as the result screens read it.
+        Reply("CP_RESULT_WORLDBOSS", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"itemnum\": 2}]}");
+        Singleton<WorldBossMG>.Ins.QueryWorldBossResult(800);
+        EngineLoop.Run(45);
+        Assert.Equal("Damage: 800", Text(kRoot + "WorldBossResultCalculatePanel(Clone)/BossDamageLabel"));
+        Assert.Equal("Item_ArcadeChest", Text(kRoot + "WorldBossResultCalculatePanel(Clone)/RweardItemsRoot/LevelItemSlot(Clone)/NameLaber"));
+    }
+
+    // The window is inclusive at both ends: at its first and last second the challenge opens the team screen,
+    // a second before or after it the closed alert shows.
+    [Theory]
+    [InlineData(0, 3600, true)]
+    [InlineData(-3600, 0, true)]
+    [InlineData(1, 3600, false)]
+    [InlineData(-3600, -1, false)]
+    public void WorldBossWindowIsInclusive(int startFromNow, int endFromNow, bool open)
+    {
+        OpenWorldBoss(-10, 10);
+        int now = TimeMG.Instance().getCurrentTime();
+        Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.starttime = now + startFromNow;
+        Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.endtime = now + endFromNow;
+        GameObject.Find(kBoss.TrimEnd('/')).SendMessage("OnClickChallenge");
+        EngineLoop.Run(1);
+        Assert.Equal(open, GameObject.Find(kRoot + "EditRoleQueue(Clone)") != null);
+        Assert.Equal(!open, GameObject.Find(kAlert) != null);
+    }
+
+    // A nonzero result code drops the self-boss reply: no panel, the old record kept; the attempts at the
+    // VIP limit refuse the challenge.
+    [Fact]
+    public void WorldBossRefusals()
+    {
+        OpenWorldBoss(-100, 3600, 11092);
+        Assert.Null(GameObject.Find(kBoss));
+        Assert.Null(Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossRole);
+
+        Reply("CP_SELF_WORLDBOSS", "WorldBossRole", "{\"count\": 3}");
+        Tap(Play.kMainScene + "WorldBoss", 2);
+        Tap(kBoss + "ChallengeBtn");
+        Assert.Equal("210000122", Text(kAlert));
+        Assert.Null(GameObject.Find(kRoot + "EditRoleQueue(Clone)"));
+    }
+
+    // J22: the tower info sets the floor and resets; a hero without a life record is whole; the store buys
+    // for tokens, a refresh costs Initial + Step per refresh made up to Peak; the reset starts again.
+    [Fact]
+    public void ExpeditionScreenStoreAndReset()
+    {
+        ToMainScene();
+        Reply("CP_TOWER_LOAD_EXPEDITION", "ExpeditionTowerInfo", "{\"curr_toweridx\": 130019002, \"reset_count\": 1, "
+            + "\"my_hero_state\": [{\"heroid\": 100100001, \"hp\": 400}], \"enemy_hero_state\": [{\"heroid\": 100100002}]}");
+        Tap(Play.kMainScene + "Yuanzheng", 5);
+        Assert.Equal("3 / 5", Text(kYuanzheng + "CombatDetailsLabel"));
+        Assert.Equal("Resets left: 1", Text(kYuanzheng + "leftTimesLabel"));
+        Assert.Equal(400, Singleton<YuanzhengMG>.Ins.getHeroHpById(100100001));
+        Assert.Equal(YuanzhengMG.FullHp, Singleton<YuanzhengMG>.Ins.getHeroHpById(100100002));
+        Assert.Equal(0, Singleton<YuanzhengMG>.Ins.getEnemyHeroHpById(100100002));
+
+        Reply("CP_LOAD_ARENASHOP", "AshopData", "{\"expedition_upcount\": 3}");
+        Tap(kYuanzheng + "exchangeBtn", 5);
+        Assert.Equal("Refresh for 25", Text(kStore + "CostLaber"));
+        Reply("CP_BUY_EXPEDITION_SHOPITEM", "ItemList_Response", "{\"list\": [{\"itemidx\": 10, \"templateidx\": 120701001, \"itemnum\": 1}]}");
+        Tap(kStore + "DragPanel/StoreItemNode/ChallengeStoreItemArea(Clone)/Offset/ItemColumn1/Button");
+        Tap(kRoot + "MsgPanel(Clone)/OkButton");
+        Assert.Equal("70", Text(kStore + "HonoursLaber"));
+        Assert.Equal("70", Text(kYuanzheng + "yuanzhengItem"));
+        Reply("CP_MANUALUP_EXPEDITION_SHOP", "AshopData", "{\"expedition_upcount\": 4}");
+        Tap(kStore + "RefreshBtn");
+        Assert.Equal("45", Text(kStore + "HonoursLaber"));
+        Assert.Equal("Refresh for 30", Text(kStore + "CostLaber"));
+        Tap(kStore + "closeBtn");
+
+        Reply("CP_TOWER_RESET_EXPEDITON", "ExpeditionTowerInfo", "{\"reset_count\": 0}");
+        Tap(kYuanzheng + "restartBtn");
+        Tap(kRoot + "MsgPanel(Clone)/OkButton", 5);
+        Assert.Equal("1 / 5", Text(kYuanzheng + "CombatDetailsLabel"));
+        Assert.Equal(YuanzhengMG.FullHp, Singleton<YuanzhengMG>.Ins.getHeroHpById(100100001));
+        Tap(kYuanzheng + "restartBtn");
+        Assert.Equal("210000138", Text(kAlert));
+    }
+
+    // A store good dearer than the tokens left is refused before any request.
+    [Fact]
+    public void ExpeditionStoreRefusesShortTokens()
+    {
+        ToMainScene();
+        Reply("CP_TOWER_LOAD_EXPEDITION", "ExpeditionTowerInfo", "{\"curr_toweridx\": 130019002}");
+        Tap(Play.kMainScene + "Yuanzheng", 5);
+        Reply("CP_LOAD_ARENASHOP", "AshopData", "{}");
+        Tap(kYuanzheng + "exchangeBtn", 5);
+        Reply("CP_BUY_EXPEDITION_SHOPITEM", "ItemList_Response", "{\"list\": [{\"itemidx\": 10, \"templateidx\": 120701002, \"itemnum\": 2}]}");
+        Tap(kStore + "DragPanel/StoreItemNode/ChallengeStoreItemArea(Clone)/Offset/ItemColumn1/Button");
+        Tap(kStore + "DragPanel/StoreItemNode/ChallengeStoreItemArea(Clone)/Offset/ItemColumn2/Button");
+        Tap(kRoot + "MsgPanel(Clone)/OkButton");
+        Assert.Equal("70", Text(kStore + "HonoursLaber"));
+        Assert.Equal("210100101", Text(kAlert));
+    }
+
+    // The tower reset's answer: the two maze floors go to the maze screen, others to level select, a
+    // refusal always to level select.
+    [Theory]
+    [InlineData(130200001, 0, "maze", true)]
+    [InlineData(130001001, 0, "select", true)]
+    [InlineData(130200002, 5, "select", false)]
+    public void TowerResetGoesToItsScreen(int level, int code, string screen, bool ok)
+    {
+        ToMainScene();
+        string heard = null;
+        bool result = !ok;
+        NotificationMG.Callback<bool> onMaze = b => { heard = "maze"; result = b; };
+        NotificationMG.Callback<bool> onSelect = b => { heard = "select"; result = b; };
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Brave_Maze_Reset, onMaze);
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Level_Select_Reset_Level, onSelect);
+        Reply("CP_TOWER_RESET", "", "", code);
+        Singleton<GlobalMG>.Ins.m_LevelControl.ResetOneLevel(level, b => { });
+        EngineLoop.Run(2);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Brave_Maze_Reset, onMaze);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Level_Select_Reset_Level, onSelect);
+        Assert.Equal(screen, heard);
+        Assert.Equal(ok, result);
+    }
+
+    // J23: the mines' counters from the server land in DataCenter's AbyssMineUiData; a refused load keeps them.
+    [Fact]
+    public void MinesLoadIntoTheirData()
+    {
+        ToMainScene();
+        Server.Ins.Push("CP_LOAD_MINES", 0, "Mine_Response", "{\"element\": 12, \"gold1time\": 3600, \"gold10time\": 7200, \"tokentime\": 10800}");
+        EngineLoop.Run(2);
+        Server.Ins.Push("CP_LOAD_MINES", 1, "Mine_Response", "{\"element\": 99}");
+        EngineLoop.Run(2);
+        AbyssMineUiData mine = Singleton<DataCenter>.Ins.mAbyssMineUiData;
+        Assert.Equal(new[] { 12, 3600, 7200, 10800 }, new[] { mine.digElementNum, mine.gold1time, mine.gold10time, mine.tokentime });
+    }
+}
