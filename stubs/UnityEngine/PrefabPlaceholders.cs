@@ -141,7 +141,9 @@ namespace UnityEngine
             return c != null ? c : go.AddComponent(type);
         }
 
-        // Each null public or [SerializeField] field of a GameObject or Component type gets a child named after it.
+        // Each null public or [SerializeField] field of a GameObject or Component type gets a child named after it; a
+        // null or empty list of them gets the children of the child named after it (the saved list replaces the
+        // initializer's).
         private static void Fill(Component c, List<Type> path, int depth)
         {
             if (c is Transform || depth > kMaxDepth)
@@ -159,6 +161,11 @@ namespace UnityEngine
                         continue;
                     }
                     Type ft = f.FieldType;
+                    if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        FillList(c, f, path, depth);
+                        continue;
+                    }
                     bool isObject = ft == typeof(GameObject);
                     if (!isObject && (!typeof(Component).IsAssignableFrom(ft) || ft.IsAbstract || path.Contains(ft)))
                     {
@@ -177,6 +184,38 @@ namespace UnityEngine
                     Component fc = Add(child, ft);
                     f.SetValue(c, fc);
                     Fill(fc, new List<Type>(path), depth + 1);
+                }
+            }
+        }
+
+        private static void FillList(Component c, FieldInfo f, List<Type> path, int depth)
+        {
+            Type et = f.FieldType.GetGenericArguments()[0];
+            bool isObject = et == typeof(GameObject);
+            System.Collections.IList list = (System.Collections.IList)f.GetValue(c);
+            if ((list != null && list.Count > 0) || (!isObject && (!typeof(Component).IsAssignableFrom(et) || et.IsAbstract)))
+            {
+                return;
+            }
+            list = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+            f.SetValue(c, list);
+            Transform holder = c.transform.Find(f.Name);
+            if (holder == null)
+            {
+                return;
+            }
+            foreach (Transform item in holder.m_children)
+            {
+                if (isObject)
+                {
+                    list.Add(item.gameObject);
+                    continue;
+                }
+                Component ic = Add(item.gameObject, et);
+                list.Add(ic);
+                if (!path.Contains(et))
+                {
+                    Fill(ic, new List<Type>(path), depth + 1);
                 }
             }
         }
