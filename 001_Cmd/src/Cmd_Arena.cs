@@ -91,6 +91,14 @@ namespace Cmd
       get { return _group; }
       set { _group = value; }
     }
+    private int _score = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int score
+    {
+      get { return _score; }
+      set { _score = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -155,6 +163,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ArenaRole")]
   public class ArenaRole : global::ProtoBuf.IExtensible
   {
+    private int _score = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int score
+    {
+      get { return _score; }
+      set { _score = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -203,6 +219,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChallengeData")]
   public partial class ChallengeData : global::ProtoBuf.IExtensible
   {
+    private string _rolename = "";
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rolename", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string rolename
+    {
+      get { return _rolename; }
+      set { _rolename = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

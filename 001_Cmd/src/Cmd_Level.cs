@@ -115,6 +115,38 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TowerResult_Request")]
   public class TowerResult_Request : global::ProtoBuf.IExtensible
   {
+    private int _toweridx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"toweridx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int toweridx
+    {
+      get { return _toweridx; }
+      set { _toweridx = value; }
+    }
+    private int _result = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int result
+    {
+      get { return _result; }
+      set { _result = value; }
+    }
+    private int _appraise = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"appraise", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int appraise
+    {
+      get { return _appraise; }
+      set { _appraise = value; }
+    }
+    private int _costtime = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"costtime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int costtime
+    {
+      get { return _costtime; }
+      set { _costtime = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

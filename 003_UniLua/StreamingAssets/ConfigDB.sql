@@ -1,19 +1,19 @@
 -- ConfigDB: the design data. Each table lists its columns in the order its config class reads them;
 -- only the rows a job needs are here.
 
-CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "Describe" TEXT);
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 
-CREATE TABLE "ActorAttribute" ("ID" INTEGER);
+CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
 
-CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');
+CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT, "AIID" INTEGER);
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
 
@@ -60,7 +60,7 @@ CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
 
-CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER);
+CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER, "Monsters" TEXT);
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// An active skill's cooldown and effect names.
+/// An active skill's cooldown, effect names, icon and description.
 /// </summary>
 public class ActiveSkillConfig
 {
@@ -11,6 +11,9 @@ public class ActiveSkillConfig
 	public string StartEffect;
 	public string HitEffect;
 	public string FlyEffect;
+	public string IconAtlas;
+	public string IconName;
+	public string Describe;
 }
 
 /// <summary>
@@ -68,6 +71,9 @@ public class ActiveSkillTable
 			retConfig.StartEffect = configData[2];
 			retConfig.HitEffect = configData[3];
 			retConfig.FlyEffect = configData[4];
+			retConfig.IconAtlas = configData[5];
+			retConfig.IconName = configData[6];
+			retConfig.Describe = configData[7];
 		}
 		catch (Exception e)
 		{

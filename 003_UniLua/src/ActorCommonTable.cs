@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// An actor: name, texts, images, birth effect, default avatar and attack, skills, related actor and drops.
+/// An actor: name, texts, images, birth effect, default avatar and attack, skills, related actor, drops and AI.
 /// </summary>
 public class ActorCommonConfig
 {
@@ -19,6 +19,7 @@ public class ActorCommonConfig
 	public int SkillID;
 	public int RelateActor;
 	public string MonsterDropID;
+	public int AIID;
 }
 
 /// <summary>
@@ -94,6 +95,7 @@ public class ActorCommonTable
 			retConfig.SkillID = TypeFunc.GetIntFromString(configData[10]);
 			retConfig.RelateActor = TypeFunc.GetIntFromString(configData[11]);
 			retConfig.MonsterDropID = configData[12];
+			retConfig.AIID = TypeFunc.GetIntFromString(configData[13]);
 		}
 		catch (Exception e)
 		{

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 // 战斗角色数据: a hero as it enters combat, keyed by its uid in CombatData.m_CombatActorDatas.
@@ -22,6 +23,13 @@ public class ActorData
     // By PropGroup / PropertyModifyType index.
     public int[] _PropertiesChangeByPercent = new int[100];
     public int[] _PropertiesTotalValue = new int[100];
+
+    // The actor it attacks now, and who stands in each of its attack places (slot id: attacker uid, 0 free).
+    public int _TargetUID;
+    public Dictionary<int, int> _AttackSlotDict = new Dictionary<int, int>() { { 1, 0 }, { 2, 0 }, { 4, 0 }, { 5, 0 }, { 6, 0 }, { 8, 0 } };
+    // Its active skills' cooldowns, and the life its hits took from others (a negative sum).
+    public List<SkillCDData> _SkillCDList = new List<SkillCDData>();
+    public int _DamageValue;
 
     public ActorData(RoleData role)
     {

@@ -9,4 +9,12 @@ public class ActorState
     {
         return m_States.Contains(state);
     }
+
+    public void AddState(ActorStateType state)
+    {
+        if (!m_States.Contains(state))
+        {
+            m_States.Add(state);
+        }
+    }
 }

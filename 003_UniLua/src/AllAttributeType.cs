@@ -4,6 +4,8 @@
 /// </summary>
 public enum AllAttributeType
 {
+    // The target's life goes up (a heal) or down (a hit) by the value.
+    HP = 1,
     TriggerBuff = 100,
     TrigerSkill,
     TriggerSceneBuff

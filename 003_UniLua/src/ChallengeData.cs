@@ -10,5 +10,7 @@ namespace Cmd
         public PlayerData m_ChallengePlayer;
         // The player's own arena standing, null until the arena is loaded.
         public ArenaInfo myArenaInfo;
+        // The opponent's arena standing.
+        public ArenaRole m_ArenaRole;
     }
 }

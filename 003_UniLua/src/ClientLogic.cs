@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// 客户端战斗逻辑: the level's logic side; each event goes to the logic components (iCombatLogic) on its object.
+// 客户端战斗逻辑: the level's logic side; each event goes to every logic component (iCombatLogic) of the scene,
+// as each mode's logic makes its own object.
 public class ClientLogic : MonoBehaviour
 {
     static ClientLogic _ins = null;
@@ -24,17 +25,17 @@ public class ClientLogic : MonoBehaviour
         _ins = null;
     }
 
-    public void SendEventToLogic(CombatEvent eventName, int targetid, object data, delEventFinished onfinish)
+    public void SendEventToLogic(CombatEvent eventName, int targetid = 0, object data = null, delEventFinished onfinish = null)
     {
-        foreach (iCombatLogic logic in GetComponentsInChildren<iCombatLogic>())
+        foreach (iCombatLogic logic in Object.FindObjectsOfType(typeof(iCombatLogic)))
         {
             logic.OnRecvEvent(eventName, targetid, data, onfinish);
         }
     }
 
-    // The combat side (CombatSystem) is not in the build yet: its events are logged and dropped.
+    // To the combat side: the actor of that uid (none for 0) and the combat's systems.
     public void SendEventToCombat(CombatEvent eventName, int targetid, object data, delEventFinished onfinish)
     {
-        DebugEx.Warn("ClientLogic: no combat for " + eventName);
+        CombatSystem.Ins.BroadcastEvent(eventName, targetid, data, onfinish);
     }
 }

@@ -9,7 +9,9 @@ public class DBAnimator : MonoBehaviour
     public string m_SkeletonName;
     public string m_AtlasName;
     // Animation now playing, null before the first Play.
-    public string m_CurrentAnimation;
+    public string currentAnimName;
+    // Textures put on bones in place of the skeleton's own (bone: atlas/texture).
+    public System.Collections.Generic.Dictionary<string, string> m_BoneTextures = new System.Collections.Generic.Dictionary<string, string>();
 
     // Puts the animator and its children on the named layer.
     public void changeLayer(string layerName)
@@ -19,7 +21,12 @@ public class DBAnimator : MonoBehaviour
 
     public void Play(string animationName, PlayMode mode)
     {
-        m_CurrentAnimation = animationName;
+        currentAnimName = animationName;
+    }
+
+    public void changeBoneTexture(string boneName, string textureName, string atlasName)
+    {
+        m_BoneTextures[boneName] = atlasName + "/" + textureName;
     }
 
     private static void SetLayer(Transform t, int layer)

@@ -1,9 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
-/// Level state: entered with the level's data (a dictionary keyed by DataRpyType) that the combat
-/// reads.
+/// Level state: entered with the level's data (a dictionary keyed by DataRpyType): the combat's data is set,
+/// the level's scene loaded, the mode's logic made, the heroes (and an enemy team) put in it and the first
+/// room entered.
 /// </summary>
 public class LevelGameState : iGameState
 {
@@ -12,12 +14,46 @@ public class LevelGameState : iGameState
     public override IEnumerator InState(object addtionalInfo = null)
     {
         m_LevelData = addtionalInfo as Dictionary<int, object>;
+        LevelConfig level = (LevelConfig)m_LevelData[(int)DataRpyType.RT_LevelCfg];
+        CombatData combatData = Singleton<DataCenter>.Ins.m_CombatData;
+        combatData.m_LevelConfig = level;
+        combatData.m_Mode = (LevelMode)m_LevelData[(int)DataRpyType.RT_GameMode];
+        combatData.m_CombatActorDatas.Clear();
+        combatData.m_PlayerActorIds.Clear();
+        combatData.killed = combatData.goblinEscaped = combatData.secondUsed = combatData.rank = 0;
+        combatData.isEnd = combatData.isWon = false;
+        AIMG.ListOfAI.Clear();
+
+        // The level's scene; its root scales it to the screen in its first frame.
+        yield return Application.LoadLevelAsync("SC_Level");
         yield return null;
+        CombatSystem.Ins.initializeAllSystem();
+        ((CombatUISystem)iCombatMG.getFromScene("CombatUISystem")).ShowLevelInfo(level);
+        new GameObject("LevelStatLogic").AddComponent<LevelStatLogic>();
+        new GameObject("LevelWinOrLoseLogic").AddComponent<LevelWinOrLoseLogic>();
+        CombatItemDropSystem.CreateItemDropSystem();
+
+        SceneManager.Ins.Init(level);
+        foreach (RoleData role in (RoleData[])m_LevelData[(int)DataRpyType.RT_SelfTeamData])
+        {
+            combatData.m_PlayerActorIds.Add(role.heroID);
+            SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_1, true);
+        }
+        object enemies;
+        if (m_LevelData.TryGetValue((int)DataRpyType.RT_EnemyTeamData, out enemies))
+        {
+            foreach (RoleData role in (RoleData[])enemies)
+            {
+                SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_2, true);
+            }
+        }
+        SceneManager.Ins.EnterNextRoom();
     }
 
     public override IEnumerator OutState()
     {
         m_LevelData = null;
+        AIMG.ListOfAI.Clear();
         yield return null;
     }
 }

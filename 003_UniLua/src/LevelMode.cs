@@ -18,5 +18,10 @@ public enum LevelMode
     Arena = 17,
     Yuanzheng = 19,
     FriendChallange = 21,
-    GuildBoss = 22
+    GuildBoss = 22,
+    // The names the level's team choice goes by.
+    LEVEL_MODE_ARCADE = Arcade,
+    LEVEL_MODE_CHALLENGE = Challenge,
+    LEVEL_MODE_YUANZHENG = Yuanzheng,
+    LEVEL_MODE_GUILD_BOSS = GuildBoss
 }

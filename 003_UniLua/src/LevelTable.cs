@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// A level: mode, name, level, the comma list of levels before it, team size, energy cost, reset cost, gold and time limit.
+/// A level: mode, name, level, the comma list of levels before it, team size, energy cost, reset cost, gold, time limit
+/// and its rooms' monsters (rooms split by ';', a room's ActorCommon ids by ',').
 /// </summary>
 public class LevelConfig
 {
@@ -16,6 +17,7 @@ public class LevelConfig
 	public int ResetCost;
 	public int RewardGold;
 	public int TimeLimit;
+	public string Monsters;
 }
 
 /// <summary>
@@ -88,6 +90,7 @@ public class LevelTable
 			retConfig.ResetCost = TypeFunc.GetIntFromString(configData[7]);
 			retConfig.RewardGold = TypeFunc.GetIntFromString(configData[8]);
 			retConfig.TimeLimit = TypeFunc.GetIntFromString(configData[9]);
+			retConfig.Monsters = configData[10];
 		}
 		catch (Exception e)
 		{

@@ -9,4 +9,19 @@ public class RoleSkillDatas
     {
         return m_TalentSkills;
     }
+
+    // The active skills of the talents learnt (level above 0), as the TalentSkill rows name them.
+    public List<RoleSkillData> GetEnabledActiveSkills()
+    {
+        List<RoleSkillData> skills = new List<RoleSkillData>();
+        foreach (KeyValuePair<int, RoleTalentSkillData> talent in m_TalentSkills)
+        {
+            TalentSkillConfig config = Singleton<ConfigMG>.Ins.m_TalentSkillTable.GetConfigByKey(talent.Key);
+            if (talent.Value.CurrentLevel > 0 && config != null && config.Skill != 0)
+            {
+                skills.Add(new RoleSkillData(config.Skill));
+            }
+        }
+        return skills;
+    }
 }

@@ -140,6 +140,13 @@ public static class UnityUtility
         return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
+    // A count-down of seconds as minutes and seconds, "mm:ss"; 75.5 gives "01:15".
+    public static string GetFormatedTimeCountStringNoHour(float seconds)
+    {
+        int total = (int)seconds;
+        return string.Format("{0:D2}:{1:D2}", total / 60, total % 60);
+    }
+
     public static void PlayButtonClickSound()
     {
         SoundManager.Ins.PlayAudio("Wave/Sound/sound_button.wav", false);

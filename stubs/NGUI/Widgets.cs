@@ -72,4 +72,11 @@ public class UIRoot : MonoBehaviour
     }
 
     public Scaling scalingStyle = Scaling.PixelPerfect;
+
+    // As NGUI does each frame: the root's scale makes the screen's height 2 units, so a pixel is one unit below it.
+    void Update()
+    {
+        float size = 2f / Screen.height;
+        transform.localScale = new Vector3(size, size, size);
+    }
 }

@@ -131,7 +131,8 @@ public static class Player
         }
     }
 
-    // An active object and its active children, with the text of their labels, sprites and inputs.
+    // An active object and its active children, with the text of their labels, sprites and inputs, and the value of
+    // their sliders.
     private static void Dump(Transform t, int depth, StringBuilder sb)
     {
         sb.Append(' ', depth * 2).Append(t.name);
@@ -149,6 +150,11 @@ public static class Player
         if (sprite != null && sprite.spriteName.Length > 0)
         {
             sb.Append(" [sprite ").Append(sprite.spriteName).Append("]");
+        }
+        UISlider slider = t.GetComponent<UISlider>();
+        if (slider != null)
+        {
+            sb.Append(" [slider ").Append(slider.sliderValue.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).Append("]");
         }
         sb.Append('\n');
         for (int i = 0; i < t.childCount; i++)

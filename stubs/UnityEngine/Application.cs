@@ -89,13 +89,18 @@ namespace UnityEngine
             return null;
         }
 
-        // Loads a level (an empty scene here) at the next frame: objects not kept by DontDestroyOnLoad go.
+        // Loads a level at the next frame: objects not kept by DontDestroyOnLoad go, and the scene's objects come
+        // (children of one object named after the scene) from its placeholder Resources/Scenes/<name>, if it has one.
         public static AsyncOperation LoadLevelAsync(string name)
         {
             AsyncOperation op = new AsyncOperation();
             EngineLoop.QueueLoad(delegate
             {
                 EngineLoop.ClearScene();
+                if (File.Exists(Path.Combine(Path.GetDirectoryName(streamingAssetsPath.TrimEnd('/', '\\')), "Resources", "Scenes", name + ".prefab")))
+                {
+                    Object.Instantiate(Resources.Load("Scenes/" + name)).name = name;
+                }
                 op.m_done = true;
                 EngineLoop.BroadcastAll("OnLevelWasLoaded", -1);
             });

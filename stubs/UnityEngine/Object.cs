@@ -112,6 +112,20 @@ namespace UnityEngine
             }
         }
 
+        // The live, active objects' components of that type, as Unity's scene search gives them.
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            List<Object> found = new List<Object>();
+            foreach (GameObject go in EngineLoop.LiveObjects())
+            {
+                if (go.activeInHierarchy)
+                {
+                    found.AddRange(Array.FindAll(go.GetComponents<Component>(), c => type.IsInstanceOfType(c)));
+                }
+            }
+            return found.ToArray();
+        }
+
         public static Object Instantiate(Object original)
         {
             if (IsNull(original))
@@ -733,6 +747,11 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             EngineLoop.AddInvoke(this, methodName, time, repeatRate);
+        }
+
+        public void CancelInvoke()
+        {
+            EngineLoop.CancelInvokes(this);
         }
     }
 }

@@ -218,7 +218,7 @@ namespace UnityEngine
             return m_parent == null ? v : m_parent.TransformPoint(v);
         }
 
-        internal Vector3 InverseTransformPoint(Vector3 p)
+        public Vector3 InverseTransformPoint(Vector3 p)
         {
             Vector3 v = m_parent == null ? p : m_parent.InverseTransformPoint(p);
             v = Quaternion.Inverse(m_localRotation) * (v - m_localPosition);

@@ -121,6 +121,8 @@ namespace Net
         CP_LOAD_MAIL,
         CP_LOAD_LEVEL,
         // The arcade's (tower's) data, asked by ArcadeMG.RequestArcadeData.
-        CP_LOAD_TOWER
+        CP_LOAD_TOWER,
+        // A normal level's result (LevelWinOrLoseLogic); the answer carries the rewards.
+        CP_TOWER_RESULT
     }
 }

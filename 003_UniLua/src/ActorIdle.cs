@@ -1,0 +1,18 @@
+using UnityEngine;
+
+// 待机: the actor stands; once IdleDuration has gone by it looks for a target again.
+public class ActorIdle : AIActorState
+{
+    public float IdleDuration;
+
+    public override void Enter()
+    {
+        Singleton<AIMG>.Ins.SendActorIdleResponse(Actor.UID);
+    }
+
+    protected bool IsNeedRefreshHatred()
+    {
+        IdleDuration -= Time.deltaTime;
+        return IdleDuration <= 0 && PreDecitionLogic.CanRefreshHatred(Actor.UID);
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+// 战斗文字: a text over an actor: red for life lost, green for life won, white for words; it fades in a second.
+public class CombatTextUIScript : MonoBehaviour
+{
+    public UILabel TextLabel;
+
+    public void showCombatText(string text, CombatTextType textType)
+    {
+        TextLabel.text = text;
+        TextLabel.color = textType == CombatTextType.Damage ? Color.red : (textType == CombatTextType.Heal ? Color.green : Color.white);
+        TweenAlpha.Begin(gameObject, 1f, 0f);
+    }
+}

@@ -1,0 +1,6 @@
+// 掉落触发: who picks a dropped item up by touching it (the MonsterDrop row's TriggerType).
+public enum DropItemTrigger
+{
+    DIT_HeroTouch = 1,
+    DIT_MonsterTouch = 2
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+// 关卡胜利: the won level's screen: its stars, gold and the rewards the server gave; OK leaves the level.
+public class LevelVictoryPanelLogic : MonoBehaviour
+{
+    public UILabel StarLabel;
+    public UILabel GoldLabel;
+    public UIGrid RewardGrid;
+    public GameObject RewardItem;
+    public GameObject OkBtn;
+
+    void Start()
+    {
+        CombatData combatData = Singleton<DataCenter>.Ins.m_CombatData;
+        StarLabel.text = combatData.rank + "/3";
+        GoldLabel.text = combatData.m_LevelConfig.RewardGold.ToString();
+        foreach (Cmd.ItemData_Response item in combatData.rewardItem)
+        {
+            GameObject go = NGUITools.AddChild(RewardGrid.gameObject, RewardItem);
+            go.GetComponent<AwardItemSlot>().SetItemData(item.templateidx, item.itemnum, false, Vector3.zero);
+        }
+        RewardItem.SetActive(false);
+        RewardGrid.Reposition();
+        UIEventListener.Get(OkBtn).onClick = OnOk;
+    }
+
+    private void OnOk(GameObject go)
+    {
+        ClientLogic.Ins.SendEventToLogic(CombatEvent.Leave_Level);
+    }
+}

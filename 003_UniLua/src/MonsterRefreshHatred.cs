@@ -1,0 +1,18 @@
+// 怪物仇恨: the monster takes the nearest enemy in its DefenseRange, else it stands for a second.
+public class MonsterRefreshHatred : AIActorState
+{
+    public override void Enter()
+    {
+        int targetUid = PreDecitionLogic.FindTargetInRange(Actor.UID, Actor.AIConfigData.DefenseRange);
+        if (targetUid != 0)
+        {
+            Actor.SetAttackTarget(targetUid);
+        }
+        else
+        {
+            MonsterIdle idle = new MonsterIdle();
+            idle.IdleDuration = 1f;
+            Actor.StateMachine.ChangeState(idle);
+        }
+    }
+}
