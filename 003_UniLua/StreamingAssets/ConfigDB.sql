@@ -2,18 +2,29 @@
 -- only the rows a job needs are here.
 
 CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "Describe" TEXT);
+INSERT INTO "ActiveSkill" VALUES (142000001, 8000, '', '', '', 'SkillAtlas', 'skill_whirlwind', 'SkillDesc_Whirlwind');
+INSERT INTO "ActiveSkill" VALUES (142000002, 6000, '', '', '', 'SkillAtlas', 'skill_heal', 'SkillDesc_Heal');
+INSERT INTO "ActiveSkill" VALUES (142000003, 60000, '', '', '', 'SkillAtlas', 'skill_execute', 'SkillDesc_Execute');
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
+INSERT INTO "ActorAdvanced" VALUES (100800101, 300100001, 0, 0);
+INSERT INTO "ActorAdvanced" VALUES (100800201, 300100002, 0, 0);
 
 CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
+INSERT INTO "ActorAttribute" VALUES (100100001, 500, 60, 20, 90, 10, 5, 50, 5, 2);
+INSERT INTO "ActorAttribute" VALUES (100100002, 350, 80, 10, 90, 10, 5, 35, 8, 1);
+INSERT INTO "ActorAttribute" VALUES (200100001, 150, 40, 5, 90, 5, 0, 20, 4, 1);
+INSERT INTO "ActorAttribute" VALUES (200100002, 600, 50, 15, 90, 5, 0, 60, 5, 2);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT, "AIID" INTEGER);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
-INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 300100001, 140000001, 0, 0, '', 150001001);
+INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (200100001, 'MonsterName_Goblin', '', '', '', '', '', 'birth_smoke', 300200001, 140000003, 0, 0, '170000001', 150002001);
+INSERT INTO "ActorCommon" VALUES (200100002, 'MonsterName_Orc', '', '', '', '', '', 'birth_smoke', 300200002, 140000003, 0, 0, '0', 150002002);
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
 
@@ -24,6 +35,10 @@ CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, 
 CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
 
 CREATE TABLE "AvatarEquipment" ("ID" INTEGER, "AnimationName" TEXT, "ResAtalasName" TEXT);
+INSERT INTO "AvatarEquipment" VALUES (300100001, 'zs_skeleton', 'zs_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300100002, 'fs_skeleton', 'fs_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300200001, 'goblin_skeleton', 'goblin_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300200002, 'orc_skeleton', 'orc_atlas');
 
 CREATE TABLE "CrusadeShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 
@@ -32,6 +47,7 @@ CREATE TABLE "DailyQuest" ("ID" INTEGER, "QuestType" INTEGER, "QuestName" TEXT);
 CREATE TABLE "Describe" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "Tips" TEXT, "Icon" TEXT);
 
 CREATE TABLE "Dialogue" ("DialogueID" INTEGER, "born" TEXT, "Delay" INTEGER, "Interval" INTEGER, "Die" TEXT, "Skill1" TEXT, "Skill2" TEXT, "Skill3" TEXT, "Skill4" TEXT, "Skill5" TEXT);
+INSERT INTO "Dialogue" VALUES (1, 'Dialogue_Orc_Born', 1, 0, '', '', '', '', '', '');
 
 CREATE TABLE "DigGoldCrit" ("ID" INTEGER, "CritNum" INTEGER, "CritRate" INTEGER);
 
@@ -53,18 +69,29 @@ CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER
 INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (110100001, 'ItemName_Potion', '', 1, 0, 1, 1, 1, 10, 99, 'IconAtlas', 'potion_small', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
+INSERT INTO "LevelContent" VALUES (130400001, 1, 110100001, 0, 0);
+INSERT INTO "LevelContent" VALUES (130400002, 1, 110100001, 0, 0);
 
 CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER, "Monsters" TEXT);
+INSERT INTO "Level" VALUES (130000001, 1, 'LevelName_1_1', 1, '', 3, 6, 10, 100, 0, '200100001,200100001;200100002');
+INSERT INTO "Level" VALUES (130000002, 1, 'LevelName_1_2', 2, '130000001', 3, 80, 10, 150, 0, '200100001;200100002');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
 CREATE TABLE "Lua" ("ID" INTEGER, "LuaFile" TEXT, "LuaFunc" TEXT, "LuaParam" TEXT);
+INSERT INTO "Lua" VALUES (160000001, 'Range/Circle', 'GetActorInRange', '0');
+INSERT INTO "Lua" VALUES (160000002, 'Range/Circle', 'GetActorInRange', '150');
+INSERT INTO "Lua" VALUES (160000010, 'Affect/Hp', 'Damage', '100');
+INSERT INTO "Lua" VALUES (160000011, 'Affect/Hp', 'Damage', '250');
+INSERT INTO "Lua" VALUES (160000012, 'Affect/Hp', 'Heal', '20');
+INSERT INTO "Lua" VALUES (160000020, 'SpecialSkill/SpKillAtOnce', 'isListened', '30');
 
 CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
 
@@ -72,7 +99,14 @@ CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT,
 
 CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
 
+CREATE TABLE "MonsterAi" ("ID" INTEGER, "DefenseRange" INTEGER, "DefenseRange2" INTEGER, "Counter" INTEGER, "StartRule" INTEGER, "StartAction" INTEGER, "SkillRule" INTEGER, "SkillStartCD" INTEGER, "SkillCD" INTEGER, "AutoSkill" TEXT, "DialogueID" INTEGER, "ScalerType" INTEGER, "Points" INTEGER, "Complete" TEXT, "Condition" TEXT, "ConditionAction" TEXT);
+INSERT INTO "MonsterAi" VALUES (150001001, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150001002, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150002001, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150002002, 1000, 1000, 0, 0, 0, 1, 3, 5, '140100001', 1, 0, 10000, '1', '', '');
+
 CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" INTEGER, "ItemRange" TEXT, "ItemType" INTEGER, "ItemIconAtlas" TEXT, "ItemIconName" TEXT);
+INSERT INTO "MonsterDrop" VALUES (170000001, 1, 140100002, '60', 2, 'IconAtlas', 'drop_heal');
 
 CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 
@@ -91,6 +125,9 @@ CREATE TABLE "NewActivity_Russia" ("ID" INTEGER, "Server" INTEGER, "TitleType" I
 CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
 
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+INSERT INTO "NormalAttack" VALUES (141000001, '', '', '');
+INSERT INTO "NormalAttack" VALUES (141000002, '', '', '1');
+INSERT INTO "NormalAttack" VALUES (141000003, '', '', '');
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
 
@@ -98,18 +135,34 @@ CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
+INSERT INTO "Setting" VALUES ('PublicCD', '6000');
+INSERT INTO "Setting" VALUES ('AiCD', '1500');
+INSERT INTO "Setting" VALUES ('AttackPosAngle', '30');
+INSERT INTO "Setting" VALUES ('AttackPosDistance', '40');
+INSERT INTO "Setting" VALUES ('AttackInterval', '1000');
+INSERT INTO "Setting" VALUES ('ActorMoveSpeed', '200');
+INSERT INTO "Setting" VALUES ('AutoCombatEnterNextRoomDelay', '2');
+INSERT INTO "Setting" VALUES ('SkillPrepareFlashEffect', 'skill_flash');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
 CREATE TABLE "SkillFlyEffect" ("ID" INTEGER, "EffectName" TEXT);
+INSERT INTO "SkillFlyEffect" VALUES (1, 'fireball');
 
 CREATE TABLE "SkillMain" ("ID" INTEGER, "SkillType" INTEGER, "SubSkillID" INTEGER, "Target" INTEGER, "Range" INTEGER, "AffectData" TEXT);
+INSERT INTO "SkillMain" VALUES (140000001, 0, 141000001, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140000002, 0, 141000002, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140000003, 0, 141000003, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140100001, 1, 142000001, 2, 160000002, '160000011');
+INSERT INTO "SkillMain" VALUES (140100002, 1, 142000002, 1, 160000001, '160000012');
+INSERT INTO "SkillMain" VALUES (140200001, 3, 142000003, 1, 160000001, '160000020');
 
 CREATE TABLE "SkillPreLoad" ("ID" INTEGER, "BindEffect1" INTEGER, "BindEffect2" INTEGER, "BindEffect3" INTEGER, "FlyEffect1" INTEGER);
 
 CREATE TABLE "Sound" ("ID" INTEGER, "SoundPath" TEXT);
 INSERT INTO "Sound" VALUES (330000001, 'Sound/UI/ui_open');
 INSERT INTO "Sound" VALUES (330000004, 'Sound/UI/hero_upgrade');
+INSERT INTO "Sound" VALUES (330000010, 'Sound/Combat/failure');
 
 CREATE TABLE "SpecialSkill" ("ID" INTEGER, "SkillType" INTEGER, "SkillParam1" INTEGER, "SkillParam2" INTEGER, "SkillParam3" INTEGER, "SkillParam4" INTEGER, "SkillParam5" INTEGER, "SkillParam6" INTEGER, "SkillParam7" INTEGER, "SkillParam8" INTEGER, "SkillParam9" INTEGER);
 
@@ -145,10 +198,12 @@ INSERT INTO "IPConfig" VALUES ('GooglePlay', '1', '127.0.0.1', 9000, '127.0.0.1'
 CREATE TABLE "InviteFriend" ("ID" INTEGER, "RewardDesc" TEXT, "ConditionType" INTEGER, "ConditionNum" INTEGER, "PlayerNum" INTEGER, "RewardItemID1" INTEGER, "RewardItemNum1" INTEGER, "RewardItemID2" INTEGER, "RewardItemNum2" INTEGER, "RewardItemID3" INTEGER, "RewardItemNum3" INTEGER, "RewardItemID4" INTEGER, "RewardItemNum4" INTEGER);
 
 CREATE TABLE "TalentSkill" ("ID" INTEGER, "TalentIconAtlas" TEXT, "TalentIconName" TEXT, "Name" TEXT, "Des" TEXT, "InitAtrri" INTEGER, "Number" INTEGER, "Growing" INTEGER, "Depletion" INTEGER, "DepGrow1" INTEGER, "DepGrow2" INTEGER, "DepGrow3" INTEGER, "Skill" INTEGER, "OpenLevel" INTEGER, "AdvancedNewID" INTEGER, "AdvancedTxt" TEXT);
+INSERT INTO "TalentSkill" VALUES (190000001, 'SkillAtlas', 'talent_whirlwind', 'TalentName_Whirlwind', 'TalentDesc_Whirlwind', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
 
 CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
 
 CREATE TABLE "tower" ("ID" INTEGER, "TowerName" TEXT, "TowerPhase" INTEGER, "TowerSubLevel" TEXT, "TowerPhaseDesc" TEXT, "TowerBackgroundPath" TEXT, "TowerBackgroundName" TEXT, "TowerText" TEXT, "LevelRewardID" INTEGER, "LevelIconAtlas" TEXT, "LevelIconName" TEXT);
+INSERT INTO "tower" VALUES (130100001, 'TowerName_1', 1, '130000001,130000002', '', '', '', '', 0, '', '');
 
 CREATE TABLE "TriggerMore" ("ID" INTEGER, "TriggerType" TEXT, "TriggerID" TEXT);
 

@@ -17,6 +17,17 @@ public class DBAnimationMG
         }
     }
 
+    // Skeletons (with their atlases) loaded before they are needed, each once.
+    private System.Collections.Generic.HashSet<string> m_Preloaded = new System.Collections.Generic.HashSet<string>();
+
+    public void preloadSkeletonAndAtlas(string atlasName, string skeletonName)
+    {
+        if (m_Preloaded.Add(skeletonName + "/" + atlasName))
+        {
+            DebugEx.Info("DBAnimationMG: preloaded " + skeletonName + " with " + atlasName);
+        }
+    }
+
     // A new object carrying an animator of the skeleton skeletonName drawn with the atlas atlasName.
     public DBAnimator createOneAnimator(string skeletonName, string atlasName)
     {

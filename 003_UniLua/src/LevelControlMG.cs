@@ -48,9 +48,29 @@ public class LevelControlMG : ILevelControl
         BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_LOAD_LEVEL, null);
     }
 
+    // The levels passed (TowerList_Response: each with its stars and today's tries) open those after them.
     private void OnLevelsLoaded(object _EventData)
     {
         EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_LOAD_LEVEL, OnLevelsLoaded);
+        byte[] body = (byte[])EventData.Second(_EventData);
+        if ((ushort)EventData.First(_EventData) == 0 && body != null)
+        {
+            LevelData levelData = Singleton<DataCenter>.Ins.m_LevelData;
+            List<int> passed = new List<int>();
+            foreach (Cmd.TowerLevel level in ProtoBuf.SerializerFunc.Deserialize<Cmd.TowerList_Response>(body).list)
+            {
+                LevelInfo info;
+                if (levelData.levelInfos.TryGetValue(level.toweridx, out info))
+                {
+                    info.Rank = level.star;
+                    info.TriedTime = level.times;
+                    info.isPassed = true;
+                    info.isLocked = false;
+                    passed.Add(level.toweridx);
+                }
+            }
+            levelData.unlockLevelByInitialization(passed);
+        }
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Initialized_One_Sys);
     }
 

@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Level state: entered with the level's data (a dictionary keyed by DataRpyType): the combat's data is set,
-/// the level's scene loaded, the mode's logic made, the heroes (and an enemy team) put in it and the first
-/// room entered.
+/// the level's scene loaded, the mode's logic made, the heroes (and an enemy team) put in it, what they need
+/// preloaded, then the first room entered while the later rooms' monsters load.
 /// </summary>
 public class LevelGameState : iGameState
 {
@@ -47,7 +47,13 @@ public class LevelGameState : iGameState
                 SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_2, true);
             }
         }
+        PreLoadRes.Ins.PreLoad();
+        while (!PreLoadRes.s_PreLoad)
+        {
+            yield return null;
+        }
         SceneManager.Ins.EnterNextRoom();
+        PreLoadRes.Ins.SilentLoad();
     }
 
     public override IEnumerator OutState()

@@ -1,8 +1,26 @@
 using UnityEngine;
 
-// 关卡节点: one floor node on a level map.
+// 关卡节点: one floor node on a level map: its level's stars, or its lock; a tap on an open one chooses the level.
 public class LevelNodeLogic : MonoBehaviour
 {
     // Level config id of the floor this node stands for.
     public int CurrentLevelConfigId;
+    public UILabel StarLabel;
+    public GameObject LockSprite;
+
+    public void Refresh()
+    {
+        LevelInfo info = Singleton<DataCenter>.Ins.m_LevelData.levelInfos[CurrentLevelConfigId];
+        StarLabel.text = info.Rank + "/3";
+        LockSprite.SetActive(info.isLocked);
+    }
+
+    void OnClick()
+    {
+        LevelInfo info = Singleton<DataCenter>.Ins.m_LevelData.levelInfos[CurrentLevelConfigId];
+        if (!info.isLocked)
+        {
+            Singleton<NotificationMG>.Ins.Broadcast<LevelInfo, GameObject>(AllEvent.Select_Level, info, gameObject);
+        }
+    }
 }

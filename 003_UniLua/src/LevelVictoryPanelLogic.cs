@@ -6,7 +6,7 @@ public class LevelVictoryPanelLogic : MonoBehaviour
     public UILabel StarLabel;
     public UILabel GoldLabel;
     public UIGrid RewardGrid;
-    public GameObject RewardItem;
+    public AwardItemSlot RewardItem;
     public GameObject OkBtn;
 
     void Start()
@@ -16,10 +16,10 @@ public class LevelVictoryPanelLogic : MonoBehaviour
         GoldLabel.text = combatData.m_LevelConfig.RewardGold.ToString();
         foreach (Cmd.ItemData_Response item in combatData.rewardItem)
         {
-            GameObject go = NGUITools.AddChild(RewardGrid.gameObject, RewardItem);
+            GameObject go = NGUITools.AddChild(RewardGrid.gameObject, RewardItem.gameObject);
             go.GetComponent<AwardItemSlot>().SetItemData(item.templateidx, item.itemnum, false, Vector3.zero);
         }
-        RewardItem.SetActive(false);
+        RewardItem.gameObject.SetActive(false);
         RewardGrid.Reposition();
         UIEventListener.Get(OkBtn).onClick = OnOk;
     }

@@ -1,13 +1,20 @@
 using UnityEngine;
 
 // 角色创建: builds an actor's object under a parent: the animator of its look (the AvatarEquipment row of the
-// avatar it wears, else its ActorCommon default) and its combat instance.
+// avatar it wears, else of its star's ActorAdvanced row, else its ActorCommon default) and its combat instance.
 public class PlayerCreator
 {
     public virtual iCombatInstance CreateIns(RoleData role, Transform parent)
     {
         int avatarId;
-        if (!role._Gears.TryGetValue(GearType.Avatar, out avatarId) || avatarId == 0)
+        role._Gears.TryGetValue(GearType.Avatar, out avatarId);
+        ActorAdvancedConfig advanced;
+        int advancedId = RoleDataMG.GetActorAdvancedIdByEvolveStar(role._ConfigId, role.GetEvoloveStar());
+        if (avatarId == 0 && Singleton<ConfigMG>.Ins.m_ActorAdvancedTable.GetConfig().TryGetValue(advancedId, out advanced))
+        {
+            avatarId = advanced.ActorResource;
+        }
+        if (avatarId == 0)
         {
             avatarId = Singleton<ConfigMG>.Ins.m_ActorCommonTable.GetConfigByKey(role._ConfigId).DefaultAvatarID;
         }

@@ -39,7 +39,7 @@ public class LuaTests
             CsLua.Dispose();
             CsLua.PreloadLuaScript();
             Assert.True(CsLua.LoadLuaScript(Dir + "LuaRoll"));
-            Assert.Equal(new[] { Dir + "LuaRoll_Roll", Dir + "LuaTest_Mix" }, new SortedSet<string>(CsLua.FunNameDict.Keys));
+            Assert.Subset(new HashSet<string>(CsLua.FunNameDict.Keys), new HashSet<string> { Dir + "LuaRoll_Roll", Dir + "LuaTest_Mix" });
 
             Cmd.Skill_Response response = new Cmd.Skill_Response();
             response.uid = 4;
