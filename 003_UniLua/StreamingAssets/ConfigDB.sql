@@ -78,10 +78,12 @@ CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
 INSERT INTO "LevelContent" VALUES (130400001, 1, 110100001, 0, 0);
 INSERT INTO "LevelContent" VALUES (130400002, 1, 110100001, 0, 0);
+INSERT INTO "LevelContent" VALUES (130400003, 1, 110100001, 0, 0);
 
 CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER, "Monsters" TEXT);
 INSERT INTO "Level" VALUES (130000001, 1, 'LevelName_1_1', 1, '', 3, 6, 10, 100, 0, '200100001,200100001;200100002');
 INSERT INTO "Level" VALUES (130000002, 1, 'LevelName_1_2', 2, '130000001', 3, 80, 10, 150, 0, '200100001;200100002');
+INSERT INTO "Level" VALUES (130000003, 1, 'LevelName_1_3', 3, '130000002', 3, 10, 10, 200, 0, '200100002');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
@@ -203,7 +205,7 @@ INSERT INTO "TalentSkill" VALUES (190000001, 'SkillAtlas', 'talent_whirlwind', '
 CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
 
 CREATE TABLE "tower" ("ID" INTEGER, "TowerName" TEXT, "TowerPhase" INTEGER, "TowerSubLevel" TEXT, "TowerPhaseDesc" TEXT, "TowerBackgroundPath" TEXT, "TowerBackgroundName" TEXT, "TowerText" TEXT, "LevelRewardID" INTEGER, "LevelIconAtlas" TEXT, "LevelIconName" TEXT);
-INSERT INTO "tower" VALUES (130100001, 'TowerName_1', 1, '130000001,130000002', '', '', '', '', 0, '', '');
+INSERT INTO "tower" VALUES (130100001, 'TowerName_1', 1, '130000001,130000002,130000003', '', '', '', '', 0, '', '');
 
 CREATE TABLE "TriggerMore" ("ID" INTEGER, "TriggerType" TEXT, "TriggerID" TEXT);
 

@@ -10,7 +10,6 @@ public class LevelPanelLogic : MonoBehaviour
     public bool ShouldShowMainUI;
     public GameObject FloorRoot;
     public UILabel FloorStarLabel;
-    public GameObject InfoNode;
     public UILabel LevelNameLabel;
     public UILabel CostLabel;
     public UIGrid RewardGrid;
@@ -32,7 +31,7 @@ public class LevelPanelLogic : MonoBehaviour
             floorLogic.LevelNodeLogicList[i].Refresh();
         }
         FloorStarLabel.text = levelData.getCurrentFloorStarNumsByDifficult(floorId) + "/" + levelData.getCurrentFloorMaxStarNums(floorId);
-        InfoNode.SetActive(false);
+        ShowInfo(false);
         RewardItem.gameObject.SetActive(false);
         UIEventListener.Get(StartBtn).onClick = OnStart;
         UIEventListener.Get(BackBtn).onClick = OnBack;
@@ -46,7 +45,7 @@ public class LevelPanelLogic : MonoBehaviour
     // A tap on the map's empty part chooses nothing (null).
     private void OnSelectLevel(LevelInfo info, GameObject node)
     {
-        InfoNode.SetActive(info != null);
+        ShowInfo(info != null);
         if (info == null)
         {
             return;
@@ -72,6 +71,15 @@ public class LevelPanelLogic : MonoBehaviour
             }
         }
         RewardGrid.Reposition();
+    }
+
+    // The chosen level's name, cost, rewards and start show while a level is chosen.
+    private void ShowInfo(bool isShown)
+    {
+        LevelNameLabel.gameObject.SetActive(isShown);
+        CostLabel.gameObject.SetActive(isShown);
+        RewardGrid.gameObject.SetActive(isShown);
+        StartBtn.SetActive(isShown);
     }
 
     private void OnStart(GameObject go)

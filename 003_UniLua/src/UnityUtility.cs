@@ -140,6 +140,12 @@ public static class UnityUtility
         return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
+    // The value rounded to that many decimals, halves away from zero: 1.8 gives 2, 2.5 gives 3.
+    public static float Round(float value, int digits)
+    {
+        return (float)Math.Round(value, digits, MidpointRounding.AwayFromZero);
+    }
+
     // A count-down of seconds as minutes and seconds, "mm:ss"; 75.5 gives "01:15".
     public static string GetFormatedTimeCountStringNoHour(float seconds)
     {

@@ -98,7 +98,14 @@ namespace UnityEngine
                     {
                         continue;
                     }
-                    f.SetValue(dst, CopyValue(f.GetValue(src), map));
+                    // A game type's field of a kind Unity does not save (a dictionary, a set, a plain class) keeps
+                    // what the new component's initializer made.
+                    object value = f.GetValue(src);
+                    if (!standIn && !Saved(value))
+                    {
+                        continue;
+                    }
+                    f.SetValue(dst, CopyValue(value, map));
                 }
             }
             Behaviour sb = src as Behaviour;
@@ -156,6 +163,16 @@ namespace UnityEngine
                 return copy;
             }
             return v;
+        }
+
+        private static bool Saved(object v)
+        {
+            if (v == null || v is string || v is Object || v is Array || v.GetType().IsValueType)
+            {
+                return true;
+            }
+            Type t = v.GetType();
+            return (v is IList && t.IsGenericType) || (t.IsDefined(typeof(SerializableAttribute), false) && t.Namespace == null);
         }
 
         private static object CopyPlain(object o)
