@@ -171,7 +171,8 @@ public static class Player
         }
     }
 
-    // An active object and its active children, with the text of their labels, sprites and inputs, and their buttons switched off.
+    // An active object and its active children, with the text of their labels, sprites and inputs, their buttons switched off
+    // and the value of their sliders.
     private static void Dump(Transform t, int depth, StringBuilder sb)
     {
         sb.Append(' ', depth * 2).Append(t.name);
@@ -194,6 +195,11 @@ public static class Player
         if (button != null && !button.isEnabled)
         {
             sb.Append(" [disabled]");
+        }
+        UISlider slider = t.GetComponent<UISlider>();
+        if (slider != null)
+        {
+            sb.Append(" [slider ").Append(slider.sliderValue.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).Append("]");
         }
         sb.Append('\n');
         for (int i = 0; i < t.childCount; i++)

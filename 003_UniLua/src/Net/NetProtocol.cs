@@ -128,6 +128,8 @@ namespace Net
         CP_PROGRD_MOPUP,
         CP_RESET_PROGRD,
         CP_BUY_PROGRD_RESET,
-        CP_PROGRD_RANK
+        CP_PROGRD_RANK,
+        // A normal level's result (LevelWinOrLoseLogic); the answer carries the rewards.
+        CP_TOWER_RESULT
     }
 }
