@@ -33,9 +33,14 @@ public class AIActor
     {
     }
 
+    // A disabled AI's actor stops what it was doing.
     public virtual void EnableAI(bool isEnable)
     {
         IsEnable = isEnable;
+        if (!isEnable)
+        {
+            Singleton<AIMG>.Ins.SendActorIdleResponse(UID);
+        }
     }
 
     public virtual void SetAttackTarget(int targetUid, bool IsPlayerControll = false)

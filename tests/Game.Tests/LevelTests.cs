@@ -14,6 +14,26 @@ public class LevelTests
         return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
+    // The casts the AI and the actors hand to the level's logic: caster, skill.
+    public class CastProbe : iCombatLogic
+    {
+        public List<int[]> m_Casts = new List<int[]>();
+
+        public override bool OnRecvEvent(CombatEvent eventName, int targetid, object data, delEventFinished onfinish = null)
+        {
+            if (eventName == CombatEvent.Actor_AI_Cast_Skill)
+            {
+                m_Casts.Add(new[] { targetid, (int)((CombatEventData)data).m_SecondObject });
+            }
+            return false;
+        }
+    }
+
+    private static ActorData Actor(int uid)
+    {
+        return Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas[uid];
+    }
+
     private static CombatData Combat
     {
         get { return Singleton<DataCenter>.Ins.m_CombatData; }
@@ -32,6 +52,7 @@ public class LevelTests
             team[i]._ConfigId = actors[i];
             team[i]._Level = 1;
             team[i].SetEvoloveStar(1);
+            team[i]._skillDatas.GetAllTalentSkills()[190000001] = new RoleTalentSkillData { CurrentLevel = 1 };
             Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[i + 1] = team[i];
         }
         LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(levelId);
@@ -121,5 +142,104 @@ public class LevelTests
         Assert.Equal(5f / 150, GameObject.Find(kScene + "Actor100001/Blood/bloodSlider").GetComponent<UISlider>().sliderValue, 3);
         Assert.Equal("-145", Label(kScene + "Actor100001/Blood/CombatText(Clone)/TextLabel"));
         Assert.Equal(-290, Combat.m_CombatActorDatas[1]._DamageValue);
+    }
+
+    // Targets: the nearest enemy within the range (none beyond it), the most wounded ally (none while all are
+    // whole); a skill for one's own side goes to the caster, an enemy skill aimed at an ally to the nearest enemy.
+    [Fact]
+    public void TargetChoice()
+    {
+        EnterLevel(130000001, 100100001);
+        Singleton<AIMG>.Ins.EnableAllAI(false);
+        Actor(100000)._Transform.localPosition = new Vector3(300, 200, 0);
+        Actor(100001)._Transform.localPosition = new Vector3(500, 200, 0);
+        Actor(1)._Transform.localPosition = new Vector3(200, 200, 0);
+
+        Assert.Equal(new[] { 100000, 0 }, new[] { PreDecitionLogic.FindTargetInRange(1, 250), PreDecitionLogic.FindTargetInRange(1, 50) });
+        Assert.Equal(0, PreDecitionLogic.FindHealTarget(100000, 1000));
+        Actor(100001)._HP = 100;
+        Assert.Equal(100001, PreDecitionLogic.FindHealTarget(100000, 1000));
+        Actor(100000)._HP = 50;
+        Assert.Equal(100000, PreDecitionLogic.FindHealTarget(100000, 1000));
+        int caster = 1, target = 100000;
+        Assert.True(SkillLogic.CheckAndAdjustSkillTarget(140100002, ref caster, ref target));
+        Assert.Equal(1, target);
+        Assert.True(SkillLogic.CheckAndAdjustSkillTarget(140100001, ref caster, ref target));
+        Assert.Equal(100000, target);
+    }
+
+    // Cooldowns: a hero casts its skill by itself only in auto mode, once its wait is over and no public cooldown
+    // holds its team; the cast starts the team's public cooldown and its own. The boss casts its skill after its
+    // first wait (3 s), then each SkillCD plus the skill's cool (5 + 8 s).
+    [Fact]
+    public void SkillCooldowns()
+    {
+        EnterLevel(130000003, 100100001);
+        CastProbe probe = new GameObject("CastProbe").AddComponent<CastProbe>();
+        AIActor hero = AIMG.ListOfAI[1];
+        hero.StateMachine.RemoveGlobalState(hero.StateMachine.CheckHasGlobalState(new RoleGlobalPublicSkillCD()));
+        SkillCDData cd = Actor(1)._SkillCDList[0];
+        cd.skillStartCD = 0.5f;
+        Actor(1)._HP = Actor(1)._MaxHP = 100000;
+        EngineLoop.Run(30);
+        Assert.DoesNotContain(probe.m_Casts, c => c[1] == 140100001 && c[0] == 1);
+
+        Singleton<DataCenter>.Ins.m_PlayerData.IsAutoMode = true;
+        EngineLoop.Run(10);
+        Assert.Empty(probe.m_Casts.FindAll(c => c[1] == 140100001 && c[0] == 1));
+        EngineLoop.Run(10);
+        Assert.Single(probe.m_Casts.FindAll(c => c[1] == 140100001 && c[0] == 1));
+        Assert.NotNull(hero.StateMachine.CheckHasGlobalState(new RoleGlobalPublicSkillCD()));
+        Assert.InRange(cd.skillStartCD, 7f, 8f);
+        Singleton<DataCenter>.Ins.m_PlayerData.IsAutoMode = false;
+
+        hero.EnableAI(false);
+        System.Func<int> bossCasts = () => probe.m_Casts.FindAll(c => c[0] == 100000 && c[1] == 140100001).Count;
+        Assert.Equal(0, bossCasts());
+        RunUntil(() => bossCasts() == 1);
+        EngineLoop.Run(30 * 12);
+        Assert.Equal(1, bossCasts());
+        EngineLoop.Run(30 * 2);
+        Assert.Equal(2, bossCasts());
+    }
+
+    // A special skill registers a listener on its caster instead of acting; the caster's next hit that leaves
+    // 30% of a life or less then takes all of it.
+    [Fact]
+    public void SpecialSkillListensThenKillsAtOnce()
+    {
+        EnterLevel(130000001, 100100001);
+        Singleton<AIMG>.Ins.EnableAllAI(false);
+        Singleton<AIMG>.Ins.SendSkillCastResponse(1, 1, 140200001);
+        Assert.True(ChainedVirtualServer.Ins._virtualActors.ContainsKey(1));
+        Assert.Equal(new[] { 150, 150 }, new[] { Actor(100000)._HP, Actor(100001)._HP });
+
+        Actor(100000)._HP = 60;
+        Singleton<AIMG>.Ins.SendSkillCastResponse(1, 100000, 140000001);
+        Assert.Equal(0, Actor(100000)._HP);
+        Assert.Equal(1, Combat.killed);
+        Singleton<AIMG>.Ins.SendSkillCastResponse(1, 100001, 140000001);
+        Assert.Equal(95, Actor(100001)._HP);
+    }
+
+    // The last hero's death loses the level: the result goes out, its answer shows the failure; a refused answer
+    // shows nothing.
+    [Fact]
+    public void LostLevelAndRefusedResult()
+    {
+        EnterLevel(130000001, 100100001);
+        Server.Ins.Queue("CP_TOWER_RESULT", 0, "", "");
+        Actor(1)._HP = 1;
+        RunUntil(() => GameObject.Find("UI Root (2D)/LevelLosePanel(Clone)") != null);
+        Assert.True(Combat.isEnd);
+        Assert.False(Combat.isWon);
+        Assert.Equal(0, Combat.rank);
+
+        EnterLevel(130000003, 100100001);
+        Server.Ins.Queue("CP_TOWER_RESULT", 1, "", "");
+        Actor(1)._HP = 1;
+        RunUntil(() => Combat.isEnd);
+        EngineLoop.Run(10);
+        Assert.Null(GameObject.Find("UI Root (2D)/LevelLosePanel(Clone)"));
     }
 }
