@@ -48,7 +48,7 @@ public class AIMG
 
     public void SendActorIdleResponse(int actorID)
     {
-        CombatSystem.Ins.BroadcastEvent(CombatEvent.Actor_Action_Idle, actorID, null);
+        CombatSystem.Ins.BroadcastEvent(CombatEvent.Actor_Action_Idle, actorID, null, null);
     }
 
     // The actor walks to the place; onFinish is told when it is there.

@@ -62,7 +62,7 @@ public class ActorInstance : iCombatInstance
 
     void OnClick()
     {
-        CombatSystem.Ins.BroadcastEvent(CombatEvent.Role_Controller_Role_Selected, uid, null);
+        CombatSystem.Ins.BroadcastEvent(CombatEvent.Role_Controller_Role_Selected, uid, null, null);
     }
 
     void Update()

@@ -72,7 +72,7 @@ public class CP_ROLE_SKILL_BC_Handler : IBaseMsgHandler
         data._State.AddState(ActorStateType.Dead);
         Singleton<AIMG>.Ins.OnActorDie(uid);
         ChainedVirtualServer.Ins.actorHasBeenDie(uid);
-        CombatSystem.Ins.BroadcastEvent(CombatEvent.Actor_Action_Die, uid, null);
+        CombatSystem.Ins.BroadcastEvent(CombatEvent.Actor_Action_Die, uid, null, null);
         ClientLogic.Ins.SendEventToLogic(CombatEvent.Actor_Action_Die, uid);
     }
 }

@@ -44,7 +44,12 @@ public class RoleControllerMG : iCombatMG
         }
         else if (!isHero && AIMG.ListOfAI.ContainsKey(m_SelectedUid) && ActorUtility.IsActorAlive(m_SelectedUid))
         {
-            ((AIRole)AIMG.ListOfAI[m_SelectedUid]).MoveRequestFromClient(tapped.uid, Vector3.zero, 0);
+            AIRole role = (AIRole)AIMG.ListOfAI[m_SelectedUid];
+            role.MoveRequestFromClient(tapped.uid, Vector3.zero, 0);
+            if (role.StateMachine.IsInState(new RoleTraceTarget()))
+            {
+                Singleton<AIMG>.Ins.SendActorChaseResponse(m_SelectedUid, tapped.uid);
+            }
         }
     }
 }

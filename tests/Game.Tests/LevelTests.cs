@@ -145,7 +145,8 @@ public class LevelTests
     }
 
     // Targets: the nearest enemy within the range (none beyond it), the most wounded ally (none while all are
-    // whole); a skill for one's own side goes to the caster, an enemy skill aimed at an ally to the nearest enemy.
+    // whole); a skill for one's own side goes to the caster, an enemy skill aimed at an ally to the nearest enemy;
+    // the enemy the player taps after the hero.
     [Fact]
     public void TargetChoice()
     {
@@ -166,6 +167,14 @@ public class LevelTests
         Assert.Equal(1, target);
         Assert.True(SkillLogic.CheckAndAdjustSkillTarget(140100001, ref caster, ref target));
         Assert.Equal(100000, target);
+
+        // The player's taps: the hero, then an enemy: the hero traces it.
+        Play.Click(kScene + "Actor1");
+        Play.Click(kScene + "Actor100001");
+        Assert.True(AIMG.ListOfAI[1].StateMachine.IsInState(new RoleTraceTarget()));
+        Assert.Equal(100001, AIMG.ListOfAI[1].AttackTargetUID);
+        EngineLoop.Run(5);
+        Assert.InRange(Actor(1)._Transform.localPosition.x, 201f, 300f);
     }
 
     // Cooldowns: a hero casts its skill by itself only in auto mode, once its wait is over and no public cooldown
