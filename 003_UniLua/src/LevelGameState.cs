@@ -39,6 +39,12 @@ public class LevelGameState : iGameState
             combatData.m_PlayerActorIds.Add(role.heroID);
             SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_1, true);
         }
+        PreLoadRes.Ins.PreLoad();
+        while (!PreLoadRes.s_PreLoad)
+        {
+            yield return null;
+        }
+        // The preload takes the player's own heroes (the actors in the combat by then); the enemy team comes after.
         object enemies;
         if (m_LevelData.TryGetValue((int)DataRpyType.RT_EnemyTeamData, out enemies))
         {
@@ -46,11 +52,6 @@ public class LevelGameState : iGameState
             {
                 SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_2, true);
             }
-        }
-        PreLoadRes.Ins.PreLoad();
-        while (!PreLoadRes.s_PreLoad)
-        {
-            yield return null;
         }
         SceneManager.Ins.EnterNextRoom();
         PreLoadRes.Ins.SilentLoad();

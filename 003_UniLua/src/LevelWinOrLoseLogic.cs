@@ -6,6 +6,9 @@ using UnityEngine;
 // server (CP_TOWER_RESULT), whose answer (the rewards) brings the result screen; leaving goes back to the menu.
 public class LevelWinOrLoseLogic : iCombatLogic
 {
+    // The Sound row of the failure's music.
+    private const int c_FailureSound = 330000010;
+
     // The server has answered the result.
     public bool isreturnedinfo;
 
@@ -82,8 +85,6 @@ public class LevelWinOrLoseLogic : iCombatLogic
     {
         SendEventToCombat(CombatEvent.UI_Show_Win_Panel);
     }
-
-    private const int c_FailureSound = 330000010;
 
     private void PlayerWon()
     {
