@@ -108,7 +108,7 @@ INSERT INTO "MonsterAi" VALUES (150002001, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 
 INSERT INTO "MonsterAi" VALUES (150002002, 1000, 1000, 0, 0, 0, 1, 3, 5, '140100001', 1, 0, 10000, '1', '', '');
 
 CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" INTEGER, "ItemRange" TEXT, "ItemType" INTEGER, "ItemIconAtlas" TEXT, "ItemIconName" TEXT);
-INSERT INTO "MonsterDrop" VALUES (170000001, 1, 140100002, '60', 2, 'IconAtlas', 'drop_heal');
+INSERT INTO "MonsterDrop" VALUES (170000001, 1, 140100002, '120', 2, 'IconAtlas', 'drop_heal');
 
 CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 

@@ -99,9 +99,10 @@ public class LevelTests
         Assert.Null(GameObject.Find(kPanel + "StartBtn"));
     }
 
-    // J31: the heroes clear the first room (hits lower the blood bars, a goblin drops its item), the arrow brings
-    // the boss's room, its death sends the result, whose answer shows the stars and rewards; OK goes back to the
-    // level screen, where the level has its stars.
+    // J31: the heroes clear the first room (a goblin's dropped item is picked up by the hero beside it a second
+    // after it falls, before its time is out), the arrow brings the boss's room (its hits lower the hero's blood
+    // bar), its death sends the result, whose answer shows the stars and rewards; OK goes back to the level
+    // screen, where the level has its stars.
     [Fact]
     public void LevelRunsRoomByRoomToItsResult()
     {
@@ -109,6 +110,9 @@ public class LevelTests
         Assert.Equal("1/2", Label("UI Root (2D)/LevelInforPanel(Clone)/roomInfoLabel"));
         RunUntil(() => Combat.killed == 1);
         Assert.NotNull(GameObject.Find(kScene + "DropItemObject170000001"));
+        float dropped = Time.time;
+        RunUntil(() => GameObject.Find(kScene + "DropItemObject170000001") == null);
+        Assert.InRange(Time.time - dropped, 1f, 2f);
         RunUntil(() => Combat.killed == 2);
         Assert.NotNull(GameObject.Find("UI Root (2D)/LevelInforPanel(Clone)/nextRoom"));
 
