@@ -17,10 +17,10 @@ public class LevelNodeLogic : MonoBehaviour
 
     void OnClick()
     {
-        LevelInfo info = Singleton<DataCenter>.Ins.m_LevelData.levelInfos[CurrentLevelConfigId];
-        if (!info.isLocked)
+        LevelData levelData = Singleton<DataCenter>.Ins.m_LevelData;
+        if (levelData.canIntoLevel(CurrentLevelConfigId))
         {
-            Singleton<NotificationMG>.Ins.Broadcast<LevelInfo, GameObject>(AllEvent.Select_Level, info, gameObject);
+            Singleton<NotificationMG>.Ins.Broadcast<LevelInfo, GameObject>(AllEvent.Select_Level, levelData.levelInfos[CurrentLevelConfigId], gameObject);
         }
     }
 }
