@@ -101,9 +101,10 @@ CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLeve
 INSERT INTO "Level" VALUES (130000001, 1, 'LevelName_1_1', 1, '', 3, 6, 10, 100, 0, '200100001,200100001;200100002');
 INSERT INTO "Level" VALUES (130000002, 1, 'LevelName_1_2', 2, '130000001', 3, 80, 10, 150, 0, '200100001;200100002');
 INSERT INTO "Level" VALUES (130000003, 1, 'LevelName_1_3', 3, '130000002', 3, 10, 10, 200, 0, '200100002');
-INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 300, 0, '');
+INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 300, 0, '200100001');
 INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0, '');
 INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0, '');
+INSERT INTO "Level" VALUES (130016001, 16, 'WorldBoss_LevelName', 1, '', 3, 0, 0, 0, 0, '200100002');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
@@ -164,6 +165,7 @@ INSERT INTO "Setting1" VALUES ('UnionShopInitial', 10);
 INSERT INTO "Setting1" VALUES ('UnionShopPeak', 50);
 INSERT INTO "Setting1" VALUES ('UnionShopStep', 10);
 INSERT INTO "Setting1" VALUES ('DungeonResetGold', 50);
+INSERT INTO "Setting1" VALUES ('DungeonScoreBase', 100);
 INSERT INTO "Setting1" VALUES ('ExpeditionShopInitial', 10);
 INSERT INTO "Setting1" VALUES ('ExpeditionShopPeak', 30);
 INSERT INTO "Setting1" VALUES ('ExpeditionShopStep', 5);

@@ -30,6 +30,9 @@ public class ActorData
     // Its active skills' cooldowns, and the life its hits took from others (a negative sum).
     public List<SkillCDData> _SkillCDList = new List<SkillCDData>();
     public int _DamageValue;
+    // The level and experience the hero reaches with the fight's experience.
+    public int _TargetLevel;
+    public int _TargetExp;
 
     public ActorData(RoleData role)
     {

@@ -100,6 +100,11 @@ public class ArcadeMG : Singleton<ArcadeMG>
         }
         _ArcadeRewardItems = SerializerFunc.Deserialize<ItemList_Response>(data);
         Singleton<NotificationMG>.Ins.Broadcast<ItemList_Response>(AllEvent.Items_Add_With_Srv, _ArcadeRewardItems);
+        // A floor's run in a level: its result screen follows.
+        if (ClientLogic.Ins != null)
+        {
+            ClientLogic.Ins.SendEventToLogic(CombatEvent.Network_Received_Level_result);
+        }
         RequestArcadeData();
     }
 

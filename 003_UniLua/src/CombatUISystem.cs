@@ -47,7 +47,8 @@ public class CombatUISystem : iCombatMG
                 }
                 return true;
             case CombatEvent.UI_Show_Win_Panel:
-                UiFactory.Ins.ShowUI(UiPrefabName.WinningPanel);
+                // An arcade floor's result screen counts its score up.
+                UiFactory.Ins.ShowUI(Singleton<DataCenter>.Ins.m_CombatData.m_Mode == LevelMode.Arcade ? UiPrefabName.ArcadeResultCalculatePanel : UiPrefabName.WinningPanel);
                 return true;
             case CombatEvent.UI_Show_Lose_Panel:
                 UiFactory.Ins.ShowUI(UiPrefabName.LoseCombatWnd);

@@ -23,4 +23,13 @@ public class LevelMG : MonoBehaviour
     {
         GameStateMG.Ins.switchToGameState(GameState.MENU_STATE, info);
     }
+
+    // Moves the level on: a finished level is left, back to the screen its mode came from.
+    public void SwitchToLevelState(LevelState state)
+    {
+        if (state == LevelState.FinishOneLevel)
+        {
+            ClientLogic.Ins.SendEventToLogic(CombatEvent.Leave_Level);
+        }
+    }
 }

@@ -3,7 +3,8 @@ using Net;
 using UnityEngine;
 
 // 关卡胜负: the normal level's end: its last monster dead wins, its last hero dead loses; the result goes to the
-// server (CP_TOWER_RESULT), whose answer (the rewards) brings the result screen; leaving goes back to the menu.
+// server (CP_TOWER_RESULT; an arcade floor's and the world boss's through their managers), whose answer (the
+// rewards) brings the result screen; leaving goes back to the menu.
 public class LevelWinOrLoseLogic : iCombatLogic
 {
     // The server has answered the result.
@@ -104,6 +105,25 @@ public class LevelWinOrLoseLogic : iCombatLogic
         SendEventToCombat(CombatEvent.Role_Controller_Disable);
         SendEventToCombat(CombatEvent.UI_Hide_AllUI);
         CalculRank();
+        if (combatData.m_Mode == LevelMode.Arcade)
+        {
+            // An arcade floor's result goes to the arcade, whose answer is the run's reward.
+            Singleton<ArcadeMG>.Ins.RequestArcadeResult(result == COMBATRESULT.Win, false);
+            return;
+        }
+        if (combatData.m_Mode == LevelMode.WorldBoss)
+        {
+            // The world boss's result is the damage the heroes dealt (their hits' sum is negative); its answer
+            // shows the result screen.
+            int damage = 0;
+            foreach (int uid in combatData.m_PlayerActorIds)
+            {
+                damage -= combatData.m_CombatActorDatas[uid]._DamageValue;
+            }
+            Singleton<DataCenter>.Ins.m_WorldBossData.m_iHurtValue = damage;
+            Singleton<WorldBossMG>.Ins.QueryWorldBossResult(damage);
+            return;
+        }
         TowerResult_Request request = new TowerResult_Request();
         request.toweridx = combatData.m_LevelConfig.ID;
         request.result = (int)result;

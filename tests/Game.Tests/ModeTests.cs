@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -84,21 +85,66 @@ public class ModeTests
         Assert.Equal(alert, Text(kAlert));
     }
 
-    // J20: entering a floor the server allows opens the team screen, whose start tells the level code the floor.
+    // LevelLogic (the levels issue's, not in the build yet) hears a mode's start and enters the level state with
+    // the level, the team (here one hero) and the level's mode; then frames until the condition holds.
+    private static void EnterLevel(int levelId)
+    {
+        RoleData hero = new RoleData();
+        hero.heroID = hero._ConfigId = 100100001;
+        hero._Level = 1;
+        hero.SetEvoloveStar(1);
+        Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[hero.heroID] = hero;
+        LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(levelId);
+        Dictionary<int, object> data = new Dictionary<int, object>();
+        data.Add((int)DataRpyType.RT_LevelCfg, level);
+        data.Add((int)DataRpyType.RT_SelfTeamData, new RoleData[] { hero });
+        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)level.Type);
+        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+    }
+
+    private static void RunUntil(System.Func<bool> done)
+    {
+        for (int i = 0; i < 1800 && !done(); i++)
+        {
+            EngineLoop.Frame();
+        }
+        Assert.True(done());
+    }
+
+    // J20: a floor the server lets in starts from the team screen; its level (preloaded as the world boss's) is won,
+    // its result goes to the arcade, whose reward brings the result screen: the set score counts up from 0 and
+    // the run's items come in (a tap before both are done is not taken); a tap then leaves for the arcade screen.
     [Fact]
-    public void ArcadeEnterStartsTheFloor()
+    public void ArcadeRunCountsItsScoreUp()
     {
         ToMainScene();
-        int started = 0;
-        NotificationMG.Callback<int> onStart = id => started = id;
+        NotificationMG.Callback<int> onStart = EnterLevel;
         Singleton<NotificationMG>.Ins.AddListener(AllEvent.Select_Arcade_Level, onStart);
         Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
         Tap(Play.kMainScene + "Shilianchang", 5);
         Reply("CP_ENTER_PROGRD", "", "");
         Tap(kArcade + "RightNodeLogic/EnterBtn");
-        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn");
+        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn", 0);
         Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Select_Arcade_Level, onStart);
-        Assert.Equal(130004005, started);
+        RunUntil(() => GameObject.Find("PreLoad") != null);
+        Assert.NotNull(GameObject.Find("PreLoad").GetComponent<WorldBossLevelPreLoad>());
+        Assert.Equal(130004005, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
+
+        Reply("CP_PROGRD_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"itemnum\": 2}]}");
+        RunUntil(() => GameObject.Find(kRoot + "ArcadeResultCalculatePanel(Clone)") != null);
+        EngineLoop.Run(15);
+        string score = Text(kRoot + "ArcadeResultCalculatePanel(Clone)/RewardScoreLabel");
+        Assert.NotEqual("Score: 100", score);
+        Assert.StartsWith("Score: ", score);
+        Tap(kRoot + "ArcadeResultCalculatePanel(Clone)", 1);
+        EngineLoop.Run(30);
+        Assert.Equal("Score: 100", Text(kRoot + "ArcadeResultCalculatePanel(Clone)/RewardScoreLabel"));
+        Assert.Equal("Item_ArcadeChest", Text(kRoot + "ArcadeResultCalculatePanel(Clone)/RweardItemsRoot/LevelItemSlot(Clone)/NameLaber"));
+
+        Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
+        Tap(kRoot + "ArcadeResultCalculatePanel(Clone)", 10);
+        Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
+        Assert.Equal("Floor 5", Text(kArcade + "RightNodeLogic/LevelNameLabel"));
     }
 
     // From the main menu's start-time query to the world boss panel: start and end are set around now.
@@ -112,7 +158,8 @@ public class ModeTests
     }
 
     // J21: inside the window the panel shows the attempts; the ranking lists the entries; entering asks the
-    // server and tells the level code; the result screen counts the damage up and lays out the rewards.
+    // server and starts the boss's level (preloaded as the world boss's); its end's result screen counts the
+    // damage up and lays out the rewards; a tap leaves for the main scene.
     [Fact]
     public void WorldBossPanelRankingEnterAndResult()
     {
@@ -125,23 +172,27 @@ public class ModeTests
         Assert.Equal(2, GameObject.Find(kRoot + "WorldBossRankingPanel(Clone)/m_Grid").transform.childCount);
         Assert.Equal("[FF8C00]Bran[-]", Text(kRoot + "WorldBossRankingPanel(Clone)/m_Grid/RankingItem(Clone)/m_Name1"));
 
-        bool started = false;
-        NotificationMG.Callback onStart = () => started = true;
+        NotificationMG.Callback onStart = () => EnterLevel(Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.toweridx);
         Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
-        Reply("CP_ENTER_WORLDBOSS", "WorldBossInfo", "{\"templateidx\": 150001001, \"currenthp\": 780000}");
+        Reply("CP_ENTER_WORLDBOSS", "WorldBossInfo", "{\"templateidx\": 150001001, \"toweridx\": 130016001, \"currenthp\": 780000}");
         Tap(kBoss + "ChallengeBtn");
-        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn");
+        Tap(kRoot + "EditRoleQueue(Clone)/StartBtn", 1);
         Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
-        Assert.True(started);
         Assert.Equal(780000, Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.currenthp);
+        RunUntil(() => GameObject.Find("PreLoad") != null);
+        Assert.NotNull(GameObject.Find("PreLoad").GetComponent<WorldBossLevelPreLoad>());
 
-        Singleton<DataCenter>.Ins.m_WorldBossData.m_iHurtValue = 800;
+        // The fight's end (the boss's 600 life taken) sends the heroes' hits; the answer brings the result screen.
         // A reward's item id is its itemidx, as the result screens read it.
         Reply("CP_RESULT_WORLDBOSS", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"itemnum\": 2}]}");
-        Singleton<WorldBossMG>.Ins.QueryWorldBossResult(800);
+        RunUntil(() => GameObject.Find(kRoot + "WorldBossResultCalculatePanel(Clone)") != null);
+        int damage = -Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas[100100001]._DamageValue;
+        Assert.True(damage >= 600);
         EngineLoop.Run(45);
-        Assert.Equal("Damage: 800", Text(kRoot + "WorldBossResultCalculatePanel(Clone)/BossDamageLabel"));
+        Assert.Equal("Damage: " + damage, Text(kRoot + "WorldBossResultCalculatePanel(Clone)/BossDamageLabel"));
         Assert.Equal("Item_ArcadeChest", Text(kRoot + "WorldBossResultCalculatePanel(Clone)/RweardItemsRoot/LevelItemSlot(Clone)/NameLaber"));
+        Tap(kRoot + "WorldBossResultCalculatePanel(Clone)", 10);
+        Assert.NotNull(GameObject.Find(Play.kMainScene));
     }
 
     // The window is inclusive at both ends: at its first and last second the challenge opens the team screen,
