@@ -255,4 +255,32 @@ public class LevelTests
         EngineLoop.Run(10);
         Assert.Null(GameObject.Find("UI Root (2D)/LevelLosePanel(Clone)"));
     }
+
+    // The level select's background editor (driven from the editor): two decorations become one mesh on
+    // finishing, and editing again rebuilds them from what was saved.
+    [Fact]
+    public void BackgroundEditorCombinesDecorationsAndRebuildsThem()
+    {
+        EngineLoop.Reset();
+        LevelSelectLevelBgScript bg = new GameObject("LevelBg").AddComponent<LevelSelectLevelBgScript>();
+        bg.AddNewBackground();
+        EngineLoop.Frame();
+        LevelSelectBgEditorScript editor = bg.levelBackground[0].GetComponent<LevelSelectBgEditorScript>();
+        // The sheet's names so far: the new background's own, then these two.
+        TextureAtlasMG.Ins.getTextureByName("hill", "UILevelBackground");
+        TextureAtlasMG.Ins.getTextureByName("tree", "UILevelBackground");
+        editor.GetAllNames();
+        editor.lastChoosed = 1;
+        editor.AddOneDecoration();
+        editor.lastChoosed = 2;
+        editor.AddOneDecoration();
+        editor.FinishEditing();
+
+        Mesh mesh = editor.rootDeco.GetComponent<MeshFilter>().mesh;
+        Assert.Equal(8, mesh.vertices.Length);
+        Assert.Equal(new[] { 0, 1, 2, 0, 2, 3, 4, 5, 6, 4, 6, 7 }, mesh.triangles);
+        Assert.Empty(editor.ListDecoration);
+        editor.EnterIntoEditMode();
+        Assert.Equal(new[] { "hill@0", "tree@1" }, editor.ListDecoration.ConvertAll(go => go.name));
+    }
 }
