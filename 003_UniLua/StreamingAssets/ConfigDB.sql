@@ -81,6 +81,7 @@ INSERT INTO "Item" VALUES (120701001, 'Item_ArcadeChest', '', 0, 0, 0, 0, 2, 0, 
 INSERT INTO "Item" VALUES (120701002, 'Item_ArcadeScroll', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'arcade_scroll', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603005, 'Item_ExpeditionToken', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'expedition_token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (110100001, 'ItemName_Potion', '', 1, 0, 1, 1, 1, 10, 99, 'IconAtlas', 'potion_small', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120610001, 'Item_FriendFight', '', 0, 0, 0, 0, 2, 0, 0, 'IconAtlas', 'duel_voucher', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 INSERT INTO "JumpInterface" VALUES (360200007, 9, 0);
@@ -104,6 +105,7 @@ INSERT INTO "Level" VALUES (130000003, 1, 'LevelName_1_3', 3, '130000002', 3, 10
 INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 300, 0, '');
 INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0, '');
 INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0, '');
+INSERT INTO "Level" VALUES (130021001, 21, 'LevelName_Friend', 1, '', 3, 0, 0, 50, 90, '');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
@@ -168,6 +170,8 @@ INSERT INTO "Setting1" VALUES ('ExpeditionShopInitial', 10);
 INSERT INTO "Setting1" VALUES ('ExpeditionShopPeak', 30);
 INSERT INTO "Setting1" VALUES ('ExpeditionShopStep', 5);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
+INSERT INTO "Setting1" VALUES ('FriendFightItem', 120610001);
+INSERT INTO "Setting1" VALUES ('FriendFightNum', 1);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');

@@ -25,7 +25,7 @@ public class CP_FRIEND_PVP_RESULT_Handler : IBaseMsgHandler
                 {
                     int itemId = Singleton<ConfigMG>.Ins.m_Setting1Table.GetConfigByKey("FriendFightItem").Value;
                     int itemNum = Singleton<ConfigMG>.Ins.m_Setting1Table.GetConfigByKey("FriendFightNum").Value;
-                    Singleton<GlobalMG>.Ins.m_PlayDataController.DeleteItemFromItemID(itemId, itemNum);
+                    Singleton<GlobalMG>.Ins.m_PlayDataController.DeleteItemFromConfigID(itemId, itemNum);
                 }
               
             }

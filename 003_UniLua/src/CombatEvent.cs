@@ -21,7 +21,8 @@ public enum CombatEvent
     Level_Last_Monster_Die,
     Level_Failed,
     Level_Arena_Start_Next_Combat,
-    // The player leaves: Exit_Level from the pause screen, Leave_Level once the result is shown.
+    // The player leaves: Exit_Level from the pause screen, Leave_Level before the end (a friend duel ignores it; the
+    // result screens leave the level themselves).
     Exit_Level,
     Leave_Level,
     // The touch input: manual control on or off, a hero chosen.

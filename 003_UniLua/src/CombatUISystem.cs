@@ -15,6 +15,10 @@ public class CombatUISystem : iCombatMG
         m_LevelInfo.showLevelTitle(Localization.Localize(level.LevelName));
         m_LevelInfo.nextRoom.SetActive(false);
         m_LevelInfo.ShowSpeedupBtn(true);
+        if (Singleton<DataCenter>.Ins.m_CombatData.m_Mode == LevelMode.FriendChallange)
+        {
+            m_LevelInfo.setFriendChallenge();
+        }
     }
 
     public override bool OnRecvEvent(CombatEvent eventName, iCombatInstance target, object data)

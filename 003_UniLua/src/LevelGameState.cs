@@ -30,7 +30,16 @@ public class LevelGameState : iGameState
         CombatSystem.Ins.initializeAllSystem();
         ((CombatUISystem)iCombatMG.getFromScene("CombatUISystem")).ShowLevelInfo(level);
         new GameObject("LevelStatLogic").AddComponent<LevelStatLogic>();
-        new GameObject("LevelWinOrLoseLogic").AddComponent<LevelWinOrLoseLogic>();
+        if (combatData.m_Mode == LevelMode.FriendChallange)
+        {
+            // The duel's own course and end, after the level's (a death is counted before it is judged).
+            LevelStateFriendLogic.CreateLevelStatFriendLogic();
+            LevelWinOrLoseFriendLogic.CreateLevelStateWorldFriendLogic();
+        }
+        else
+        {
+            new GameObject("LevelWinOrLoseLogic").AddComponent<LevelWinOrLoseLogic>();
+        }
         CombatItemDropSystem.CreateItemDropSystem();
 
         SceneManager.Ins.Init(level);

@@ -12,6 +12,6 @@ public class LevelLosePanelLogic : MonoBehaviour
 
     private void OnOk(GameObject go)
     {
-        ClientLogic.Ins.SendEventToLogic(CombatEvent.Leave_Level);
+        Singleton<GameStateMG>.Ins.switchToGameState(GameState.MENU_STATE, LevelWinOrLoseLogic.LeaveMsg(Singleton<DataCenter>.Ins.m_CombatData.m_Mode));
     }
 }

@@ -128,7 +128,7 @@ public class LevelWinOrLoseLogic : iCombatLogic
         SendEventToLogic(CombatEvent.Network_Received_Level_result, 0, null);
     }
 
-    private static string LeaveMsg(LevelMode mode)
+    public static string LeaveMsg(LevelMode mode)
     {
         switch (mode)
         {

@@ -99,7 +99,7 @@ public class SceneManager : MonoBehaviour
     public void EnterNextRoom()
     {
         m_Room++;
-        foreach (int monsterId in GetProduceMonsterIDs(m_Room, m_Room + 1))
+        foreach (int monsterId in GetProduceMonsterIDs(m_Room, m_Room + 1) ?? new List<int>())
         {
             RoleData monster = new RoleData();
             monster.heroID = m_NextMonsterUid++;

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using Cmd;
+using ProtoBuf;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -17,12 +20,12 @@ public class FriendTests
         return "{\"friend_list\": [" + roles + "]" + (praise == null ? "" : ", " + praise) + "}";
     }
 
-    // From the start (gold and 120 tokens in the bag) to the friend screen, the friend list
+    // From the start (gold, 120 tokens and 3 duel vouchers in the bag) to the friend screen, the friend list
     // answered with friendInfo.
     internal static void OpenFriends(string friendInfo, string energy = "{}")
     {
         Play.Boot();
-        Play.EnterGame(Play.kGold + ", {\"itemidx\": 2, \"templateidx\": 120603002, \"itemnum\": 120}");
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 2, \"templateidx\": 120603002, \"itemnum\": 120}, " + kVoucher);
         EngineLoop.Run(10);
         Server.Ins.Queue("CP_LOAD_FRIEND", 0, "RoleFriendInfo", friendInfo);
         Server.Ins.Queue("CP_LOAD_FRIENDSENERGY", 0, "FriendEnergyData", energy);
@@ -188,5 +191,96 @@ public class FriendTests
         Assert.Equal(alert, Text(kAlert + "Message"));
         Assert.Equal("4", Text(kPanel + "PraiseNumLabel"));
         Assert.Equal(button == "SendEnergyBtn", !Enabled("FriendGrid/2002/SendEnergyBtn"));
+    }
+
+    private const string kWin = "UI Root (2D)/LevelVictoryPanelV2(Clone)/";
+    private const string kVoucher = "{\"itemidx\": 4, \"templateidx\": 120610001, \"itemnum\": 3}";
+
+    private static RoleData Hero(int actor, int level)
+    {
+        RoleData role = new RoleData();
+        role.heroID = role._ConfigId = actor;
+        role._Level = level;
+        role.SetEvoloveStar(1);
+        return role;
+    }
+
+    // From the friend screen (a duel voucher in the bag) Bob's challenge button, then the level entered as the
+    // challenge's preparation (Bob's team) and LevelLogic leave it: my hero at level mine against Bob's at his;
+    // the result's reply is queued. The result requests sent are returned as the fight ends.
+    private static List<FriendPvPResult_Request> Duel(int mine, int his, int code, string rewards, float time = 0)
+    {
+        OpenFriends(Friends(null, "Bob"));
+        Play.Click(kPanel + "FriendGrid/2002/ChallangeBtn");
+        EngineLoop.Run(2);
+        PlayerData bob = new PlayerData();
+        bob.PlayerId = 2002;
+        bob.PlayerName = "Bob";
+        bob.choosedRole.Add(Hero(100100002, his));
+        Singleton<DataCenter>.Ins.m_FriendData.m_ChallengePlayer = bob;
+        LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(130021001);
+        Dictionary<int, object> data = new Dictionary<int, object>();
+        data.Add((int)DataRpyType.RT_LevelCfg, level);
+        data.Add((int)DataRpyType.RT_SelfTeamData, new[] { Hero(100100001, mine) });
+        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)level.Type);
+        data.Add(2, Singleton<DataCenter>.Ins.enemyPlayer.choosedRole.ToArray());
+        FriendMG.Ins.InitTeamData(data);
+        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+        for (int i = 0; i < 20 && GameObject.Find("UI Root (2D)/LevelInforPanel(Clone)/GoChallengePanel") == null; i++)
+        {
+            EngineLoop.Frame();
+        }
+        Assert.Equal("Bob", Text("UI Root (2D)/LevelInforPanel(Clone)/GoChallengePanel/VsInfo/OffSet/Target/target"));
+        EngineLoop.Run(1);
+        if (time > 0)
+        {
+            Singleton<DataCenter>.Ins.m_CombatData.TimeCountDownInSec = time;
+        }
+
+        List<FriendPvPResult_Request> sent = new List<FriendPvPResult_Request>();
+        EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_FRIEND_PVP_RESULT, e => sent.Add(((byte[])EventData.Third(e)).Deserialize<FriendPvPResult_Request>()));
+        Server.Ins.Queue("CP_FRIEND_PVP_RESULT", code, "ItemList_Response", rewards);
+        for (int i = 0; i < 1800 && sent.Count == 0; i++)
+        {
+            EngineLoop.Frame();
+        }
+        EngineLoop.Run(2);
+        return sent;
+    }
+
+    private const string kReward = "{\"list\": [{\"itemidx\": 9, \"templateidx\": 110100001, \"itemnum\": 2}]}";
+
+    // J18: the duel won: the result (won, Bob, its stars, its time) goes to the server, whose rewards show on the
+    // win screen and cost a voucher; OK leaves the level for the friend screen.
+    [Fact]
+    public void FriendDuelWonShowsTheServersRewardsAndReturns()
+    {
+        FriendPvPResult_Request sent = Duel(5, 1, 0, kReward).Single();
+        CombatData combat = Singleton<DataCenter>.Ins.m_CombatData;
+        Assert.Equal(new[] { (int)COMBATRESULT.Win, 2002, 3, combat.secondUsed }, new[] { sent.result, sent.targetuid, sent.appraise, sent.costtime });
+        Assert.True(combat.isWon);
+        Assert.Equal("3/3", Text(kWin + "StarLabel"));
+        Assert.Equal("ItemName_Potion", Text(kWin + "RewardGrid/RewardItem(Clone)/NameLaber"));
+        Assert.Equal(2, Singleton<GlobalMG>.Ins.m_PlayDataController.GetItemNumByConfigId(120610001));
+
+        Server.Ins.Queue("CP_LOAD_FRIEND", 0, "RoleFriendInfo", Friends(null, "Bob"));
+        Play.Click(kWin + "OkBtn");
+        EngineLoop.Run(10);
+        Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
+        Assert.NotNull(GameObject.Find(kPanel + "FriendGrid/2002"));
+    }
+
+    // My hero falls, or the clock runs out first: lost, the lose screen, and no reward keeps the voucher. A refused
+    // result only logs: no screen, no voucher taken.
+    [Theory]
+    [InlineData(1, 5, 0, 0, COMBATRESULT.Lose)]
+    [InlineData(5, 1, 0, 1, COMBATRESULT.Lose)]
+    [InlineData(5, 1, 11, 0, COMBATRESULT.Win)]
+    public void DuelLostTimedOutOrRefused(int mine, int his, int code, float time, COMBATRESULT result)
+    {
+        Assert.Equal((int)result, Duel(mine, his, code, code == 0 ? "{}" : kReward, time).Single().result);
+        Assert.Equal(result == COMBATRESULT.Lose, GameObject.Find("UI Root (2D)/LevelLosePanel(Clone)") != null);
+        Assert.Null(GameObject.Find(kWin + "OkBtn"));
+        Assert.Equal(3, Singleton<GlobalMG>.Ins.m_PlayDataController.GetItemNumByConfigId(120610001));
     }
 }
