@@ -43,6 +43,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Activity_Request")]
   public class Activity_Request : global::ProtoBuf.IExtensible
   {
+    private int _actid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"actid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int actid
+    {
+      get { return _actid; }
+      set { _actid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -224,6 +232,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"VIPData")]
   public class VIPData : global::ProtoBuf.IExtensible
   {
+    private int _energycount = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"energycount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int energycount
+    {
+      get { return _energycount; }
+      set { _energycount = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

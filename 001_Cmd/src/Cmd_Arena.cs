@@ -275,6 +275,46 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Team_Response")]
   public class Team_Response : global::ProtoBuf.IExtensible
   {
+    private int _sit_1 = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sit_1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sit_1
+    {
+      get { return _sit_1; }
+      set { _sit_1 = value; }
+    }
+    private int _sit_2 = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sit_2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sit_2
+    {
+      get { return _sit_2; }
+      set { _sit_2 = value; }
+    }
+    private int _sit_3 = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sit_3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sit_3
+    {
+      get { return _sit_3; }
+      set { _sit_3 = value; }
+    }
+    private int _sit_4 = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"sit_4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sit_4
+    {
+      get { return _sit_4; }
+      set { _sit_4 = value; }
+    }
+    private Cmd.TeamType _type = Cmd.TeamType.NormalPrama;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(Cmd.TeamType.NormalPrama)]
+    public Cmd.TeamType type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

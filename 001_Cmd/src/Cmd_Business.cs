@@ -73,6 +73,36 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BusinessCheck_Response")]
   public class BusinessCheck_Response : global::ProtoBuf.IExtensible
   {
+    private int _viplevel = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"viplevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int viplevel
+    {
+      get { return _viplevel; }
+      set { _viplevel = value; }
+    }
+    private int _vipexp = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"vipexp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int vipexp
+    {
+      get { return _vipexp; }
+      set { _vipexp = value; }
+    }
+    private int _tokennum = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"tokennum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int tokennum
+    {
+      get { return _tokennum; }
+      set { _tokennum = value; }
+    }
+    private readonly global::System.Collections.Generic.List<int> _product_idx_list = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"product_idx_list", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> product_idx_list
+    {
+      get { return _product_idx_list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -3,6 +3,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CreateHero_Request")]
   public class CreateHero_Request : global::ProtoBuf.IExtensible
   {
+    private int _templateidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"templateidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int templateidx
+    {
+      get { return _templateidx; }
+      set { _templateidx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -34,6 +42,94 @@ namespace Cmd
     {
       get { return _advlv; }
       set { _advlv = value; }
+    }
+    private int _exptub = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"exptub", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int exptub
+    {
+      get { return _exptub; }
+      set { _exptub = value; }
+    }
+    private int _quality = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int quality
+    {
+      get { return _quality; }
+      set { _quality = value; }
+    }
+    private int _qualexp = default(int);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"qualexp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int qualexp
+    {
+      get { return _qualexp; }
+      set { _qualexp = value; }
+    }
+    private int _tid_1 = default(int);
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"tid_1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int tid_1
+    {
+      get { return _tid_1; }
+      set { _tid_1 = value; }
+    }
+    private int _lev_1 = default(int);
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lev_1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int lev_1
+    {
+      get { return _lev_1; }
+      set { _lev_1 = value; }
+    }
+    private int _tid_2 = default(int);
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"tid_2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int tid_2
+    {
+      get { return _tid_2; }
+      set { _tid_2 = value; }
+    }
+    private int _lev_2 = default(int);
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"lev_2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int lev_2
+    {
+      get { return _lev_2; }
+      set { _lev_2 = value; }
+    }
+    private int _tid_3 = default(int);
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"tid_3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int tid_3
+    {
+      get { return _tid_3; }
+      set { _tid_3 = value; }
+    }
+    private int _lev_3 = default(int);
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"lev_3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int lev_3
+    {
+      get { return _lev_3; }
+      set { _lev_3 = value; }
+    }
+    private int _tid_4 = default(int);
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"tid_4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int tid_4
+    {
+      get { return _tid_4; }
+      set { _tid_4 = value; }
+    }
+    private int _lev_4 = default(int);
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"lev_4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int lev_4
+    {
+      get { return _lev_4; }
+      set { _lev_4 = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -83,6 +179,22 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroIdx_Request")]
   public class HeroIdx_Request : global::ProtoBuf.IExtensible
   {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+    private int _herotid = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"herotid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int herotid
+    {
+      get { return _herotid; }
+      set { _herotid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -91,6 +203,12 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HeroIdxList_Request")]
   public class HeroIdxList_Request : global::ProtoBuf.IExtensible
   {
+    private readonly global::System.Collections.Generic.List<Cmd.HeroIdx_Request> _list = new global::System.Collections.Generic.List<Cmd.HeroIdx_Request>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<Cmd.HeroIdx_Request> list
+    {
+      get { return _list; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -27,6 +27,22 @@ namespace Cmd
       get { return _itemnum; }
       set { _itemnum = value; }
     }
+    private int _templateidx = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"templateidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int templateidx
+    {
+      get { return _templateidx; }
+      set { _templateidx = value; }
+    }
+    private int _heroid = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"heroid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int heroid
+    {
+      get { return _heroid; }
+      set { _heroid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -169,6 +185,22 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ItemCombine_Request")]
   public class ItemCombine_Request : global::ProtoBuf.IExtensible
   {
+    private bool _combine_all = default(bool);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"combine_all", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool combine_all
+    {
+      get { return _combine_all; }
+      set { _combine_all = value; }
+    }
+    private int _combine_idx = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"combine_idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int combine_idx
+    {
+      get { return _combine_idx; }
+      set { _combine_idx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

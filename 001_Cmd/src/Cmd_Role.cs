@@ -139,6 +139,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SimpleRoleInfo")]
   public class SimpleRoleInfo : global::ProtoBuf.IExtensible
   {
+    private byte[] _rolename = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rolename", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public byte[] rolename
+    {
+      get { return _rolename; }
+      set { _rolename = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -225,13 +225,24 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// Writes herotid, herolv and advlv, fields 1 to 3; zero ints are left out.
+      /// Writes herotid, herolv, advlv, exptub, quality, qualexp and the four talent ids and levels, fields 1 to 14; zero ints are left out.
       /// </summary>
       private static  void Write(global::Cmd.Hero_Response instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.Hero_Response)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.Hero_Response), instance.GetType()); }
             if (instance.herotid != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.herotid, dest); }
             if (instance.herolv != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.herolv, dest); }
             if (instance.advlv != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.advlv, dest); }
+            if (instance.exptub != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.exptub, dest); }
+            if (instance.quality != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.quality, dest); }
+            if (instance.qualexp != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.qualexp, dest); }
+            if (instance.tid_1 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.tid_1, dest); }
+            if (instance.lev_1 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.lev_1, dest); }
+            if (instance.tid_2 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.tid_2, dest); }
+            if (instance.lev_2 != default(int)) { ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.lev_2, dest); }
+            if (instance.tid_3 != default(int)) { ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.tid_3, dest); }
+            if (instance.lev_3 != default(int)) { ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.lev_3, dest); }
+            if (instance.tid_4 != default(int)) { ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.tid_4, dest); }
+            if (instance.lev_4 != default(int)) { ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.lev_4, dest); }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.Hero_Response Read(global::Cmd.Hero_Response instance, ProtoReader source) {
@@ -258,6 +269,83 @@ public sealed partial class SerializeInterface : TypeModel {
                                     ProtoReader.NoteObject(instance, source);
                               }
                               instance.advlv = source.ReadInt32();
+                              break;
+                        case 4:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.exptub = source.ReadInt32();
+                              break;
+                        case 5:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.quality = source.ReadInt32();
+                              break;
+                        case 6:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.qualexp = source.ReadInt32();
+                              break;
+                        case 7:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.tid_1 = source.ReadInt32();
+                              break;
+                        case 8:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.lev_1 = source.ReadInt32();
+                              break;
+                        case 9:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.tid_2 = source.ReadInt32();
+                              break;
+                        case 10:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.lev_2 = source.ReadInt32();
+                              break;
+                        case 11:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.tid_3 = source.ReadInt32();
+                              break;
+                        case 12:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.lev_3 = source.ReadInt32();
+                              break;
+                        case 13:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.tid_4 = source.ReadInt32();
+                              break;
+                        case 14:
+                              if(instance == null) {
+                                    instance = new global::Cmd.Hero_Response();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.lev_4 = source.ReadInt32();
                               break;
                         default:
                               if(instance == null) {

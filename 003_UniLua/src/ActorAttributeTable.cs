@@ -2,11 +2,21 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// An actor attribute row; only the ID is read.
+/// An actor's base attributes at level 1 (keyed by the actor's id) and what its life, attack and
+/// defence gain each level.
 /// </summary>
 public class ActorAttributeConfig
 {
 	public int ID;
+	public int LifeMaxValue;
+	public int AttackValue;
+	public int DefenceValue;
+	public int HitPrec;
+	public int EngPrec;
+	public int CritPrec;
+	public int LifeGrow;
+	public int AttackGrow;
+	public int DefenceGrow;
 }
 
 /// <summary>
@@ -50,6 +60,15 @@ public class ActorAttributeTable
 		try
 		{
 			retConfig.ID = TypeFunc.GetIntFromString(configData[0]);
+			retConfig.LifeMaxValue = TypeFunc.GetIntFromString(configData[1]);
+			retConfig.AttackValue = TypeFunc.GetIntFromString(configData[2]);
+			retConfig.DefenceValue = TypeFunc.GetIntFromString(configData[3]);
+			retConfig.HitPrec = TypeFunc.GetIntFromString(configData[4]);
+			retConfig.EngPrec = TypeFunc.GetIntFromString(configData[5]);
+			retConfig.CritPrec = TypeFunc.GetIntFromString(configData[6]);
+			retConfig.LifeGrow = TypeFunc.GetIntFromString(configData[7]);
+			retConfig.AttackGrow = TypeFunc.GetIntFromString(configData[8]);
+			retConfig.DefenceGrow = TypeFunc.GetIntFromString(configData[9]);
 		}
 		catch (Exception e)
 		{

@@ -10,5 +10,7 @@ namespace Cmd
         public PlayerData m_ChallengePlayer;
         // The player's own arena standing, null until the arena is loaded.
         public ArenaInfo myArenaInfo;
+        // The opponent chosen to challenge; its name goes on the opponent built from its team.
+        public SimpleRoleInfo m_SimpleRoleInfo;
     }
 }

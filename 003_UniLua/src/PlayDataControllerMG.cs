@@ -24,6 +24,9 @@ public class PlayDataControllerMG : IPlayDataController
     {
         Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Load_With_Srv, OnItemsLoad);
         Singleton<NotificationMG>.Ins.AddListener<ItemData_Response>(AllEvent.Items_Load_One_With_Srv, OnItemLoadOne);
+        Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Add_With_Srv, OnItemsAdd);
+        Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Token_Change, OnTokenChange);
+        Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Energy_Change, OnEnergyChange);
     }
 
     private Dictionary<int, ItemData> Items
@@ -44,6 +47,27 @@ public class PlayDataControllerMG : IPlayDataController
     private void OnItemLoadOne(ItemData_Response item)
     {
         Items[item.itemidx] = new ItemData(item);
+    }
+
+    // Items the server gave (bought, or a hero's gear): each is set as the server has it.
+    private void OnItemsAdd(ItemList_Response response)
+    {
+        foreach (ItemData_Response item in response.list)
+        {
+            Items[item.itemidx] = new ItemData(item);
+        }
+        BroadcastCurrencies();
+    }
+
+    // Token and energy changes come as the amount gained (negative when spent).
+    private void OnTokenChange(int change)
+    {
+        SetCurrencyNum(ResourceType.TOKEN, GetCurrencyNum(ResourceType.TOKEN) + change);
+    }
+
+    private void OnEnergyChange(int change)
+    {
+        SetCurrencyNum(ResourceType.ENERGY, GetCurrencyNum(ResourceType.ENERGY) + change);
     }
 
     private void BroadcastCurrencies()

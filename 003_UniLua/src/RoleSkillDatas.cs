@@ -9,4 +9,22 @@ public class RoleSkillDatas
     {
         return m_TalentSkills;
     }
+
+    /// <summary>
+    /// The level the server gives for one talent; an id of 0 is an unused talent place.
+    /// </summary>
+    public void SetTalentSkillLevel(int skillId, int level)
+    {
+        if (skillId == 0)
+        {
+            return;
+        }
+        RoleTalentSkillData talent;
+        if (!m_TalentSkills.TryGetValue(skillId, out talent))
+        {
+            talent = new RoleTalentSkillData();
+            m_TalentSkills.Add(skillId, talent);
+        }
+        talent.CurrentLevel = level;
+    }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// One sprite of a texture atlas: the texture it lies on and its uv rect there.
 /// </summary>
-public class TexTexture
+public class TexTexture : TextureBinder
 {
     public Texture attachedTexture;
     private Rect m_Uv;
@@ -17,7 +17,7 @@ public class TexTexture
     /// <summary>
     /// Shows the sprite on the widget.
     /// </summary>
-    public void setUITexture(UITexture uiTexture)
+    public override void setUITexture(UITexture uiTexture)
     {
         uiTexture.mainTexture = attachedTexture;
         uiTexture.uvRect = m_Uv;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 // 工具: helpers the screens share for finding children and filling their labels.
@@ -162,6 +163,45 @@ public static class UnityUtility
         if (content != null)
         {
             content.transform.localPosition = Vector3.zero;
+        }
+    }
+
+    // The text in the colour of the quality, as the design's Setting rows name them (2 Blue, 3 Violet,
+    // 4 Orange); other qualities leave it plain.
+    public static string GetColourStringByQuality(string text, int quality)
+    {
+        string key = quality == 2 ? "Blue" : quality == 3 ? "Violet" : quality == 4 ? "Orange" : null;
+        if (key == null)
+        {
+            return text;
+        }
+        return "[" + Singleton<ConfigMG>.Ins.m_SettingTable.GetConfigByKey(key).Value + "]" + text + "[-]";
+    }
+
+    // An item's localized name in the colour of its quality.
+    public static string GetItemNameWithQualityColor(int itemId)
+    {
+        ItemConfig config = Singleton<ConfigMG>.Ins.m_ItemTable.GetConfigByKey(itemId);
+        return GetColourStringByQuality(Localization.instance.Get(config.NameKey), config.Quality);
+    }
+
+    // A hero's frame: "slot_<n>_1", as a head's quality frame is named.
+    public static void SetHeroColourByEvolveStar(UISprite sprite, int star)
+    {
+        sprite.spriteName = "slot_" + star + "_1";
+    }
+
+    // Lines up count objects of the list from start, interval apart along x (horizontal) or y,
+    // centred on center.
+    public static void SetUIGameObjectPosCenter(bool horizontal, Vector3 center, float interval, List<Transform> list, int start, int count)
+    {
+        float first = -interval * (count - 1) / 2f;
+        for (int i = 0; i < count && start + i < list.Count; i++)
+        {
+            float offset = first + interval * i;
+            list[start + i].localPosition = horizontal
+                ? new Vector3(center.x + offset, center.y, center.z)
+                : new Vector3(center.x, center.y + offset, center.z);
         }
     }
 }

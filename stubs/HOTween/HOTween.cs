@@ -1,5 +1,5 @@
 // Stand-in for HOTween: tweens a target's named fields or properties (int, float, Vector3) to their end values over
-// frames, then calls the completion callback with its parameters.
+// frames, calling the update callback after each step, then the completion callback with its parameters.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -24,10 +24,17 @@ namespace Holoville.HOTween
         internal readonly List<KeyValuePair<string, object>> m_Props = new List<KeyValuePair<string, object>>();
         internal TweenCallbackWParms m_OnComplete;
         internal object[] m_OnCompleteParms;
+        internal TweenCallbackWParms m_OnUpdate;
 
         public TweenParms Prop(string p_propName, object p_endVal)
         {
             m_Props.Add(new KeyValuePair<string, object>(p_propName, p_endVal));
+            return this;
+        }
+
+        public TweenParms OnUpdate(TweenCallbackWParms p_function)
+        {
+            m_OnUpdate = p_function;
             return this;
         }
 
@@ -100,6 +107,10 @@ namespace Holoville.HOTween
                 {
                     KeyValuePair<string, object> p = t.m_Parms.m_Props[i];
                     Set(t.m_Target, p.Key, Lerp(t.m_From[i], p.Value, k));
+                }
+                if (t.m_Parms.m_OnUpdate != null)
+                {
+                    t.m_Parms.m_OnUpdate(new TweenEvent());
                 }
                 if (k >= 1f)
                 {

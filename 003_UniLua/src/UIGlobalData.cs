@@ -1,0 +1,10 @@
+/// <summary>
+/// Sizes the hero screens share.
+/// </summary>
+public static class UIGlobalData
+{
+    // A hero has at most this many stars.
+    public const int ms_iHeroStarMaxNum = 5;
+    // The scale of a star on a hero's icon.
+    public const float ms_fHeroPanelIconStarSize = 20f;
+}
