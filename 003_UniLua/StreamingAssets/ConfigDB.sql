@@ -48,13 +48,21 @@ CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "I
 CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
 
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
+INSERT INTO "ItemJump" VALUES (210200000, 'Jump_None', 'IconAtlas', 'jump_none', 0, 0, 0);
+INSERT INTO "ItemJump" VALUES (210200001, 'Jump_Store', 'IconAtlas', 'jump_store', 240000001, 7, 0);
+INSERT INTO "ItemJump" VALUES (210200002, 'Jump_MysteryStore', 'IconAtlas', 'jump_mystery', 240000002, 33, 1);
 
 CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
-INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603001, 'Item_Gold', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603002, 'Item_Token', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603003, 'Item_Energy', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'energy', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200002,210200001', 0);
+INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200002', 1);
+INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200000', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
+INSERT INTO "JumpInterface" VALUES (240000001, 7, 0);
+INSERT INTO "JumpInterface" VALUES (240000002, 40, 0);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 
@@ -75,8 +83,12 @@ CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
 CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" INTEGER, "ItemRange" TEXT, "ItemType" INTEGER, "ItemIconAtlas" TEXT, "ItemIconName" TEXT);
 
 CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "MysteryShopList" VALUES (520301001, 120301001, 120603001, 100);
+INSERT INTO "MysteryShopList" VALUES (520402001, 120402001, 120603002, 500);
 
 CREATE TABLE "MysteryShop" ("ID" INTEGER, "ShowType" INTEGER);
+INSERT INTO "MysteryShop" VALUES (510000001, 101);
+INSERT INTO "MysteryShop" VALUES (510000002, 102);
 
 CREATE TABLE "NewActivity_Huawei" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
 
@@ -93,11 +105,16 @@ CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleTy
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
+INSERT INTO "Setting1" VALUES ('MysteryShopRefreshToken', 20);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
+INSERT INTO "Setting" VALUES ('Orange', 'ff8c00');
+INSERT INTO "Setting" VALUES ('Violet', 'b23aee');
+INSERT INTO "Setting" VALUES ('Blue', '1e90ff');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 

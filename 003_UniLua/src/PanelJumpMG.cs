@@ -1,6 +1,6 @@
 /// <summary>
 /// Jumps to a screen by panel type, or by a JumpInterface config row naming one (its JumpSystem);
-/// the main scene's openers show them.
+/// the main scene's openers show theirs, the stores, VIP and energy screens open over it.
 /// </summary>
 public class PanelJumpMG : Singleton<PanelJumpMG>
 {
@@ -35,6 +35,9 @@ public class PanelJumpMG : Singleton<PanelJumpMG>
             case PanelType.Quest: main.OnMenuItem_Quest_Clicked(); break;
             case PanelType.Wujinzhita: main.OnMenuItem_Level_Clicked(); break;
             case PanelType.MainScene: main.ShowMainScene(); break;
+            case PanelType.MysteryStore: UiFactory.Ins.ShowModalUI(UiPrefabName.MysteryStorePanel, true, UIEffectType.SwitchIn); break;
+            case PanelType.Vip: UiFactory.Ins.ShowModalUI(UiPrefabName.VIPPanel, true, UIEffectType.SwitchIn); break;
+            case PanelType.BuyEnergy: UiFactory.Ins.ShowModalUI(UiPrefabName.EnergyChargePanel, true, UIEffectType.SwitchIn); break;
             default: DebugEx.Warn("PanelJumpMG: no opener for " + type); break;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's controls (event listener, buttons, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
+// Stand-in for NGUI's controls (event listener, buttons, button message, checkbox, input, slider, grid, table, text list, drag panels): state and layout, no drawing.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -96,9 +96,12 @@ public class UIButton : MonoBehaviour
 }
 
 // A toggle: a tap flips it; its check sprite shows when checked.
+// A change of state is sent to the event receiver's function (saved in the prefab) with the new state.
 public class UICheckbox : MonoBehaviour
 {
     public UISprite checkSprite;
+    public GameObject eventReceiver;
+    public string functionName = "OnActivate";
     [SerializeField]
     private bool m_Checked = true;
 
@@ -107,10 +110,15 @@ public class UICheckbox : MonoBehaviour
         get { return m_Checked; }
         set
         {
+            bool changed = m_Checked != value;
             m_Checked = value;
             if (checkSprite != null)
             {
                 checkSprite.alpha = value ? 1f : 0f;
+            }
+            if (changed && eventReceiver != null && !string.IsNullOrEmpty(functionName))
+            {
+                eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
             }
         }
     }
@@ -120,6 +128,21 @@ public class UICheckbox : MonoBehaviour
         if (enabled)
         {
             isChecked = !isChecked;
+        }
+    }
+}
+
+// A tap sends the function (saved in the prefab) to the target object, with the tapped object.
+public class UIButtonMessage : MonoBehaviour
+{
+    public GameObject target;
+    public string functionName;
+
+    void OnClick()
+    {
+        if (enabled && target != null && !string.IsNullOrEmpty(functionName))
+        {
+            target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
         }
     }
 }

@@ -59,6 +59,13 @@ public static class Player
                     {
                         return "no object " + rest;
                     }
+                    // A tap reaches only an object whose collider is on (a disabled button's is off).
+                    Collider col = go.GetComponent<Collider>();
+                    if (col != null && !col.enabled)
+                    {
+                        output.WriteLine("(the tap hits nothing: " + rest + "'s collider is off)");
+                        return null;
+                    }
                     go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                     return null;
                 }

@@ -336,7 +336,7 @@ namespace UnityEngine
         }
 
         // Calls the named method on every MonoBehaviour of this object (with the value when it takes one argument).
-        private void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
             foreach (Component c in m_components.ToArray())
