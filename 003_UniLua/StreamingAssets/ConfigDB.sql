@@ -4,6 +4,9 @@
 CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
+INSERT INTO "Activity" VALUES (170001001, 1, 1, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 1000, 120603002, 10, 0, 0);
+INSERT INTO "Activity" VALUES (170001002, 1, 2, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 5000, 120603002, 50, 120301001, 1);
+INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 9000, 120603002, 90, 120301001, 2);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 
@@ -49,20 +52,23 @@ CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTE
 
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
 INSERT INTO "ItemJump" VALUES (210200000, 'Jump_None', 'IconAtlas', 'jump_none', 0, 0, 0);
-INSERT INTO "ItemJump" VALUES (210200001, 'Jump_Store', 'IconAtlas', 'jump_store', 240000001, 7, 0);
-INSERT INTO "ItemJump" VALUES (210200002, 'Jump_MysteryStore', 'IconAtlas', 'jump_mystery', 240000002, 33, 1);
+INSERT INTO "ItemJump" VALUES (210200001, 'Jump_MysteryStore', 'IconAtlas', 'jump_mystery', 240000001, 33, 1);
+INSERT INTO "ItemJump" VALUES (210200002, 'Jump_Vip', 'IconAtlas', 'jump_vip', 240000002, 8, 0);
+INSERT INTO "ItemJump" VALUES (210200003, 'Jump_BuyEnergy', 'IconAtlas', 'jump_energy', 240000003, 1, 0);
 
 CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
 INSERT INTO "Item" VALUES (120603001, 'Item_Gold', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603002, 'Item_Token', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, 'Item_Energy', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'energy', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200002,210200001', 0);
-INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200002', 1);
+INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001,210200002,210200003', 0);
+INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001', 1);
 INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200000', 0);
+INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'energy_bottle', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
-INSERT INTO "JumpInterface" VALUES (240000001, 7, 0);
-INSERT INTO "JumpInterface" VALUES (240000002, 40, 0);
+INSERT INTO "JumpInterface" VALUES (240000001, 40, 0);
+INSERT INTO "JumpInterface" VALUES (240000002, 53, 0);
+INSERT INTO "JumpInterface" VALUES (240000003, 42, 0);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 
@@ -107,6 +113,10 @@ CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT,
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshToken', 20);
+INSERT INTO "Setting1" VALUES ('BuyEnergy', 60);
+INSERT INTO "Setting1" VALUES ('BuyEnergyAdd', 10);
+INSERT INTO "Setting1" VALUES ('BuyEnergyTokenBase', 50);
+INSERT INTO "Setting1" VALUES ('BuyEnergyTokenAdd', 10);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
@@ -115,6 +125,7 @@ INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
 INSERT INTO "Setting" VALUES ('Orange', 'ff8c00');
 INSERT INTO "Setting" VALUES ('Violet', 'b23aee');
 INSERT INTO "Setting" VALUES ('Blue', '1e90ff');
+INSERT INTO "Setting" VALUES ('EnetgyMenu', '210200003/210200001');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
@@ -201,6 +212,8 @@ CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER
 
 CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
 INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO "Vip" VALUES (320000001, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000001, 1, 100, 100, 3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000002, 2, 500, 500, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000003, 3, 1000, 1000, 8, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

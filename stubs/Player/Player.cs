@@ -54,7 +54,7 @@ public static class Player
                 return null;
             case "click":
                 {
-                    GameObject go = GameObject.Find(rest);
+                    GameObject go = Find(rest);
                     if (go == null)
                     {
                         return "no object " + rest;
@@ -113,7 +113,7 @@ public static class Player
                     StringBuilder sb = new StringBuilder();
                     if (rest.Length > 0)
                     {
-                        GameObject go = GameObject.Find(rest);
+                        GameObject go = Find(rest);
                         if (go == null)
                         {
                             return "no object " + rest;
@@ -136,6 +136,47 @@ public static class Player
             default:
                 return "unknown command " + parts[0];
         }
+    }
+
+    // PATH as GameObject.Find takes it; a name ending in #N is the N-th of the same-named children (a tap by position).
+    private static GameObject Find(string path)
+    {
+        int hash = path.IndexOf('#');
+        if (hash < 0)
+        {
+            return GameObject.Find(path);
+        }
+        int cut = path.LastIndexOf('/', hash);
+        GameObject go = cut < 0 ? null : GameObject.Find(path.Substring(0, cut));
+        if (go == null)
+        {
+            return null;
+        }
+        foreach (string part in path.Substring(cut + 1).Split('/'))
+        {
+            string name = part;
+            int n = 1;
+            int h = part.LastIndexOf('#');
+            if (h >= 0 && int.TryParse(part.Substring(h + 1), out n))
+            {
+                name = part.Substring(0, h);
+            }
+            Transform found = null;
+            for (int i = 0; i < go.transform.childCount && found == null; i++)
+            {
+                Transform c = go.transform.GetChild(i);
+                if (c.name == name && c.gameObject.activeInHierarchy && --n == 0)
+                {
+                    found = c;
+                }
+            }
+            if (found == null)
+            {
+                return null;
+            }
+            go = found.gameObject;
+        }
+        return go;
     }
 
     // An active object and its active children, with the text of their labels, sprites and inputs.
