@@ -10,7 +10,8 @@ INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 
-CREATE TABLE "ActorAttribute" ("ID" INTEGER);
+CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
+INSERT INTO "ActorAttribute" VALUES (100100001, 500, 50, 20, 90, 10, 5, 50, 5, 2);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
 INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '');
@@ -19,6 +20,11 @@ INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
+INSERT INTO "ActorExp" VALUES (110000001, 100);
+INSERT INTO "ActorExp" VALUES (110000002, 200);
+INSERT INTO "ActorExp" VALUES (110000003, 300);
+INSERT INTO "ActorExp" VALUES (110000004, 400);
+INSERT INTO "ActorExp" VALUES (110000005, 500);
 
 CREATE TABLE "ActorSkill" ("ID" INTEGER, "Skill1ID" INTEGER, "Skill2ID" INTEGER, "Skill3ID" INTEGER, "Skill4ID" INTEGER, "Skill5ID" INTEGER, "Skill6ID" INTEGER, "Skill7ID" INTEGER, "Skill8ID" INTEGER, "Skill9ID" INTEGER, "Skill10ID" INTEGER, "Skill11ID" INTEGER);
 
@@ -49,6 +55,7 @@ CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER
 CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "Itemdrop" TEXT);
 
 CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
+INSERT INTO "ItemCombine" VALUES (600000001, 120402001, 120301001, 3, 0, 0, 0, 0, 1000, 0);
 
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
 INSERT INTO "ItemJump" VALUES (210200000, 'Jump_None', 'IconAtlas', 'jump_none', 0, 0, 0);
@@ -62,7 +69,7 @@ INSERT INTO "Item" VALUES (120603002, 'Item_Token', '', 0, 0, 0, 0, 0, 0, 0, 'Ic
 INSERT INTO "Item" VALUES (120603003, 'Item_Energy', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'energy', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001,210200002,210200003', 0);
 INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001', 1);
-INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200000', 0);
+INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 600000001, 0, '210200000', 0);
 INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'energy_bottle', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
@@ -117,6 +124,7 @@ INSERT INTO "Setting1" VALUES ('BuyEnergy', 60);
 INSERT INTO "Setting1" VALUES ('BuyEnergyAdd', 10);
 INSERT INTO "Setting1" VALUES ('BuyEnergyTokenBase', 50);
 INSERT INTO "Setting1" VALUES ('BuyEnergyTokenAdd', 10);
+INSERT INTO "Setting1" VALUES ('HeroLevel', 5);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
@@ -158,6 +166,7 @@ CREATE TABLE "GongFang" ("ID" INTEGER, "Coefficient1" INTEGER, "Coefficient2" IN
 CREATE TABLE "HeroExchange" ("ID" INTEGER, "ExchangeItemID" INTEGER, "ExchangeItemNum" INTEGER, "HeroRewordId" INTEGER);
 
 CREATE TABLE "HeroReword" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER);
+INSERT INTO "HeroReword" VALUES (439794001, 1, 100100001, 0, 1, 1, 120301001, 10, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "HeroShop" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "AdvancedLevelMax" INTEGER, "HeroDesc" TEXT, "GameEventID" INTEGER, "UnlockDesc" TEXT, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "Discount" INTEGER, "DiscountNum" INTEGER, "TimeLimit" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER, "HeroHp" INTEGER, "HeroAtt" INTEGER, "HeroDef" INTEGER, "HeroQualifications" INTEGER);
 

@@ -8,7 +8,8 @@ using UnityEngine;
 /// <summary>
 /// Opens the two databases. ConfigDB is the design data: ConfigDB.sql under StreamingAssets, run
 /// into an in-memory SQLite database. UserDB is a SQLite file under persistentDataPath holding the
-/// player's local PlayerData table, which is created the first time UserDB is used.
+/// player's local PlayerData table (key/value rows; an equipment slot's row also has its listId and
+/// level), which is created the first time UserDB is used.
 /// </summary>
 public class DataBaseMG : Singleton<DataBaseMG>
 {
@@ -73,14 +74,24 @@ public class DataBaseMG : Singleton<DataBaseMG>
 	}
 
 	/// <summary>
-	/// Adds one row whose values fill the table's columns in order.
+	/// Adds one row whose values fill the table's first columns in order (the others stay empty).
 	/// </summary>
 	public void InsertInto(DatabaseType type, string table, string[] values)
 	{
+		List<string> columns = new List<string>();
+		using (SqliteCommand cmd = GetConnection(type).CreateCommand())
+		{
+			cmd.CommandText = "PRAGMA table_info(" + Quote(table) + ")";
+			using (SqliteDataReader reader = cmd.ExecuteReader())
+			{
+				while (reader.Read() && columns.Count < values.Length)
+					columns.Add(Quote(reader.GetString(1)));
+			}
+		}
 		List<string> names = new List<string>();
 		for (int i = 0; i < values.Length; i++)
 			names.Add("@v" + i);
-		Execute(type, "INSERT INTO " + Quote(table) + " VALUES (" + string.Join(", ", names) + ")", values);
+		Execute(type, "INSERT INTO " + Quote(table) + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", names) + ")", values);
 	}
 
 	/// <summary>
@@ -127,7 +138,7 @@ public class DataBaseMG : Singleton<DataBaseMG>
 			m_UserDB.Open();
 			using (SqliteCommand cmd = m_UserDB.CreateCommand())
 			{
-				cmd.CommandText = "CREATE TABLE IF NOT EXISTS PlayerData (\"Key\" TEXT, \"Value\" TEXT)";
+				cmd.CommandText = "CREATE TABLE IF NOT EXISTS PlayerData (\"Key\" TEXT, \"Value\" TEXT, \"listId\" TEXT, \"currentLevel\" TEXT)";
 				cmd.ExecuteNonQuery();
 			}
 		}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Cmd;
+using GameServer;
+using Net;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+public class HeroTests
+{
+    private const string kRoot = "UI Root (2D)/";
+    private const int kZS = 100100001;
+    private const string kDebris = "{\"itemidx\": 120301001, \"templateidx\": 120301001, \"itemnum\": 5}";
+    private const string kHero = "{\"herotid\": 100100001, \"herolv\": 3, \"advlv\": 2, \"exptub\": 40, \"quality\": 2, \"qualexp\": 7, \"tid_1\": 501, \"lev_1\": 2}";
+
+    private static string Text(string path)
+    {
+        return GameObject.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // The hire the hero shop sends (its screen is not in the game yet): hero debris for a ZS.
+    private static void Hire(int code)
+    {
+        Server.Ins.Queue("CP_HIRE_HERO", code, code == 0 ? "Hero_Response" : "", kHero);
+        Server.Ins.Queue("CP_HERO_ITEMS", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 20, \"templateidx\": 120402001, \"herotid\": 100100001, \"itemnum\": 1}]}");
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_HIRE_HERO, new CreateHero_Request { templateidx = 120301001 });
+        EngineLoop.Run(5);
+    }
+
+    // J25: the hire reply makes the hero, its gear comes from CP_HERO_ITEMS, one debris is spent; a refused hire alerts.
+    [Fact]
+    public void HireMakesTheHeroWithItsGearAndShowsIt()
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", " + kDebris);
+        Hire(0);
+
+        RoleData hero = Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS];
+        Assert.Equal(new[] { 3, 2, 2, 40, 7 }, new[] { hero._Level, hero.GetEvoloveStar(), hero.GetQuality(), hero.exptub, hero.expQuality });
+        Assert.Equal(2, hero._skillDatas.GetAllTalentSkills()[501].CurrentLevel);
+        Assert.Contains(hero, Singleton<DataCenter>.Ins.mGameRoleSystemUiData.mHireHeroList);
+        Assert.Equal(kZS, Singleton<DataCenter>.Ins.m_PlayerData.m_ItemDatas[20].heroID);
+        Assert.Equal(4, Singleton<GlobalMG>.Ins.m_PlayDataController.GetItemNumByConfigId(120301001));
+        Assert.Equal("ActorName_ZS", Text(kRoot + "HireHeroSuccess(Clone)/HeroName"));
+
+        Play.ToMainScene();
+        Hire(5);
+        Assert.Equal("210100005", Text(kRoot + "MsgPanel(Clone)/Message"));
+        Assert.False(Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas.ContainsKey(kZS));
+    }
+
+    // J25: the role screen (Role menu) and the attribute pop-up show the hero's numbers: level-1 base plus growth
+    // for levels 2 and 3 (life 500+2*50, attack 50+2*5, defence 20+2*2), experience over the level's need.
+    [Fact]
+    public void RoleScreensShowTheAttributesComputedFromTheHero()
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", " + kDebris);
+        Hire(0);
+        Singleton<GlobalMG>.Ins.m_LoginControl.OutFightHeroInit();
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+
+        string rows = kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item";
+        Assert.Equal(new[] { "40/300", "600", "60", "24", "90", "10", "5" },
+            new[] { 1, 6, 7, 8, 9, 10, 11 }.Select(i => Text(rows + i + "/value")));
+        Assert.Equal("ActorName_ZS", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Name"));
+
+        UiFactory.Ins.ShowModalUI(UiPrefabName.RoleAttriInfoDesc, false);
+        EngineLoop.Run(2);
+        string desc = kRoot + "RoleAttriInfoDesc(Clone)/m_goAttributeRoot/item";
+        Assert.Equal("shuxing_shengmingzhi: [2edb00]600[-]", Text(desc + "1/key"));
+        Assert.Equal("shuxing_fangyuli: [2edb00]24[-]", Text(desc + "3/key"));
+        Assert.Null(GameObject.Find(desc + "10/key"));
+    }
+
+    // J25: a team reply is a viewed team (marked: cached per hero and player; a missing role gives an empty list)
+    // or else the opponent, named from the chosen role, whose items are asked next.
+    [Fact]
+    public void TeamRepliesFillTheViewedTeamOrTheOpponent()
+    {
+        Play.ToMainScene();
+        List<int> heard = null;
+        NotificationMG.Callback<int, List<int>> onTeam = (uid, ids) => heard = ids;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Friend_Recieve_Friend_Team_List, onTeam);
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + "]}");
+        Server.Ins.Queue("CP_TEAM_HEROS", (int)SrvErrorCode.SEC_ROLE_NOT_FOUND, "", "");
+        CP_TEAM_HEROS_Handler.setMark();
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, new GetTeam_Request { uid = 2002 });
+        EngineLoop.Run(2);
+        Assert.Equal(new[] { kZS }, heard);
+        Assert.Equal(3, Singleton<DataCenter>.Ins.m_FriendData.m_FriendDetailedInfor[kZS + "2002"]._Level);
+        CP_TEAM_HEROS_Handler.setMark();
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, new GetTeam_Request { uid = 2002 });
+        EngineLoop.Run(2);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Friend_Recieve_Friend_Team_List, onTeam);
+        Assert.Empty(heard);
+
+        bool itemsAsked = false;
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_ARENA_ITEMS, reply => itemsAsked = true);
+        Singleton<DataCenter>.Ins.m_ChallengeData.m_SimpleRoleInfo = new SimpleRoleInfo { rolename = Encoding.Default.GetBytes("Rival") };
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + "]}");
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, new GetTeam_Request { uid = 3003 });
+        EngineLoop.Run(3);
+        PlayerData rival = Singleton<DataCenter>.Ins.m_ChallengeData.m_ChallengePlayer;
+        Assert.Equal("Rival", rival.PlayerName);
+        Assert.Equal(2, rival.choosedRole[0].GetEvoloveStar());
+        Assert.True(itemsAsked);
+    }
+
+    // J26: the combine screen counts the recipe's material and gold from the bag; short of the material its buttons
+    // are off; with it they send the recipe, and the reply's items are shown.
+    [Fact]
+    public void CombineIsRefusedWhenShortSendsTheRecipeAndShowsTheReply()
+    {
+        Play.ToMainScene();
+        HeroAdvancedCombinePanelLogic.Create(120402001, 1);
+        EngineLoop.Run(2);
+        string panel = kRoot + "CombinePanel(Clone)/";
+        Assert.Equal("3[ff0000](0)[-]", Text(panel + "m_lblItemNumList/Num1"));
+        Assert.Equal("1000([098C2B]5000[-])", Text(panel + "m_lblGoldCost"));
+        Assert.False(GameObject.Find(panel + "m_goCombineOneBtn").GetComponent<UIButton>().isEnabled);
+
+        Server.Ins.Push("CP_ITEM_COMBINE", 0, "ItemList_Response", "{\"list\": [" + kDebris + "]}");
+        EngineLoop.Run(2);
+        Assert.Equal("3[50b73d](5)[-]", Text(panel + "m_lblItemNumList/Num1"));
+        Play.Click(panel + "m_goCombineOneBtn");
+        ServerMsg sent = Server.Ins.Receive();
+        ItemCombine_Request request = sent.Request.Deserialize<ItemCombine_Request>();
+        Assert.Equal(new object[] { 600000001, false }, new object[] { request.combine_idx, request.combine_all });
+
+        Server.Ins.Push("CP_ITEM_COMBINE", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 21, \"templateidx\": 120402001, \"itemnum\": 1}]}");
+        EngineLoop.Run(2);
+        Assert.Equal("1[50b73d](1)[-]", Text(panel + "m_lblHasItemNum"));
+    }
+
+    // Experience: a potion's worth carries the hero over each level's need (ActorExp) up to the cap (corps level
+    // plus the HeroLevel setting), where it stops at the need.
+    [Theory]
+    [InlineData(3, 40, 100, 3, 140, 300)]
+    [InlineData(3, 40, 300, 4, 40, 400)]
+    [InlineData(4, 0, 5000, 5, 500, 500)]
+    public void ExperienceLevelsTheHeroUpToTheCap(int level, int exp, int add, int toLevel, int toExp, int need)
+    {
+        Play.ToMainScene();
+        RoleData hero = RoleDataMG.GetRoleDataForPlayer(kZS, level);
+        hero.exptub = exp;
+        Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS] = hero;
+        int heroExp, expTub, heroLv;
+        float fill = HeroExpLogic.GetHeroExpInfo(kZS, add, out heroExp, out expTub, out heroLv);
+        Assert.Equal(new[] { toLevel, toExp, need }, new[] { heroLv, heroExp, expTub });
+        Assert.Equal((float)toExp / need, fill);
+    }
+
+    // J27: a gem taken off comes back as the updated item and the slot is told; the equipment's level is saved
+    // to the local PlayerData row of its slot.
+    [Fact]
+    public void UnequippedGemUpdatesTheItemAndEquipmentLevelIsSaved()
+    {
+        Play.ToMainScene();
+        int unmounted = 0;
+        NotificationMG.Callback<int> onUnmounted = idx => unmounted = idx;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Gem_UnMounting_Finish, onUnmounted);
+        Server.Ins.Queue("CP_UNEQUIP_GEM", 0, "ItemData_Response", "{\"itemidx\": 20, \"templateidx\": 120402001, \"itemnum\": 1, \"hole_1\": 0}");
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_UNEQUIP_GEM, null);
+        EngineLoop.Run(2);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Gem_UnMounting_Finish, onUnmounted);
+        Assert.Equal(20, unmounted);
+        Assert.Equal(120402001, Singleton<DataCenter>.Ins.m_PlayerData.m_ItemDatas[20]._ConfigId);
+
+        string old = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DIR");
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "userdb-" + Guid.NewGuid().ToString("N")));
+        try
+        {
+            Singleton<DataBaseMG>.Ins.initialize();
+            PlayerDataLocal local = Singleton<DataCenter>.Ins.mLocalDataMg.m_PlayerDataLocal;
+            local.GetConfig();
+            local.InsertIntoDB(new[] { "Equip3", "", "3", "1" });
+            new EquipData { listId = 3, currentLevel = 7 }.Serialization();
+            List<string> row = Singleton<DataBaseMG>.Ins.ReadFullTable(DatabaseType.UserDB, "PlayerData").Single(r => r[2] == "3");
+            Assert.Equal("7", row[3]);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DIR", old);
+            Singleton<DataBaseMG>.Ins.initialize();
+        }
+    }
+}
