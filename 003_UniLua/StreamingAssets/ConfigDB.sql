@@ -14,7 +14,7 @@ CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValu
 INSERT INTO "ActorAttribute" VALUES (100100001, 500, 50, 20, 90, 10, 5, 50, 5, 2);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', '', '', '', '', '', 0, 0, 0, 0, '');
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', 'zs_inset', 'HeroAtlas', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '');
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');
@@ -71,6 +71,7 @@ INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 
 INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001', 1);
 INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 600000001, 0, '210200000', 0);
 INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'energy_bottle', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120604005, 'Item_ExpSmall', '', 7, 0, 0, 0, 1, 0, 99, 'IconAtlas', 'exp_small', 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 INSERT INTO "JumpInterface" VALUES (240000001, 40, 0);

@@ -138,6 +138,32 @@ public class HeroTests
         Assert.Equal("1[50b73d](1)[-]", Text(panel + "m_lblHasItemNum"));
     }
 
+    // J26: a hero's experience slot (as the potion screen fills it) shows level, stars and bar; a tap with no
+    // potion chosen is refused with the client's alert; with one chosen it spends one (CP_CONSUME_ITEM).
+    [Fact]
+    public void ExperienceSlotRefusesWithoutAPotionAndSpendsOneWithIt()
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", " + kDebris + ", {\"itemidx\": 120604005, \"templateidx\": 120604005, \"itemnum\": 5}");
+        Hire(0);
+        GameObject slot = NGUITools.AddChild(GameObject.Find("UI Root (2D)"), Singleton<InputOutputMG>.Ins.LoadResource("Prefab/UI/HeroShop/HeroExpItem"));
+        slot.GetComponent<HeroExpItemSlot>().SetHeroItemData(new HeroExpData { iHeroID = kZS, iHeroType = 1, fExpBarValue = 40 / 300f, iCurExpNum = 40, iNeedExpNum = 300 }, 0);
+        EngineLoop.Run(2);
+        string path = kRoot + "HeroExpItem(Clone)/";
+        Assert.Equal(new[] { "3", "40/300", "[1e90ff]ActorName_ZS[-]" }, new[] { Text(path + "HeroDegreeLabel"), Text(path + "heroExpNumBar/num"), Text(path + "HeroName") });
+        Assert.Equal(2, slot.GetComponent<HeroExpItemSlot>().m_goStarList.Count(t => t.gameObject.activeSelf));
+
+        HeroExpLogic.ms_iCurrentSelectExpDrugType = 0;
+        Play.Click(path.TrimEnd('/'));
+        Assert.Equal("210100121", Text(kRoot + "MsgPanel(Clone)/Message"));
+        HeroExpLogic.ms_iCurrentSelectExpDrugType = 120604005;
+        Server.Ins.Queue("CP_CONSUME_ITEM", 0, "", "");
+        Play.Click(path.TrimEnd('/'));
+        EngineLoop.Run(3);
+        HeroExpLogic.ms_iCurrentSelectExpDrugType = 0;
+        Assert.Equal(4, Singleton<DataCenter>.Ins.m_PlayerData.m_ItemDatas[120604005].itemnum);
+    }
+
     // Experience: a potion's worth carries the hero over each level's need (ActorExp) up to the cap (corps level
     // plus the HeroLevel setting), where it stops at the need.
     [Theory]
