@@ -1,7 +1,10 @@
 -- ConfigDB: the design data. Each table lists its columns in the order its config class reads them;
 -- only the rows a job needs are here.
 
-CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "Describe" TEXT);
+INSERT INTO "ActiveSkill" VALUES (142000001, 8000, '', '', '', 'SkillAtlas', 'skill_whirlwind', 'SkillDesc_Whirlwind');
+INSERT INTO "ActiveSkill" VALUES (142000002, 6000, '', '', '', 'SkillAtlas', 'skill_heal', 'SkillDesc_Heal');
+INSERT INTO "ActiveSkill" VALUES (142000003, 60000, '', '', '', 'SkillAtlas', 'skill_execute', 'SkillDesc_Execute');
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
 INSERT INTO "Activity" VALUES (170001001, 1, 1, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 1000, 120603002, 10, 0, 0);
@@ -9,15 +12,22 @@ INSERT INTO "Activity" VALUES (170001002, 1, 2, 'Vip_Gift_Take', 'Vip_Gift_Taken
 INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 9000, 120603002, 90, 120301001, 2);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
+INSERT INTO "ActorAdvanced" VALUES (100800101, 300100001, 0, 0);
+INSERT INTO "ActorAdvanced" VALUES (100800201, 300100002, 0, 0);
 
 CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
-INSERT INTO "ActorAttribute" VALUES (100100001, 500, 50, 20, 90, 10, 5, 50, 5, 2);
+INSERT INTO "ActorAttribute" VALUES (100100001, 500, 60, 20, 90, 10, 5, 50, 5, 2);
+INSERT INTO "ActorAttribute" VALUES (100100002, 350, 80, 10, 90, 10, 5, 35, 8, 1);
+INSERT INTO "ActorAttribute" VALUES (200100001, 150, 40, 5, 90, 5, 0, 20, 4, 1);
+INSERT INTO "ActorAttribute" VALUES (200100002, 600, 50, 15, 90, 5, 0, 60, 5, 2);
 
-CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', 'zs_inset', 'HeroAtlas', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '');
-INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '');
+CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT, "AIID" INTEGER);
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', 'zs_inset', 'HeroAtlas', '', 300100001, 140000001, 0, 0, '', 150001001);
+INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
+INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (200100001, 'MonsterName_Goblin', '', '', '', '', '', 'birth_smoke', 300200001, 140000003, 0, 0, '170000001', 150002001);
+INSERT INTO "ActorCommon" VALUES (200100002, 'MonsterName_Orc', '', '', '', '', '', 'birth_smoke', 300200002, 140000003, 0, 0, '0', 150002002);
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
 INSERT INTO "ActorExp" VALUES (110000001, 100);
@@ -33,6 +43,10 @@ CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, 
 CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
 
 CREATE TABLE "AvatarEquipment" ("ID" INTEGER, "AnimationName" TEXT, "ResAtalasName" TEXT);
+INSERT INTO "AvatarEquipment" VALUES (300100001, 'zs_skeleton', 'zs_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300100002, 'fs_skeleton', 'fs_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300200001, 'goblin_skeleton', 'goblin_atlas');
+INSERT INTO "AvatarEquipment" VALUES (300200002, 'orc_skeleton', 'orc_atlas');
 
 CREATE TABLE "CrusadeShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 
@@ -41,6 +55,7 @@ CREATE TABLE "DailyQuest" ("ID" INTEGER, "QuestType" INTEGER, "QuestName" TEXT);
 CREATE TABLE "Describe" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "Tips" TEXT, "Icon" TEXT);
 
 CREATE TABLE "Dialogue" ("DialogueID" INTEGER, "born" TEXT, "Delay" INTEGER, "Interval" INTEGER, "Die" TEXT, "Skill1" TEXT, "Skill2" TEXT, "Skill3" TEXT, "Skill4" TEXT, "Skill5" TEXT);
+INSERT INTO "Dialogue" VALUES (1, 'Dialogue_Orc_Born', 1, 0, '', '', '', '', '', '');
 
 CREATE TABLE "DigGoldCrit" ("ID" INTEGER, "CritNum" INTEGER, "CritRate" INTEGER);
 
@@ -51,8 +66,13 @@ CREATE TABLE "EquitEvolve" ("ID" INTEGER, "EvolveItemID1" INTEGER, "EvolveItemNu
 CREATE TABLE "EquitStrengthen" ("ID" INTEGER);
 
 CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "ExpeditionShop" VALUES (390001001, 120701001, 1, 120603005, 30);
+INSERT INTO "ExpeditionShop" VALUES (390001002, 120701002, 2, 120603005, 80);
 
 CREATE TABLE "FriendPraise" ("ID" INTEGER, "NeedNum" INTEGER, "NeedVIp" TEXT, "Itemdrop" TEXT);
+INSERT INTO "FriendPraise" VALUES (350000001, 1, '0', '0');
+INSERT INTO "FriendPraise" VALUES (350000002, 3, '0', '0');
+INSERT INTO "FriendPraise" VALUES (350000003, 5, '3', '0');
 
 CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
 INSERT INTO "ItemCombine" VALUES (600000001, 120402001, 120301001, 3, 0, 0, 0, 0, 1000, 0);
@@ -67,6 +87,13 @@ CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER
 INSERT INTO "Item" VALUES (120603001, 'Item_Gold', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603002, 'Item_Token', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603003, 'Item_Energy', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'energy', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120609001, 'Item_120609001', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'horn', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120100101, 'Item_Potion', '', 0, 1, 0, 0, 2, 0, 0, 'IconAtlas', 'potion', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603006, 'Item_GuildHonour', '', 0, 2, 0, 0, 4, 0, 0, 'IconAtlas', 'honour', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120701001, 'Item_ArcadeChest', '', 0, 0, 0, 0, 2, 0, 0, 'IconAtlas', 'arcade_chest', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120701002, 'Item_ArcadeScroll', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'arcade_scroll', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603005, 'Item_ExpeditionToken', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'expedition_token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (110100001, 'ItemName_Potion', '', 1, 0, 1, 1, 1, 10, 99, 'IconAtlas', 'potion_small', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001,210200002,210200003', 0);
 INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001', 1);
 INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 600000001, 0, '210200000', 0);
@@ -74,27 +101,59 @@ INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0,
 INSERT INTO "Item" VALUES (120604005, 'Item_ExpSmall', '', 7, 0, 0, 0, 1, 0, 99, 'IconAtlas', 'exp_small', 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
+INSERT INTO "JumpInterface" VALUES (360200007, 9, 0);
 INSERT INTO "JumpInterface" VALUES (240000001, 40, 0);
 INSERT INTO "JumpInterface" VALUES (240000002, 53, 0);
 INSERT INTO "JumpInterface" VALUES (240000003, 42, 0);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
+INSERT INTO "KeyWord" VALUES (1, 'damn');
+INSERT INTO "KeyWord" VALUES (2, 'admin');
 
 CREATE TABLE "LevelContent" ("ID" INTEGER, "LevelFloor" INTEGER, "ItemDrop1" INTEGER, "ItemDrop2" INTEGER, "ItemDrop3" INTEGER);
+INSERT INTO "LevelContent" VALUES (130404005, 0, 120701001, 120701002, 120603001);
+INSERT INTO "LevelContent" VALUES (130404006, 0, 120701001, 120701002, 120603001);
+INSERT INTO "LevelContent" VALUES (130404007, 0, 120701002, 120701001, 120603001);
+INSERT INTO "LevelContent" VALUES (130400001, 1, 110100001, 0, 0);
+INSERT INTO "LevelContent" VALUES (130400002, 1, 110100001, 0, 0);
+INSERT INTO "LevelContent" VALUES (130400003, 1, 110100001, 0, 0);
 
-CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER);
+CREATE TABLE "Level" ("ID" INTEGER, "Type" INTEGER, "LevelName" TEXT, "LevelLevel" INTEGER, "PreLevel" TEXT, "RoleNum" INTEGER, "ItemNum" INTEGER, "ResetCost" INTEGER, "RewardGold" INTEGER, "TimeLimit" INTEGER, "Monsters" TEXT);
+INSERT INTO "Level" VALUES (130000001, 1, 'LevelName_1_1', 1, '', 3, 6, 10, 100, 0, '200100001,200100001;200100002');
+INSERT INTO "Level" VALUES (130000002, 1, 'LevelName_1_2', 2, '130000001', 3, 80, 10, 150, 0, '200100001;200100002');
+INSERT INTO "Level" VALUES (130000003, 1, 'LevelName_1_3', 3, '130000002', 3, 10, 10, 200, 0, '200100002');
+INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 300, 0, '');
+INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0, '');
+INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0, '');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
 
 CREATE TABLE "Lua" ("ID" INTEGER, "LuaFile" TEXT, "LuaFunc" TEXT, "LuaParam" TEXT);
+INSERT INTO "Lua" VALUES (160000001, 'Range/Circle', 'GetActorInRange', '0');
+INSERT INTO "Lua" VALUES (160000002, 'Range/Circle', 'GetActorInRange', '150');
+INSERT INTO "Lua" VALUES (160000010, 'Affect/Hp', 'Damage', '100');
+INSERT INTO "Lua" VALUES (160000011, 'Affect/Hp', 'Damage', '250');
+INSERT INTO "Lua" VALUES (160000012, 'Affect/Hp', 'Heal', '20');
+INSERT INTO "Lua" VALUES (160000020, 'SpecialSkill/SpKillAtOnce', 'isListened', '30');
 
 CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
+INSERT INTO "MemberPermission" VALUES (380100001, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0);
+INSERT INTO "MemberPermission" VALUES (380100004, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 
 CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Quality" INTEGER);
+INSERT INTO "MercenaryHead" VALUES (100100001, 'head_01', 'HeadAtlas', 3);
+INSERT INTO "MercenaryHead" VALUES (1, 'head_01', 'HeadAtlas', 3);
 
 CREATE TABLE "MonomerBuff" ("ID" INTEGER, "AffectData" TEXT);
 
+CREATE TABLE "MonsterAi" ("ID" INTEGER, "DefenseRange" INTEGER, "DefenseRange2" INTEGER, "Counter" INTEGER, "StartRule" INTEGER, "StartAction" INTEGER, "SkillRule" INTEGER, "SkillStartCD" INTEGER, "SkillCD" INTEGER, "AutoSkill" TEXT, "DialogueID" INTEGER, "ScalerType" INTEGER, "Points" INTEGER, "Complete" TEXT, "Condition" TEXT, "ConditionAction" TEXT);
+INSERT INTO "MonsterAi" VALUES (150001001, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150001002, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150002001, 1000, 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, '', '', '');
+INSERT INTO "MonsterAi" VALUES (150002002, 1000, 1000, 0, 0, 0, 1, 3, 5, '140100001', 1, 0, 10000, '1', '', '');
+
 CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" INTEGER, "ItemRange" TEXT, "ItemType" INTEGER, "ItemIconAtlas" TEXT, "ItemIconName" TEXT);
+INSERT INTO "MonsterDrop" VALUES (170000001, 1, 140100002, '60', 2, 'IconAtlas', 'drop_heal');
 
 CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 INSERT INTO "MysteryShopList" VALUES (520301001, 120301001, 120603001, 100);
@@ -117,8 +176,22 @@ CREATE TABLE "NewActivity_Russia" ("ID" INTEGER, "Server" INTEGER, "TitleType" I
 CREATE TABLE "NewActivity_TelneNorSDK" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
 
 CREATE TABLE "NormalAttack" ("ID" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT);
+INSERT INTO "NormalAttack" VALUES (141000001, '', '', '');
+INSERT INTO "NormalAttack" VALUES (141000002, '', '', '1');
+INSERT INTO "NormalAttack" VALUES (141000003, '', '', '');
 
 CREATE TABLE "Setting1" ("Key" TEXT, "Value" INTEGER);
+INSERT INTO "Setting1" VALUES ('FriendPraiseRefresh', 10);
+INSERT INTO "Setting1" VALUES ('UnionCreateCost', 100);
+INSERT INTO "Setting1" VALUES ('UnionApplyNum', 2);
+INSERT INTO "Setting1" VALUES ('UnionContributionPeak', 10000);
+INSERT INTO "Setting1" VALUES ('UnionShopInitial', 10);
+INSERT INTO "Setting1" VALUES ('UnionShopPeak', 50);
+INSERT INTO "Setting1" VALUES ('UnionShopStep', 10);
+INSERT INTO "Setting1" VALUES ('DungeonResetGold', 50);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopInitial', 10);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopPeak', 30);
+INSERT INTO "Setting1" VALUES ('ExpeditionShopStep', 5);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshToken', 20);
 INSERT INTO "Setting1" VALUES ('BuyEnergy', 60);
@@ -131,6 +204,17 @@ CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadPosY', '160');
 INSERT INTO "Setting" VALUES ('MainSceneActorHeadIcon', '1.2');
+INSERT INTO "Setting" VALUES ('UnionPostLength', '40');
+INSERT INTO "Setting" VALUES ('UnionNameLength', '14');
+INSERT INTO "Setting" VALUES ('UnionRecruitLength', '40');
+INSERT INTO "Setting" VALUES ('PublicCD', '6000');
+INSERT INTO "Setting" VALUES ('AiCD', '1500');
+INSERT INTO "Setting" VALUES ('AttackPosAngle', '30');
+INSERT INTO "Setting" VALUES ('AttackPosDistance', '40');
+INSERT INTO "Setting" VALUES ('AttackInterval', '1000');
+INSERT INTO "Setting" VALUES ('ActorMoveSpeed', '200');
+INSERT INTO "Setting" VALUES ('AutoCombatEnterNextRoomDelay', '2');
+INSERT INTO "Setting" VALUES ('SkillPrepareFlashEffect', 'skill_flash');
 INSERT INTO "Setting" VALUES ('Orange', 'ff8c00');
 INSERT INTO "Setting" VALUES ('Violet', 'b23aee');
 INSERT INTO "Setting" VALUES ('Blue', '1e90ff');
@@ -139,14 +223,22 @@ INSERT INTO "Setting" VALUES ('EnetgyMenu', '210200003/210200001');
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
 CREATE TABLE "SkillFlyEffect" ("ID" INTEGER, "EffectName" TEXT);
+INSERT INTO "SkillFlyEffect" VALUES (1, 'fireball');
 
 CREATE TABLE "SkillMain" ("ID" INTEGER, "SkillType" INTEGER, "SubSkillID" INTEGER, "Target" INTEGER, "Range" INTEGER, "AffectData" TEXT);
+INSERT INTO "SkillMain" VALUES (140000001, 0, 141000001, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140000002, 0, 141000002, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140000003, 0, 141000003, 2, 160000001, '160000010');
+INSERT INTO "SkillMain" VALUES (140100001, 1, 142000001, 2, 160000002, '160000011');
+INSERT INTO "SkillMain" VALUES (140100002, 1, 142000002, 1, 160000001, '160000012');
+INSERT INTO "SkillMain" VALUES (140200001, 3, 142000003, 1, 160000001, '160000020');
 
 CREATE TABLE "SkillPreLoad" ("ID" INTEGER, "BindEffect1" INTEGER, "BindEffect2" INTEGER, "BindEffect3" INTEGER, "FlyEffect1" INTEGER);
 
 CREATE TABLE "Sound" ("ID" INTEGER, "SoundPath" TEXT);
 INSERT INTO "Sound" VALUES (330000001, 'Sound/UI/ui_open');
 INSERT INTO "Sound" VALUES (330000004, 'Sound/UI/hero_upgrade');
+INSERT INTO "Sound" VALUES (330000010, 'Sound/Combat/failure');
 
 CREATE TABLE "SpecialSkill" ("ID" INTEGER, "SkillType" INTEGER, "SkillParam1" INTEGER, "SkillParam2" INTEGER, "SkillParam3" INTEGER, "SkillParam4" INTEGER, "SkillParam5" INTEGER, "SkillParam6" INTEGER, "SkillParam7" INTEGER, "SkillParam8" INTEGER, "SkillParam9" INTEGER);
 
@@ -183,34 +275,51 @@ INSERT INTO "IPConfig" VALUES ('GooglePlay', '1', '127.0.0.1', 9000, '127.0.0.1'
 CREATE TABLE "InviteFriend" ("ID" INTEGER, "RewardDesc" TEXT, "ConditionType" INTEGER, "ConditionNum" INTEGER, "PlayerNum" INTEGER, "RewardItemID1" INTEGER, "RewardItemNum1" INTEGER, "RewardItemID2" INTEGER, "RewardItemNum2" INTEGER, "RewardItemID3" INTEGER, "RewardItemNum3" INTEGER, "RewardItemID4" INTEGER, "RewardItemNum4" INTEGER);
 
 CREATE TABLE "TalentSkill" ("ID" INTEGER, "TalentIconAtlas" TEXT, "TalentIconName" TEXT, "Name" TEXT, "Des" TEXT, "InitAtrri" INTEGER, "Number" INTEGER, "Growing" INTEGER, "Depletion" INTEGER, "DepGrow1" INTEGER, "DepGrow2" INTEGER, "DepGrow3" INTEGER, "Skill" INTEGER, "OpenLevel" INTEGER, "AdvancedNewID" INTEGER, "AdvancedTxt" TEXT);
+INSERT INTO "TalentSkill" VALUES (190000001, 'SkillAtlas', 'talent_whirlwind', 'TalentName_Whirlwind', 'TalentDesc_Whirlwind', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
 
 CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
 
 CREATE TABLE "tower" ("ID" INTEGER, "TowerName" TEXT, "TowerPhase" INTEGER, "TowerSubLevel" TEXT, "TowerPhaseDesc" TEXT, "TowerBackgroundPath" TEXT, "TowerBackgroundName" TEXT, "TowerText" TEXT, "LevelRewardID" INTEGER, "LevelIconAtlas" TEXT, "LevelIconName" TEXT);
+INSERT INTO "tower" VALUES (130100001, 'TowerName_1', 1, '130000001,130000002,130000003', '', '', '', '', 0, '', '');
 
 CREATE TABLE "TriggerMore" ("ID" INTEGER, "TriggerType" TEXT, "TriggerID" TEXT);
 
 CREATE TABLE "Trigger" ("ID" INTEGER, "Type" INTEGER, "ConditionType" INTEGER, "Condition" INTEGER, "CastDelay" INTEGER, "CD" INTEGER);
 
 CREATE TABLE "UnionActive" ("ID" INTEGER, "ActiveNum" INTEGER, "ActiveReward" INTEGER, "RewardNum" INTEGER);
+INSERT INTO "UnionActive" VALUES (390000001, 100, 120100101, 2);
+INSERT INTO "UnionActive" VALUES (390000002, 300, 120603006, 30);
 
 CREATE TABLE "UnionBoss" ("ID" INTEGER, "Type" INTEGER, "DmgMin" INTEGER, "DmgMax" INTEGER, "Contribution" INTEGER, "ShopPoint" INTEGER, "ItemId1" INTEGER, "ItemNum1" INTEGER, "ItemId2" INTEGER, "ItemNum2" INTEGER, "ItemId3" INTEGER, "ItemNum3" INTEGER);
+INSERT INTO "UnionBoss" VALUES (382000001, 2, 10000, 0, 0, 0, 120603006, 20, 120100101, 1, 0, 0);
+INSERT INTO "UnionBoss" VALUES (382000002, 2, 50000, 0, 0, 0, 120603006, 50, 0, 0, 0, 0);
 
 CREATE TABLE "UnionContribution" ("ID" INTEGER, "Type" INTEGER, "Contribution" INTEGER, "Peak" INTEGER);
 
 CREATE TABLE "UnionLevel" ("ID" INTEGER, "UnionLevelLevel" INTEGER, "UnionLevelExp" INTEGER, "RelateLevelID" INTEGER, "CostGold" INTEGER, "EnterNum" INTEGER, "LevelDesc" TEXT, "DropStaffID1" INTEGER, "DropStaffID2" INTEGER, "DropStaffID3" INTEGER, "InsetAtlas" TEXT, "InsetName" TEXT, "BattleTime" INTEGER);
 
 CREATE TABLE "UnionMain" ("ID" INTEGER, "UnionIconAtlas" TEXT, "UnionIconName" TEXT, "UnionLevel" INTEGER, "UnionExp" INTEGER, "FuntionNum" INTEGER, "FuntionNum2" INTEGER);
+INSERT INTO "UnionMain" VALUES (380000002, '', '', 2, 1200, 30, 0);
+INSERT INTO "UnionMain" VALUES (380000003, '', '', 3, 2400, 35, 0);
+INSERT INTO "UnionMain" VALUES (380001001, '', '', 1, 100, 2, 800);
+INSERT INTO "UnionMain" VALUES (380001002, '', '', 2, -1, 3, 700);
+INSERT INTO "UnionMain" VALUES (380002001, '', '', 1, 200, 0, 0);
+INSERT INTO "UnionMain" VALUES (380002002, '', '', 2, -1, 0, 0);
 
 CREATE TABLE "UnionMessage" ("ID" INTEGER, "MessageType" INTEGER, "MessageText" TEXT);
 
 CREATE TABLE "UnionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "UnionShop" VALUES (381000001, 120100101, 5, 120603006, 20);
+INSERT INTO "UnionShop" VALUES (381000002, 120603001, 1000, 120603006, 40);
+INSERT INTO "UnionShop" VALUES (381000003, 120100101, 20, 120603006, 60);
 
 CREATE TABLE "UnionShopExp" ("ID" INTEGER, "UnionShopLevel" INTEGER, "UnionShopExp" INTEGER);
 
 CREATE TABLE "UnionShopItem" ("ID" INTEGER, "ShopItemID" INTEGER, "UnlockLevel" INTEGER, "LevelNum1" INTEGER, "LevelNum2" INTEGER, "LevelNum3" INTEGER, "LevelNum4" INTEGER, "LevelNum5" INTEGER, "LevelNum6" INTEGER, "LevelNum7" INTEGER, "LevelNum8" INTEGER, "LevelNum9" INTEGER, "LevelNum10" INTEGER, "NeedContribution" INTEGER);
 
 CREATE TABLE "UnionStaff" ("ID" INTEGER, "Type" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "ItemNumUp" INTEGER, "AddShopExp" INTEGER, "AddBossExp" INTEGER, "AddContribution" INTEGER, "AddShopToken" INTEGER, "UnionLevelNum" INTEGER);
+INSERT INTO "UnionStaff" VALUES (380200001, 1, 120603001, 1000, 500, 10, 0, 20, 5, 1);
+INSERT INTO "UnionStaff" VALUES (380200002, 2, 120603002, 20, 10, 0, 15, 30, 8, 1);
 
 CREATE TABLE "Unlock" ("ID" INTEGER, "SystemType" INTEGER, "Value" INTEGER);
 
@@ -225,5 +334,6 @@ INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
 INSERT INTO "Vip" VALUES (320000001, 1, 100, 100, 3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000002, 2, 500, 500, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000003, 3, 1000, 1000, 8, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000004, 4, 0, 0, 0, 0, 2, 3, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

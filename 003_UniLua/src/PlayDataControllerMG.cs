@@ -24,8 +24,8 @@ public class PlayDataControllerMG : IPlayDataController
     {
         Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Load_With_Srv, OnItemsLoad);
         Singleton<NotificationMG>.Ins.AddListener<ItemData_Response>(AllEvent.Items_Load_One_With_Srv, OnItemLoadOne);
+        Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Token_Change, delta => SetCurrencyNum(ResourceType.TOKEN, GetCurrencyNum(ResourceType.TOKEN) + delta));
         Singleton<NotificationMG>.Ins.AddListener<ItemList_Response>(AllEvent.Items_Add_With_Srv, OnItemsAdd);
-        Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Token_Change, OnTokenChange);
         Singleton<NotificationMG>.Ins.AddListener<int>(AllEvent.Player_Energy_Change, OnEnergyChange);
     }
 
@@ -59,12 +59,7 @@ public class PlayDataControllerMG : IPlayDataController
         BroadcastCurrencies();
     }
 
-    // Token and energy changes come as the amount gained (negative when spent).
-    private void OnTokenChange(int change)
-    {
-        SetCurrencyNum(ResourceType.TOKEN, GetCurrencyNum(ResourceType.TOKEN) + change);
-    }
-
+    // Energy changes come as the amount gained, as token changes do.
     private void OnEnergyChange(int change)
     {
         SetCurrencyNum(ResourceType.ENERGY, GetCurrencyNum(ResourceType.ENERGY) + change);

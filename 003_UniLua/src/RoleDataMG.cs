@@ -1,10 +1,17 @@
-/// <summary>
-/// Builds a hero's data from the design tables; the callers then set what the server says of it.
-/// </summary>
+using System;
+
+// 英雄数据工具: what the design tables say of a hero; the callers then set what the server says of it.
 public static class RoleDataMG
 {
+    // The ActorAdvanced row of the actor at that star: 100800000 + (the part of the id above 100109000 + the part
+    // above 100100000, at most 500) * 100 + the star, as the role screen builds it.
+    public static int GetActorAdvancedIdByEvolveStar(int configId, int evolveStar)
+    {
+        return 100800000 + (Math.Max(configId - 100109000, 0) + Math.Min(configId - 100100000, 500)) * 100 + evolveStar;
+    }
+
     /// <summary>
-    /// The actor's hero at the level, one star, quality 1, with its name and icon from ActorCommon.
+    /// The actor's hero at the level, one star, quality 1, with its icon from ActorCommon.
     /// </summary>
     public static RoleData GetRoleDataForPlayer(int actorId, int level)
     {

@@ -136,9 +136,46 @@ public static class UnityUtility
         return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixSeconds).ToLocalTime();
     }
 
+    // A server time to the minute, in local time.
+    public static string GetSerTimeToLocalTimeStringNotSeconds(int serverTime)
+    {
+        return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm");
+    }
+
     public static string GetSerTimeToLocalTimeString(int serverTime)
     {
         return ConvertIntDateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss");
+    }
+
+    // Month, day, hours and minutes of a server time, in local time.
+    public static string GetSerTimeToLocalTimeStringMDHM(int serverTime)
+    {
+        return ConvertIntDateTime(serverTime).ToString("MM-dd HH:mm");
+    }
+
+    // A role whose last active time is 0 is online now.
+    public static string getOnLineOrOffLine(int lastActiveTime)
+    {
+        return Localization.instance.Get(lastActiveTime == 0 ? "Online" : "Offline");
+    }
+
+    // The other way: a time as Unix seconds.
+    public static double ConvertToUnixTimestamp(DateTime date)
+    {
+        return (date.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+    }
+
+    // The value rounded to that many decimals, halves away from zero: 1.8 gives 2, 2.5 gives 3.
+    public static float Round(float value, int digits)
+    {
+        return (float)Math.Round(value, digits, MidpointRounding.AwayFromZero);
+    }
+
+    // A count-down of seconds as minutes and seconds, "mm:ss"; 75.5 gives "01:15".
+    public static string GetFormatedTimeCountStringNoHour(float seconds)
+    {
+        int total = (int)seconds;
+        return string.Format("{0:D2}:{1:D2}", total / 60, total % 60);
     }
 
     public static void PlayButtonClickSound()

@@ -48,6 +48,22 @@ public class UIEventListener : MonoBehaviour
     }
 }
 
+// A tap sends functionName(this object) to the target (this object when unset); properties, so the placeholders
+// leave them unset unless they name them.
+public class UIButtonMessage : MonoBehaviour
+{
+    public GameObject target { get; set; }
+    public string functionName { get; set; }
+
+    void OnClick()
+    {
+        if (enabled && !string.IsNullOrEmpty(functionName))
+        {
+            (target != null ? target : gameObject).SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
+        }
+    }
+}
+
 public class UIButton : MonoBehaviour
 {
     private static readonly Color kDisabledColor = Color.grey;
@@ -95,15 +111,16 @@ public class UIButton : MonoBehaviour
     }
 }
 
-// A toggle: a tap flips it; its check sprite shows when checked.
-// A change of state is sent to the event receiver's function (saved in the prefab) with the new state.
+// A toggle: a tap flips it; its check sprite shows when checked, and each change is sent to the event
+// receiver as functionName(bool). The receiver is a property, so the placeholders leave it unset unless they name it.
 public class UICheckbox : MonoBehaviour
 {
     public UISprite checkSprite;
-    public GameObject eventReceiver;
-    public string functionName = "OnActivate";
     [SerializeField]
     private bool m_Checked = true;
+
+    public GameObject eventReceiver { get; set; }
+    public string functionName { get; set; } = "OnActivate";
 
     public bool isChecked
     {
@@ -128,21 +145,6 @@ public class UICheckbox : MonoBehaviour
         if (enabled)
         {
             isChecked = !isChecked;
-        }
-    }
-}
-
-// A tap sends the function (saved in the prefab) to the target object, with the tapped object.
-public class UIButtonMessage : MonoBehaviour
-{
-    public GameObject target;
-    public string functionName;
-
-    void OnClick()
-    {
-        if (enabled && target != null && !string.IsNullOrEmpty(functionName))
-        {
-            target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
         }
     }
 }
@@ -178,6 +180,20 @@ public class UIInput : MonoBehaviour
     {
         get { return m_Selected; }
         set { m_Selected = value; }
+    }
+
+    // Who hears the submit (the input itself when unset), and as what; properties, so the placeholders leave them
+    // unset unless they name them.
+    public GameObject eventReceiver { get; set; }
+    public string functionName { get; set; } = "OnSubmit";
+
+    // The typed text is confirmed (the Enter key, or the phone keyboard's done): the receiver hears
+    // functionName(text) and the input is no longer selected.
+    public void Submit()
+    {
+        GameObject receiver = eventReceiver != null ? eventReceiver : gameObject;
+        receiver.SendMessage(functionName, m_Text, SendMessageOptions.DontRequireReceiver);
+        m_Selected = false;
     }
 }
 

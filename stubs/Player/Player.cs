@@ -59,11 +59,11 @@ public static class Player
                     {
                         return "no object " + rest;
                     }
-                    // A tap reaches only an object whose collider is on (a disabled button's is off).
-                    Collider col = go.GetComponent<Collider>();
-                    if (col != null && !col.enabled)
+                    // A tap hits an object through its collider: one switched off takes no tap.
+                    Collider collider = go.GetComponent<Collider>();
+                    if (collider != null && !collider.enabled)
                     {
-                        output.WriteLine("(the tap hits nothing: " + rest + "'s collider is off)");
+                        output.WriteLine("  (its collider is off: the tap is not taken)");
                         return null;
                     }
                     go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
@@ -71,14 +71,17 @@ public static class Player
                 }
             case "type":
                 {
-                    // PATH may hold spaces: the longest leading part that names an input is the path.
+                    // PATH may hold spaces: the longest leading part that names an input is the path. The text is
+                    // typed into the selected input and confirmed.
                     for (int i = rest.Length; i > 0; i = rest.LastIndexOf(' ', i - 1))
                     {
                         GameObject go = GameObject.Find(rest.Substring(0, i));
                         UIInput inputField = go == null ? null : go.GetComponent<UIInput>();
                         if (inputField != null)
                         {
+                            inputField.selected = true;
                             inputField.text = i < rest.Length ? rest.Substring(i + 1) : "";
+                            inputField.Submit();
                             return null;
                         }
                     }
@@ -107,6 +110,36 @@ public static class Player
                     // The app goes to background (pause on / focus off) or comes back: every live object hears it.
                     EngineLoop.BroadcastAll(parts[0] == "pause" ? "OnApplicationPause" : "OnApplicationFocus", rest == "on");
                     return null;
+                }
+            case "update":
+                {
+                    // BUILD VERSION SUBVERSION: the newest client build and resource version the update server reports.
+                    string[] p = rest.Split(' ');
+                    Version build;
+                    int subVersion;
+                    if (p.Length != 3 || !Version.TryParse(p[0], out build) || !int.TryParse(p[2], out subVersion))
+                    {
+                        return "update takes BUILD VERSION SUBVERSION, e.g. update 1.1 2 3";
+                    }
+                    UpdateServer.Server.Ins.Publish(p[0], p[1], subVersion);
+                    return null;
+                }
+            case "network":
+                {
+                    // The phone's network: none, mobile (carrier data) or wifi.
+                    switch (rest)
+                    {
+                        case "none":
+                            Application.internetReachability = NetworkReachability.NotReachable;
+                            return null;
+                        case "mobile":
+                            Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
+                            return null;
+                        case "wifi":
+                            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+                            return null;
+                    }
+                    return "network takes none, mobile or wifi";
                 }
             case "dump":
                 {
@@ -179,7 +212,8 @@ public static class Player
         return go;
     }
 
-    // An active object and its active children, with the text of their labels, sprites and inputs.
+    // An active object and its active children, with the text of their labels, sprites and inputs, their buttons switched off
+    // and the value of their sliders.
     private static void Dump(Transform t, int depth, StringBuilder sb)
     {
         sb.Append(' ', depth * 2).Append(t.name);
@@ -197,6 +231,16 @@ public static class Player
         if (sprite != null && sprite.spriteName.Length > 0)
         {
             sb.Append(" [sprite ").Append(sprite.spriteName).Append("]");
+        }
+        UIButton button = t.GetComponent<UIButton>();
+        if (button != null && !button.isEnabled)
+        {
+            sb.Append(" [disabled]");
+        }
+        UISlider slider = t.GetComponent<UISlider>();
+        if (slider != null)
+        {
+            sb.Append(" [slider ").Append(slider.sliderValue.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).Append("]");
         }
         sb.Append('\n');
         for (int i = 0; i < t.childCount; i++)

@@ -1,7 +1,5 @@
 // Stand-in for Unity's saved prefabs: builds a prefab asset from its placeholder (root components, "child/path: Component" lines,
-// a component optionally with saved values "Component(field=value; field=@path; field=null)", @path naming an object of the prefab,
-// @ its root, null a reference left unassigned),
-// filling its null object fields and lists as the editor's saved references would.
+// "child/path: Component.member = value" saved values), filling its null object fields as the editor's saved references would.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,15 +11,13 @@ namespace UnityEngine
         private const int kMaxDepth = 4;
         private static readonly string[] kNamespaces = { "UnityEngine" };
         private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
-        // Reference fields the placeholder leaves unassigned (component, field), while one is built.
-        private static readonly HashSet<KeyValuePair<Component, string>> s_Unassigned = new HashSet<KeyValuePair<Component, string>>();
 
         // The asset is not live: no lifecycle runs on it and Find does not see it; Instantiate wakes its copies.
         public static GameObject Build(string name, string[] lines)
         {
             GameObject root = new GameObject(name);
             root.SetActiveSilently(false);
-            List<KeyValuePair<Component, string>> saved = new List<KeyValuePair<Component, string>>();
+            List<string> settings = new List<string>();
             foreach (string raw in lines)
             {
                 string line = raw.Trim();
@@ -30,25 +26,23 @@ namespace UnityEngine
                     continue;
                 }
                 int colon = line.IndexOf(':');
+                if (colon >= 0 && line.IndexOf('=') > colon)
+                {
+                    settings.Add(line);
+                    continue;
+                }
                 GameObject target = colon < 0 ? root : ChildAt(root, line.Substring(0, colon).Trim());
                 foreach (string comp in (colon < 0 ? line : line.Substring(colon + 1)).Split(','))
                 {
-                    string spec = comp.Trim();
-                    int paren = spec.IndexOf('(');
-                    if (spec.Length == 0)
+                    if (comp.Trim().Length > 0)
                     {
-                        continue;
-                    }
-                    Component c = Add(target, FindType(paren < 0 ? spec : spec.Substring(0, paren).Trim()));
-                    if (paren >= 0)
-                    {
-                        saved.Add(new KeyValuePair<Component, string>(c, spec.Substring(paren + 1).TrimEnd(')')));
+                        Add(target, FindType(comp.Trim()));
                     }
                 }
             }
-            foreach (KeyValuePair<Component, string> pair in saved)
+            foreach (string line in settings)
             {
-                SetSaved(root, pair.Key, pair.Value);
+                Set(root, line);
             }
             foreach (GameObject go in root.Hierarchy(true))
             {
@@ -57,7 +51,6 @@ namespace UnityEngine
                     Fill(c, new List<Type>(), 0);
                 }
             }
-            s_Unassigned.Clear();
             root.SetActiveSilently(true);
             foreach (GameObject go in root.Hierarchy(true))
             {
@@ -66,40 +59,36 @@ namespace UnityEngine
             return root;
         }
 
-        // "field=value; field=@path": a value for each named field (a reference when it starts with @).
-        private static void SetSaved(GameObject root, Component c, string values)
+        // "child/path: Component.member = value" sets a saved value; a GameObject or Component value is a path from the root
+        // ("/" is the root).
+        private static void Set(GameObject root, string line)
         {
-            foreach (string assignment in values.Split(';'))
+            int colon = line.IndexOf(':');
+            int eq = line.IndexOf('=');
+            string[] target = line.Substring(colon + 1, eq - colon - 1).Trim().Split('.');
+            string text = line.Substring(eq + 1).Trim();
+            Component c = ChildAt(root, line.Substring(0, colon).Trim()).GetComponent(FindType(target[0]));
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            PropertyInfo pi = c.GetType().GetProperty(target[1], flags);
+            FieldInfo fi = pi == null ? c.GetType().GetField(target[1], flags) : null;
+            Type type = pi != null ? pi.PropertyType : fi.FieldType;
+            object value;
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                int eq = assignment.IndexOf('=');
-                if (eq < 0)
-                {
-                    continue;
-                }
-                string fieldName = assignment.Substring(0, eq).Trim();
-                string value = assignment.Substring(eq + 1).Trim();
-                FieldInfo f = null;
-                for (Type t = c.GetType(); f == null && t != null; t = t.BaseType)
-                {
-                    f = t.GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                }
-                if (f == null)
-                {
-                    throw new ArgumentException("Prefab placeholder sets an unknown field: " + c.GetType().Name + "." + fieldName);
-                }
-                if (value == "null")
-                {
-                    s_Unassigned.Add(new KeyValuePair<Component, string>(c, fieldName));
-                }
-                else if (value.StartsWith("@"))
-                {
-                    GameObject go = value.Length == 1 ? root : root.transform.Find(value.Substring(1)).gameObject;
-                    f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
-                }
-                else
-                {
-                    f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-                }
+                GameObject go = text == "/" ? root : ChildAt(root, text);
+                value = type == typeof(GameObject) ? (object)go : go.GetComponent(type);
+            }
+            else
+            {
+                value = Convert.ChangeType(text, type);
+            }
+            if (pi != null)
+            {
+                pi.SetValue(c, value);
+            }
+            else
+            {
+                fi.SetValue(c, value);
             }
         }
 
@@ -125,6 +114,27 @@ namespace UnityEngine
             return go;
         }
 
+        // The nearest object under t (breadth first) named name, as a saved reference may point anywhere below.
+        private static GameObject Descendant(Transform t, string name)
+        {
+            Queue<Transform> queue = new Queue<Transform>();
+            queue.Enqueue(t);
+            while (queue.Count > 0)
+            {
+                Transform cur = queue.Dequeue();
+                for (int i = 0; i < cur.childCount; i++)
+                {
+                    Transform child = cur.GetChild(i);
+                    if (child.name == name)
+                    {
+                        return child.gameObject;
+                    }
+                    queue.Enqueue(child);
+                }
+            }
+            return null;
+        }
+
         private static Component Add(GameObject go, Type type)
         {
             Component c = go.GetComponent(type);
@@ -132,7 +142,8 @@ namespace UnityEngine
         }
 
         // Each null public or [SerializeField] field of a GameObject or Component type gets a child named after it; a
-        // null list of them gets the children of the child named after it (an empty list when there is none).
+        // null or empty list of them gets the children of the child named after it (the saved list replaces the
+        // initializer's).
         private static void Fill(Component c, List<Type> path, int depth)
         {
             if (c is Transform || depth > kMaxDepth)
@@ -145,8 +156,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsNotSerialized || f.GetCustomAttribute<HideInInspector>() != null
-                        || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)
-                        || s_Unassigned.Contains(new KeyValuePair<Component, string>(c, f.Name)))
+                        || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null))
                     {
                         continue;
                     }
@@ -165,7 +175,7 @@ namespace UnityEngine
                     {
                         continue;
                     }
-                    GameObject child = Child(c.gameObject, f.Name);
+                    GameObject child = Descendant(c.gameObject.transform, f.Name) ?? Child(c.gameObject, f.Name);
                     if (isObject)
                     {
                         f.SetValue(c, child);
@@ -182,11 +192,12 @@ namespace UnityEngine
         {
             Type et = f.FieldType.GetGenericArguments()[0];
             bool isObject = et == typeof(GameObject);
-            if (f.GetValue(c) != null || (!isObject && (!typeof(Component).IsAssignableFrom(et) || et.IsAbstract)))
+            System.Collections.IList list = (System.Collections.IList)f.GetValue(c);
+            if ((list != null && list.Count > 0) || (!isObject && (!typeof(Component).IsAssignableFrom(et) || et.IsAbstract)))
             {
                 return;
             }
-            System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+            list = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
             f.SetValue(c, list);
             Transform holder = c.transform.Find(f.Name);
             if (holder == null)

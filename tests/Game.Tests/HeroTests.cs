@@ -54,7 +54,7 @@ public class HeroTests
     }
 
     // J25: the role screen (Role menu) and the attribute pop-up show the hero's numbers: level-1 base plus growth
-    // for levels 2 and 3 (life 500+2*50, attack 50+2*5, defence 20+2*2), experience over the level's need.
+    // for levels 2 and 3 (life 500+2*50, attack 60+2*5, defence 20+2*2), experience over the level's need.
     [Fact]
     public void RoleScreensShowTheAttributesComputedFromTheHero()
     {
@@ -66,7 +66,7 @@ public class HeroTests
         EngineLoop.Run(3);
 
         string rows = kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item";
-        Assert.Equal(new[] { "40/300", "600", "60", "24", "90", "10", "5" },
+        Assert.Equal(new[] { "40/300", "600", "70", "24", "90", "10", "5" },
             new[] { 1, 6, 7, 8, 9, 10, 11 }.Select(i => Text(rows + i + "/value")));
         Assert.Equal("ActorName_ZS", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Name"));
 
