@@ -333,6 +333,30 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WearItem_Request")]
   public class WearItem_Request : global::ProtoBuf.IExtensible
   {
+    private int _heroidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"heroidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int heroidx
+    {
+      get { return _heroidx; }
+      set { _heroidx = value; }
+    }
+    private int _onitem = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"onitem", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int onitem
+    {
+      get { return _onitem; }
+      set { _onitem = value; }
+    }
+    private int _downitem = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"downitem", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int downitem
+    {
+      get { return _downitem; }
+      set { _downitem = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

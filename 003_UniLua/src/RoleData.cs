@@ -13,6 +13,13 @@ public class RoleData
     private int m_EvoloveStar;
 
     public string _ImageIcon;
+    public string _Name;
+    public HeroAttackType _AttackType;
+    // The profession's equipment rules (weapon kinds, armour, fashion).
+    public RoleActorData _ActorData;
+    // The bag index of the item worn at each place (HeroEquipType), 0 for none.
+    public int[] _equipments = new int[7];
+    public int fightingCapacity;
     // Experience within the current level, and toward the next quality.
     public int exptub;
     public int expQuality;
@@ -36,6 +43,19 @@ public class RoleData
     public void SetEvoloveStar(int star)
     {
         m_EvoloveStar = star;
+    }
+
+    // The most stars the hero can reach: its hero shop row's AdvancedLevelMax, else the stars a hero can hold.
+    public int GetMaxEvoloveStar()
+    {
+        foreach (HeroShopConfig config in Singleton<ConfigMG>.Ins.m_HeroShopTable.GetConfig().Values)
+        {
+            if (config.ActorHeroID == _ConfigId)
+            {
+                return config.AdvancedLevelMax;
+            }
+        }
+        return UIGlobalData.ms_iHeroStarMaxNum;
     }
 
     public int GetQuality()
@@ -83,5 +103,11 @@ public class RoleData
             }
         }
         m_AttributeDatas[(int)RoleAttributeDataType.Total] = total;
+
+        // The fighting capacity weighs the total as an item's does.
+        int[] value = total._PropertiesChangeByValue;
+        fightingCapacity = (int)(value[(int)PropertyType.AP_Unknown3] * 0.2f + value[(int)PropertyType.PT_AttackValue] * 4 + value[(int)PropertyType.PT_DefenceValue]
+            + value[(int)PropertyType.PT_EngPrec] + value[(int)PropertyType.PT_CritPrec] + value[(int)PropertyType.PT_LifeMaxValue]
+            + value[(int)PropertyType.AP_Unknown2] * 2.5f + value[(int)PropertyType.PT_AttackSpeed] * 2.5f + value[(int)PropertyType.AP_Unknown4] * 5);
     }
 }

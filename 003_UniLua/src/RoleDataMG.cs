@@ -11,7 +11,8 @@ public static class RoleDataMG
     }
 
     /// <summary>
-    /// The actor's hero at the level, one star, quality 1, with its icon from ActorCommon.
+    /// The actor's hero at the level, one star, quality 1, with its icon and name from ActorCommon and its
+    /// profession's equipment rules.
     /// </summary>
     public static RoleData GetRoleDataForPlayer(int actorId, int level)
     {
@@ -24,7 +25,9 @@ public static class RoleDataMG
         if (common != null)
         {
             role._ImageIcon = common.ImageIcon;
+            role._Name = Localization.instance.Get(common.Name);
         }
+        role._ActorData = new RoleActorData(actorId);
         role.SetQuality(1, true);
         return role;
     }

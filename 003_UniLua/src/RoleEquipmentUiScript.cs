@@ -1120,9 +1120,9 @@ public class RoleEquipmentUiScript : DataUpdatePanel
     {
         this.m_EquipSelectIndex = -1;
         // The last matching slot wins. When no slot matches, the index falls back to 3.
-        for(int i = 0; i < this.currentHero._equipments.Length; i++)
+        for(int i = 0; i < currentHero._equipments.Length; i++)
         {
-            if(solt.ItemId == this.currentHero._equipments[i])
+            if(solt.ItemId == currentHero._equipments[i])
             {
                 this.m_EquipSelectIndex = i;
             }

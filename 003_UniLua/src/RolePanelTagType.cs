@@ -10,5 +10,6 @@ public enum RolePanelTagType
     RoleEvolve,
     EquipEvolve,
     EquipReform,
-    RoleLevelUp
+    RoleLevelUp,
+    kNone
 }

@@ -7,4 +7,6 @@ public static class UIGlobalData
     public const int ms_iHeroStarMaxNum = 5;
     // The scale of a star on a hero's icon.
     public const float ms_fHeroPanelIconStarSize = 20f;
+    // The scale of a star on the hero attribute screen.
+    public const float ms_fHeroAttributeInfoPanelStarSize = 30f;
 }

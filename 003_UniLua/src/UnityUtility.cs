@@ -241,4 +241,23 @@ public static class UnityUtility
                 : new Vector3(center.x, center.y + offset, center.z);
         }
     }
+
+    // "need(own)" with the owned count green when it is enough, red when it is short.
+    public static string GetNeedAndOwnColourString(int need, int own)
+    {
+        return need + "(" + (own >= need ? "[098C2B]" : "[B22222]") + own + "[-])";
+    }
+
+    // Lines up count objects of the list from start, interval apart along x (horizontal) or y, the first
+    // at center.
+    public static void SetUIGameObjectPosOnLeft(bool horizontal, Vector3 center, float interval, List<Transform> list, int start, int count)
+    {
+        for (int i = 0; i < count && start + i < list.Count; i++)
+        {
+            float offset = interval * i;
+            list[start + i].localPosition = horizontal
+                ? new Vector3(center.x + offset, center.y, center.z)
+                : new Vector3(center.x, center.y + offset, center.z);
+        }
+    }
 }
