@@ -14,6 +14,7 @@ INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 INSERT INTO "ActorAdvanced" VALUES (100800101, 300100001, 0, 0);
 INSERT INTO "ActorAdvanced" VALUES (100800201, 300100002, 0, 0);
+INSERT INTO "ActorAdvanced" VALUES (100800102, 300100001, 120301001, 20);
 
 CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
 INSERT INTO "ActorAttribute" VALUES (100100001, 500, 60, 20, 90, 10, 5, 50, 5, 2);
@@ -39,8 +40,10 @@ INSERT INTO "ActorExp" VALUES (110000005, 500);
 CREATE TABLE "ActorSkill" ("ID" INTEGER, "Skill1ID" INTEGER, "Skill2ID" INTEGER, "Skill3ID" INTEGER, "Skill4ID" INTEGER, "Skill5ID" INTEGER, "Skill6ID" INTEGER, "Skill7ID" INTEGER, "Skill8ID" INTEGER, "Skill9ID" INTEGER, "Skill10ID" INTEGER, "Skill11ID" INTEGER);
 
 CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, "WeaponEquip1" INTEGER, "WeaponEquip2" INTEGER, "FashionType" INTEGER, "MaxLevel" INTEGER, "ClassChange1" INTEGER, "ClassChangeItem1" INTEGER, "ClassChange2" INTEGER, "ClassChangeItem2" INTEGER, "ExchangeItemID" INTEGER);
+INSERT INTO "Actor" VALUES (100100001, 'Profession_ZS', 1, 1, 2, 1, 60, 0, 0, 0, 0, 0);
 
 CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
+INSERT INTO "AdvancedNew" VALUES (3, 5, 0, 0, 0, 0, 0, 0, 190000001);
 
 CREATE TABLE "AvatarEquipment" ("ID" INTEGER, "AnimationName" TEXT, "ResAtalasName" TEXT);
 INSERT INTO "AvatarEquipment" VALUES (300100001, 'zs_skeleton', 'zs_atlas');
@@ -99,6 +102,8 @@ INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_
 INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 600000001, 0, '210200000', 0);
 INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'energy_bottle', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120604005, 'Item_ExpSmall', '', 7, 0, 0, 0, 1, 0, 99, 'IconAtlas', 'exp_small', 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120101001, 'Item_Sword', '', 1, 1, 1, 1, 2, 0, 1, 'IconAtlas', 'sword', 3, 30, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120102001, 'Item_Staff', '', 1, 3, 1, 1, 2, 0, 1, 'IconAtlas', 'staff', 3, 25, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 INSERT INTO "JumpInterface" VALUES (360200007, 9, 0);
@@ -219,6 +224,10 @@ INSERT INTO "Setting" VALUES ('Orange', 'ff8c00');
 INSERT INTO "Setting" VALUES ('Violet', 'b23aee');
 INSERT INTO "Setting" VALUES ('Blue', '1e90ff');
 INSERT INTO "Setting" VALUES ('EnetgyMenu', '210200003/210200001');
+INSERT INTO "Setting" VALUES ('UnlockRecruit1', '0');
+INSERT INTO "Setting" VALUES ('UnlockRecruit2', '0');
+INSERT INTO "Setting" VALUES ('UnlockRecruit3', '0');
+INSERT INTO "Setting" VALUES ('Shuxing0', 'Attr_Life');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
@@ -260,8 +269,10 @@ CREATE TABLE "HeroExchange" ("ID" INTEGER, "ExchangeItemID" INTEGER, "ExchangeIt
 
 CREATE TABLE "HeroReword" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER);
 INSERT INTO "HeroReword" VALUES (439794001, 1, 100100001, 0, 1, 1, 120301001, 10, 0, 0, 0, 0, 0, 0);
+INSERT INTO "HeroReword" VALUES (439794002, 2, 100100002, 0, 1, 1, 120301002, 10, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "HeroShop" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "AdvancedLevelMax" INTEGER, "HeroDesc" TEXT, "GameEventID" INTEGER, "UnlockDesc" TEXT, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "Discount" INTEGER, "DiscountNum" INTEGER, "TimeLimit" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER, "HeroHp" INTEGER, "HeroAtt" INTEGER, "HeroDef" INTEGER, "HeroQualifications" INTEGER);
+INSERT INTO "HeroShop" VALUES (318000001, 1, 100100001, 0, 1, 1, 5, 'HeroDesc_ZS', 0, '', 120301001, 10, 1, 8, 0, 0, 0, 0, 0, 0, 0, 500, 60, 20, 1);
 
 CREATE TABLE "Hit" ("ID" INTEGER, "Hit" TEXT, "Hurt" TEXT);
 
@@ -276,6 +287,9 @@ CREATE TABLE "InviteFriend" ("ID" INTEGER, "RewardDesc" TEXT, "ConditionType" IN
 
 CREATE TABLE "TalentSkill" ("ID" INTEGER, "TalentIconAtlas" TEXT, "TalentIconName" TEXT, "Name" TEXT, "Des" TEXT, "InitAtrri" INTEGER, "Number" INTEGER, "Growing" INTEGER, "Depletion" INTEGER, "DepGrow1" INTEGER, "DepGrow2" INTEGER, "DepGrow3" INTEGER, "Skill" INTEGER, "OpenLevel" INTEGER, "AdvancedNewID" INTEGER, "AdvancedTxt" TEXT);
 INSERT INTO "TalentSkill" VALUES (190000001, 'SkillAtlas', 'talent_whirlwind', 'TalentName_Whirlwind', 'TalentDesc_Whirlwind', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000002, 'SkillAtlas', 'talent_heal', 'TalentName_Heal', 'TalentDesc_Heal', 0, 0, 0, 0, 0, 0, 0, 140100002, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000003, 'SkillAtlas', 'talent_execute', 'TalentName_Execute', 'TalentDesc_Execute', 0, 0, 0, 0, 0, 0, 0, 140200001, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000004, 'SkillAtlas', 'talent_fury', 'TalentName_Fury', 'TalentDesc_Fury', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
 
 CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
 

@@ -80,7 +80,7 @@ namespace UnityEngine
             }
             else
             {
-                value = Convert.ChangeType(text, type);
+                value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
             }
             if (pi != null)
             {

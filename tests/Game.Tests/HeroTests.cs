@@ -15,20 +15,42 @@ public class HeroTests
     private const string kRoot = "UI Root (2D)/";
     private const int kZS = 100100001;
     private const string kDebris = "{\"itemidx\": 120301001, \"templateidx\": 120301001, \"itemnum\": 5}";
-    private const string kHero = "{\"herotid\": 100100001, \"herolv\": 3, \"advlv\": 2, \"exptub\": 40, \"quality\": 2, \"qualexp\": 7, \"tid_1\": 501, \"lev_1\": 2}";
+    private const string kHero = "{\"herotid\": 100100001, \"herolv\": 3, \"advlv\": 2, \"exptub\": 40, \"quality\": 2, \"qualexp\": 7, "
+        + "\"tid_1\": 190000001, \"lev_1\": 2, \"tid_2\": 190000002, \"tid_3\": 190000003, \"tid_4\": 190000004}";
 
     private static string Text(string path)
     {
         return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
-    // The hire the hero shop sends (its screen is not in the game yet): hero debris for a ZS.
-    private static void Hire(int code)
+    // The hire the hero shop sends (its screen is not in the game yet): hero debris for a ZS (or another hero).
+    private static void Hire(int code, int template = 120301001, string hero = kHero)
     {
-        Server.Ins.Queue("CP_HIRE_HERO", code, code == 0 ? "Hero_Response" : "", kHero);
+        Server.Ins.Queue("CP_HIRE_HERO", code, code == 0 ? "Hero_Response" : "", hero);
         Server.Ins.Queue("CP_HERO_ITEMS", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 20, \"templateidx\": 120402001, \"herotid\": 100100001, \"itemnum\": 1}]}");
-        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_HIRE_HERO, new CreateHero_Request { templateidx = 120301001 });
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_HIRE_HERO, new CreateHero_Request { templateidx = template });
         EngineLoop.Run(5);
+    }
+
+    // The next request of the protocol the game sent (its answer is taken from the client).
+    private static T Sent<T>(string protocol)
+    {
+        ServerMsg msg;
+        while ((msg = Server.Ins.Receive()) != null && msg.Protocol != protocol)
+        {
+        }
+        return msg.Request.Deserialize<T>();
+    }
+
+    // A hired ZS in the team, and the role screen (Role menu) open on it.
+    private static void OpenRoleScreen(string items)
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", " + kDebris + items);
+        Hire(0);
+        Singleton<GlobalMG>.Ins.m_LoginControl.OutFightHeroInit();
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
     }
 
     // J25: the hire reply makes the hero, its gear comes from CP_HERO_ITEMS, one debris is spent; a refused hire alerts.
@@ -41,7 +63,7 @@ public class HeroTests
 
         RoleData hero = Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS];
         Assert.Equal(new[] { 3, 2, 2, 40, 7 }, new[] { hero._Level, hero.GetEvoloveStar(), hero.GetQuality(), hero.exptub, hero.expQuality });
-        Assert.Equal(2, hero._skillDatas.GetAllTalentSkills()[501].CurrentLevel);
+        Assert.Equal(2, hero._skillDatas.GetAllTalentSkills()[190000001].CurrentLevel);
         Assert.Contains(hero, Singleton<DataCenter>.Ins.mGameRoleSystemUiData.mHireHeroList);
         Assert.Equal(kZS, Singleton<DataCenter>.Ins.m_PlayerData.m_ItemDatas[20].heroID);
         Assert.Equal(4, Singleton<GlobalMG>.Ins.m_PlayDataController.GetItemNumByConfigId(120301001));
@@ -58,13 +80,7 @@ public class HeroTests
     [Fact]
     public void RoleScreensShowTheAttributesComputedFromTheHero()
     {
-        Play.Boot();
-        Play.EnterGame(Play.kGold + ", " + kDebris);
-        Hire(0);
-        Singleton<GlobalMG>.Ins.m_LoginControl.OutFightHeroInit();
-        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
-        EngineLoop.Run(3);
-
+        OpenRoleScreen("");
         string rows = kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item";
         Assert.Equal(new[] { "40/300", "600", "70", "24", "90", "10", "5" },
             new[] { 1, 6, 7, 8, 9, 10, 11 }.Select(i => Text(rows + i + "/value")));
@@ -112,6 +128,49 @@ public class HeroTests
         Assert.True(itemsAsked);
     }
 
+    // J25: a tap on a team seat takes its hero out (into the hire list) and sends the seats left, empty ones 0;
+    // the last hero stays, with the game's alert.
+    [Fact]
+    public void TeamSeatTapTakesAHeroOutButKeepsTheLast()
+    {
+        OpenRoleScreen("");
+        Hire(0, 120301002, kHero.Replace("100100001", "100100002"));
+        Singleton<GlobalMG>.Ins.m_LoginControl.OutFightHeroInit();
+        Play.Click(kRoot + "RolePanel(Clone)/RoleSlot1");
+        Team_Response team = Sent<Team_Response>("CP_SET_TEAM");
+        Assert.Equal(new object[] { 100100002, 0, TeamType.SIEGE_ATTACKER_TEAM }, new object[] { team.sit_1, team.sit_2, team.type });
+        Assert.Contains(Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS], Singleton<DataCenter>.Ins.mGameRoleSystemUiData.mHireHeroList);
+
+        Play.Click(kRoot + "RolePanel(Clone)/RoleSlot1");
+        EngineLoop.Run(2);
+        Assert.Single(Singleton<DataCenter>.Ins.m_PlayerData.choosedRole);
+        Assert.Equal("210100003", Text(kRoot + "MsgPanel(Clone)/Message"));
+    }
+
+    // J26: the star screen compares the numbers given from before with the hero's now; the quality screen shows the
+    // old and new quality and the talent the new quality opens (learnt at level 1).
+    [Fact]
+    public void GrowthScreensCompareBeforeWithTheHeroNow()
+    {
+        OpenRoleScreen("");
+        RoleData hero = Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS];
+        ShopHeroData shop = Singleton<HeroShopMG>.Ins.shopHerosList.Find(h => h.heroShopConfig.ActorHeroID == kZS);
+        UiFactory.Ins.ShowModalUI(UiPrefabName.StarEvolve, false).GetComponent<StarEvolve>().setStarEvolvePanel(shop, 500, 60, 20);
+        EngineLoop.Run(2);
+        string star = kRoot + "StarEvolve(Clone)/";
+        Assert.Equal(new[] { "500", "600", "60", "70", "24" }, new[] { star + "lifeSlot/numBefore", star + "lifeSlot/numAfter", star + "offenseSlot/numBefore", star + "offenseSlot/numAfter", star + "defendSlot/numAfter" }.Select(Text));
+        Assert.Equal(new[] { 1, 2 }, new[] { "heroAvatarBefore", "heroAvatarAfter" }.Select(a => GameObject.Find(star + a + "/StarLayer").GetComponentsInChildren<Transform>(false).Length - 1));
+
+        UpQualityUIScript quality = UiFactory.Ins.ShowModalUI(UiPrefabName.UpQualityPanel, false).GetComponent<UpQualityUIScript>();
+        quality.setBeforeHeroData(hero);
+        hero.SetQuality(3, true);
+        quality.setCurHeroData(hero);
+        EngineLoop.Run(2);
+        string up = kRoot + "UpQualityPanel(Clone)/";
+        Assert.Equal(new[] { "slot_2_1", "slot_3_1" }, new[] { "BeforeHeroAvatarSlot", "CurHeroAvatarSlot" }.Select(a => GameObject.Find(up + a + "/HeroQualitySprite").GetComponent<UISprite>().spriteName));
+        Assert.Equal("TalentSkillopen_06TalentName_Whirlwind", Text(up + "m_lblTalentSkillTitle"));
+    }
+
     // J26: the combine screen counts the recipe's material and gold from the bag; short of the material its buttons
     // are off; with it they send the recipe, and the reply's items are shown.
     [Fact]
@@ -129,8 +188,7 @@ public class HeroTests
         EngineLoop.Run(2);
         Assert.Equal("3[50b73d](5)[-]", Text(panel + "m_lblItemNumList/Num1"));
         Play.Click(panel + "m_goCombineOneBtn");
-        ServerMsg sent = Server.Ins.Receive();
-        ItemCombine_Request request = sent.Request.Deserialize<ItemCombine_Request>();
+        ItemCombine_Request request = Sent<ItemCombine_Request>("CP_ITEM_COMBINE");
         Assert.Equal(new object[] { 600000001, false }, new object[] { request.combine_idx, request.combine_all });
 
         Server.Ins.Push("CP_ITEM_COMBINE", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 21, \"templateidx\": 120402001, \"itemnum\": 1}]}");
@@ -182,12 +240,41 @@ public class HeroTests
         Assert.Equal((float)toExp / need, fill);
     }
 
-    // J27: a gem taken off comes back as the updated item and the slot is told; the equipment's level is saved
-    // to the local PlayerData row of its slot.
+    // J27: the role screen's equipment places show what the hero wears; a bag item put on (the bag's drop) goes to
+    // its place and the server is told; an item the hero's profession can't wear is refused with the game's alert.
+    [Fact]
+    public void EquipmentScreenWearsABagItemAndRefusesAMismatch()
+    {
+        OpenRoleScreen(", {\"itemidx\": 30, \"templateidx\": 120101001, \"itemnum\": 1}, {\"itemidx\": 31, \"templateidx\": 120102001, \"itemnum\": 1}");
+        RoleEquipmentUiScript screen = GameObject.Find(kRoot + "RolePanel(Clone)/RoleEquipment").GetComponent<RoleEquipmentUiScript>();
+        ClickableSlotLogic dropped = new GameObject("Dropped").AddComponent<ClickableSlotLogic>();
+        dropped.ItemId = 30;
+        Assert.True(screen.AddEquipmentResource(dropped));
+        WearItem_Request wear = Sent<WearItem_Request>("CP_WEAR_EQUIP");
+        Assert.Equal(new[] { kZS, 30, 0 }, new[] { wear.heroidx, wear.onitem, wear.downitem });
+        Assert.Equal(30, GameObject.Find(kRoot + "RolePanel(Clone)/RoleEquipment/Equip/EquipSolt4").GetComponent<EquipItemSolt>().ItemId);
+        Assert.Equal(30, Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS]._equipments[(int)HeroEquipType.HandWepen]);
+
+        dropped.ItemId = 31;
+        Assert.False(screen.AddEquipmentResource(dropped));
+        Assert.Equal("210100007", Text(kRoot + "MsgPanel(Clone)/Message"));
+    }
+
+    // J27: a gem put on is reported done; one taken off comes back as the updated item and the slot is told; the
+    // equipment's level is saved to the local PlayerData row of its slot.
     [Fact]
     public void UnequippedGemUpdatesTheItemAndEquipmentLevelIsSaved()
     {
         Play.ToMainScene();
+        bool mounted = false;
+        NotificationMG.Callback onMounted = () => mounted = true;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Gem_Mounting_Finish, onMounted);
+        Server.Ins.Queue("CP_EQUIP_GEM", 0, "", "");
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_EQUIP_GEM, new EquipGem_Request());
+        EngineLoop.Run(2);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Gem_Mounting_Finish, onMounted);
+        Assert.True(mounted);
+
         int unmounted = 0;
         NotificationMG.Callback<int> onUnmounted = idx => unmounted = idx;
         Singleton<NotificationMG>.Ins.AddListener(AllEvent.Gem_UnMounting_Finish, onUnmounted);
