@@ -7,10 +7,14 @@ INSERT INTO "ActiveSkill" VALUES (142000002, 6000, '', '', '', 'SkillAtlas', 'sk
 INSERT INTO "ActiveSkill" VALUES (142000003, 60000, '', '', '', 'SkillAtlas', 'skill_execute', 'SkillDesc_Execute');
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
+INSERT INTO "Activity" VALUES (170001001, 1, 1, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 1000, 120603002, 10, 0, 0);
+INSERT INTO "Activity" VALUES (170001002, 1, 2, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 5000, 120603002, 50, 120301001, 1);
+INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 9000, 120603002, 90, 120301001, 2);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 INSERT INTO "ActorAdvanced" VALUES (100800101, 300100001, 0, 0);
 INSERT INTO "ActorAdvanced" VALUES (100800201, 300100002, 0, 0);
+INSERT INTO "ActorAdvanced" VALUES (100800102, 300100001, 120301001, 20);
 
 CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
 INSERT INTO "ActorAttribute" VALUES (100100001, 500, 60, 20, 90, 10, 5, 50, 5, 2);
@@ -19,7 +23,7 @@ INSERT INTO "ActorAttribute" VALUES (200100001, 150, 40, 5, 90, 5, 0, 20, 4, 1);
 INSERT INTO "ActorAttribute" VALUES (200100002, 600, 50, 15, 90, 5, 0, 60, 5, 2);
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT, "AIID" INTEGER);
-INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', '', '', '', 300100001, 140000001, 0, 0, '', 150001001);
+INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', 'zs_inset', 'HeroAtlas', '', 300100001, 140000001, 0, 0, '', 150001001);
 INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
@@ -27,12 +31,19 @@ INSERT INTO "ActorCommon" VALUES (200100001, 'MonsterName_Goblin', '', '', '', '
 INSERT INTO "ActorCommon" VALUES (200100002, 'MonsterName_Orc', '', '', '', '', '', 'birth_smoke', 300200002, 140000003, 0, 0, '0', 150002002);
 
 CREATE TABLE "ActorExp" ("ID" INTEGER, "LevelExp" INTEGER);
+INSERT INTO "ActorExp" VALUES (110000001, 100);
+INSERT INTO "ActorExp" VALUES (110000002, 200);
+INSERT INTO "ActorExp" VALUES (110000003, 300);
+INSERT INTO "ActorExp" VALUES (110000004, 400);
+INSERT INTO "ActorExp" VALUES (110000005, 500);
 
 CREATE TABLE "ActorSkill" ("ID" INTEGER, "Skill1ID" INTEGER, "Skill2ID" INTEGER, "Skill3ID" INTEGER, "Skill4ID" INTEGER, "Skill5ID" INTEGER, "Skill6ID" INTEGER, "Skill7ID" INTEGER, "Skill8ID" INTEGER, "Skill9ID" INTEGER, "Skill10ID" INTEGER, "Skill11ID" INTEGER);
 
 CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, "WeaponEquip1" INTEGER, "WeaponEquip2" INTEGER, "FashionType" INTEGER, "MaxLevel" INTEGER, "ClassChange1" INTEGER, "ClassChangeItem1" INTEGER, "ClassChange2" INTEGER, "ClassChangeItem2" INTEGER, "ExchangeItemID" INTEGER);
+INSERT INTO "Actor" VALUES (100100001, 'Profession_ZS', 1, 1, 2, 1, 60, 0, 0, 0, 0, 0);
 
 CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
+INSERT INTO "AdvancedNew" VALUES (3, 5, 0, 0, 0, 0, 0, 0, 190000001);
 
 CREATE TABLE "AvatarEquipment" ("ID" INTEGER, "AnimationName" TEXT, "ResAtalasName" TEXT);
 INSERT INTO "AvatarEquipment" VALUES (300100001, 'zs_skeleton', 'zs_atlas');
@@ -67,13 +78,18 @@ INSERT INTO "FriendPraise" VALUES (350000002, 3, '0', '0');
 INSERT INTO "FriendPraise" VALUES (350000003, 5, '3', '0');
 
 CREATE TABLE "ItemCombine" ("ID" INTEGER, "CombineOutID" INTEGER, "ItemID1" INTEGER, "ItemNum1" INTEGER, "ItemID2" INTEGER, "ItemNum2" INTEGER, "ItemID3" INTEGER, "ItemNum3" INTEGER, "CombineGold" INTEGER, "NeedMclevel" INTEGER);
+INSERT INTO "ItemCombine" VALUES (600000001, 120402001, 120301001, 3, 0, 0, 0, 0, 1000, 0);
 
 CREATE TABLE "ItemJump" ("ID" INTEGER, "JumpName" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "JumpInterfaceID" INTEGER, "RelateSystemID" INTEGER, "UnlockLevel" INTEGER);
+INSERT INTO "ItemJump" VALUES (210200000, 'Jump_None', 'IconAtlas', 'jump_none', 0, 0, 0);
+INSERT INTO "ItemJump" VALUES (210200001, 'Jump_MysteryStore', 'IconAtlas', 'jump_mystery', 240000001, 33, 1);
+INSERT INTO "ItemJump" VALUES (210200002, 'Jump_Vip', 'IconAtlas', 'jump_vip', 240000002, 8, 0);
+INSERT INTO "ItemJump" VALUES (210200003, 'Jump_BuyEnergy', 'IconAtlas', 'jump_energy', 240000003, 1, 0);
 
 CREATE TABLE "Item" ("ID" INTEGER, "NameKey" TEXT, "Remark" TEXT, "Type" INTEGER, "SubType" INTEGER, "PackType" INTEGER, "Level" INTEGER, "Quality" INTEGER, "SellPrice" INTEGER, "Overlay" INTEGER, "IconAtlas" TEXT, "IconName" TEXT, "BasicAttribute" INTEGER, "BasicValue" INTEGER, "BasicValueChange" INTEGER, "AvatarID" INTEGER, "Hole1" INTEGER, "Hole2" INTEGER, "Hole3" INTEGER, "RandomMagicNum" INTEGER, "Sort" INTEGER, "CombineId" INTEGER, "RelateSkillID" INTEGER, "ItemJumpID" TEXT, "ShopId" INTEGER);
-INSERT INTO "Item" VALUES (120603001, '', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120603002, '', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
-INSERT INTO "Item" VALUES (120603003, '', '', 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603001, 'Item_Gold', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603002, 'Item_Token', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120603003, 'Item_Energy', '', 0, 0, 0, 0, 0, 0, 0, 'IconAtlas', 'energy', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120609001, 'Item_120609001', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'horn', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120100101, 'Item_Potion', '', 0, 1, 0, 0, 2, 0, 0, 'IconAtlas', 'potion', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120603006, 'Item_GuildHonour', '', 0, 2, 0, 0, 4, 0, 0, 'IconAtlas', 'honour', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
@@ -82,9 +98,19 @@ INSERT INTO "Item" VALUES (120701002, 'Item_ArcadeScroll', '', 0, 0, 0, 0, 3, 0,
 INSERT INTO "Item" VALUES (120603005, 'Item_ExpeditionToken', '', 0, 0, 0, 0, 3, 0, 0, 'IconAtlas', 'expedition_token', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (110100001, 'ItemName_Potion', '', 1, 0, 1, 1, 1, 10, 99, 'IconAtlas', 'potion_small', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 INSERT INTO "Item" VALUES (120610001, 'Item_FriendFight', '', 0, 0, 0, 0, 2, 0, 0, 'IconAtlas', 'duel_voucher', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120600001, 'Item_Gold', 'Item_Gold_Remark', 0, 0, 0, 0, 4, 0, 0, 'IconAtlas', 'gold', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001,210200002,210200003', 0);
+INSERT INTO "Item" VALUES (120301001, 'Item_HeroDebris_ZS', 'Item_HeroDebris_ZS_Remark', 3, 0, 4, 0, 3, 0, 99, 'IconAtlas', 'debris_zs', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '210200001', 1);
+INSERT INTO "Item" VALUES (120402001, 'Item_Drawing_Sword', 'Item_Drawing_Sword_Remark', 4, 0, 4, 0, 2, 0, 99, 'IconAtlas', 'drawing_sword', 0, 0, 0, 0, 0, 0, 0, 0, 0, 600000001, 0, '210200000', 0);
+INSERT INTO "Item" VALUES (120604001, 'Item_EnergyBottle', '', 0, 0, 0, 0, 1, 0, 0, 'IconAtlas', 'energy_bottle', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120604005, 'Item_ExpSmall', '', 7, 0, 0, 0, 1, 0, 99, 'IconAtlas', 'exp_small', 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120101001, 'Item_Sword', '', 1, 1, 1, 1, 2, 0, 1, 'IconAtlas', 'sword', 3, 30, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
+INSERT INTO "Item" VALUES (120102001, 'Item_Staff', '', 1, 3, 1, 1, 2, 0, 1, 'IconAtlas', 'staff', 3, 25, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);
 
 CREATE TABLE "JumpInterface" ("ID" INTEGER, "JumpSystem" INTEGER, "Parameter2" INTEGER);
 INSERT INTO "JumpInterface" VALUES (360200007, 9, 0);
+INSERT INTO "JumpInterface" VALUES (240000001, 40, 0);
+INSERT INTO "JumpInterface" VALUES (240000002, 53, 0);
+INSERT INTO "JumpInterface" VALUES (240000003, 42, 0);
 
 CREATE TABLE "KeyWord" ("ID" INTEGER, "KeyWord" TEXT);
 INSERT INTO "KeyWord" VALUES (1, 'damn');
@@ -138,8 +164,12 @@ CREATE TABLE "MonsterDrop" ("ID" INTEGER, "TriggerType" INTEGER, "ItemEffect" IN
 INSERT INTO "MonsterDrop" VALUES (170000001, 1, 140100002, '120', 2, 'IconAtlas', 'drop_heal');
 
 CREATE TABLE "MysteryShopList" ("ID" INTEGER, "ItemID" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
+INSERT INTO "MysteryShopList" VALUES (520301001, 120301001, 120603001, 100);
+INSERT INTO "MysteryShopList" VALUES (520402001, 120402001, 120603002, 500);
 
 CREATE TABLE "MysteryShop" ("ID" INTEGER, "ShowType" INTEGER);
+INSERT INTO "MysteryShop" VALUES (510000001, 101);
+INSERT INTO "MysteryShop" VALUES (510000002, 102);
 
 CREATE TABLE "NewActivity_Huawei" ("ID" INTEGER, "Server" INTEGER, "TitleType" INTEGER, "Repeat" INTEGER, "Cycle" INTEGER, "ShowType" INTEGER, "Title" TEXT, "BeginTime" TEXT, "EndTime" TEXT, "TimeShow" TEXT, "Message" TEXT, "ConditionWord" TEXT, "EventType1" INTEGER, "Target1" INTEGER, "InitType1" INTEGER, "InitValue1" INTEGER, "FinishValue1" INTEGER, "CompareType1" INTEGER, "CalType1" INTEGER, "EventType2" INTEGER, "Target2" INTEGER, "InitType2" INTEGER, "InitValue2" INTEGER, "FinishValue2" INTEGER, "CompareType2" INTEGER, "CalType2" INTEGER, "JumpUI" INTEGER, "BeforeText" TEXT, "AfterText" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER, "Prize4" INTEGER, "Quantity4" INTEGER, "ProgressHide" INTEGER);
 
@@ -174,6 +204,12 @@ INSERT INTO "Setting1" VALUES ('ExpeditionShopStep', 5);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 INSERT INTO "Setting1" VALUES ('FriendFightItem', 120610001);
 INSERT INTO "Setting1" VALUES ('FriendFightNum', 1);
+INSERT INTO "Setting1" VALUES ('MysteryShopRefreshToken', 20);
+INSERT INTO "Setting1" VALUES ('BuyEnergy', 60);
+INSERT INTO "Setting1" VALUES ('BuyEnergyAdd', 10);
+INSERT INTO "Setting1" VALUES ('BuyEnergyTokenBase', 50);
+INSERT INTO "Setting1" VALUES ('BuyEnergyTokenAdd', 10);
+INSERT INTO "Setting1" VALUES ('HeroLevel', 5);
 
 CREATE TABLE "Setting" ("Key" TEXT, "Value" TEXT);
 INSERT INTO "Setting" VALUES ('LoadingTime', '30');
@@ -190,6 +226,14 @@ INSERT INTO "Setting" VALUES ('AttackInterval', '1000');
 INSERT INTO "Setting" VALUES ('ActorMoveSpeed', '200');
 INSERT INTO "Setting" VALUES ('AutoCombatEnterNextRoomDelay', '2');
 INSERT INTO "Setting" VALUES ('SkillPrepareFlashEffect', 'skill_flash');
+INSERT INTO "Setting" VALUES ('Orange', 'ff8c00');
+INSERT INTO "Setting" VALUES ('Violet', 'b23aee');
+INSERT INTO "Setting" VALUES ('Blue', '1e90ff');
+INSERT INTO "Setting" VALUES ('EnetgyMenu', '210200003/210200001');
+INSERT INTO "Setting" VALUES ('UnlockRecruit1', '0');
+INSERT INTO "Setting" VALUES ('UnlockRecruit2', '0');
+INSERT INTO "Setting" VALUES ('UnlockRecruit3', '0');
+INSERT INTO "Setting" VALUES ('Shuxing0', 'Attr_Life');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);
 
@@ -230,8 +274,11 @@ CREATE TABLE "GongFang" ("ID" INTEGER, "Coefficient1" INTEGER, "Coefficient2" IN
 CREATE TABLE "HeroExchange" ("ID" INTEGER, "ExchangeItemID" INTEGER, "ExchangeItemNum" INTEGER, "HeroRewordId" INTEGER);
 
 CREATE TABLE "HeroReword" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER);
+INSERT INTO "HeroReword" VALUES (439794001, 1, 100100001, 0, 1, 1, 120301001, 10, 0, 0, 0, 0, 0, 0);
+INSERT INTO "HeroReword" VALUES (439794002, 2, 100100002, 0, 1, 1, 120301002, 10, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "HeroShop" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "AdvancedLevelMax" INTEGER, "HeroDesc" TEXT, "GameEventID" INTEGER, "UnlockDesc" TEXT, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "Discount" INTEGER, "DiscountNum" INTEGER, "TimeLimit" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER, "HeroHp" INTEGER, "HeroAtt" INTEGER, "HeroDef" INTEGER, "HeroQualifications" INTEGER);
+INSERT INTO "HeroShop" VALUES (318000001, 1, 100100001, 0, 1, 1, 5, 'HeroDesc_ZS', 0, '', 120301001, 10, 1, 8, 0, 0, 0, 0, 0, 0, 0, 500, 60, 20, 1);
 
 CREATE TABLE "Hit" ("ID" INTEGER, "Hit" TEXT, "Hurt" TEXT);
 
@@ -246,6 +293,9 @@ CREATE TABLE "InviteFriend" ("ID" INTEGER, "RewardDesc" TEXT, "ConditionType" IN
 
 CREATE TABLE "TalentSkill" ("ID" INTEGER, "TalentIconAtlas" TEXT, "TalentIconName" TEXT, "Name" TEXT, "Des" TEXT, "InitAtrri" INTEGER, "Number" INTEGER, "Growing" INTEGER, "Depletion" INTEGER, "DepGrow1" INTEGER, "DepGrow2" INTEGER, "DepGrow3" INTEGER, "Skill" INTEGER, "OpenLevel" INTEGER, "AdvancedNewID" INTEGER, "AdvancedTxt" TEXT);
 INSERT INTO "TalentSkill" VALUES (190000001, 'SkillAtlas', 'talent_whirlwind', 'TalentName_Whirlwind', 'TalentDesc_Whirlwind', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000002, 'SkillAtlas', 'talent_heal', 'TalentName_Heal', 'TalentDesc_Heal', 0, 0, 0, 0, 0, 0, 0, 140100002, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000003, 'SkillAtlas', 'talent_execute', 'TalentName_Execute', 'TalentDesc_Execute', 0, 0, 0, 0, 0, 0, 0, 140200001, 1, 0, '');
+INSERT INTO "TalentSkill" VALUES (190000004, 'SkillAtlas', 'talent_fury', 'TalentName_Fury', 'TalentDesc_Fury', 0, 0, 0, 0, 0, 0, 0, 140100001, 1, 0, '');
 
 CREATE TABLE "Target" ("ID" INTEGER, "Aim" INTEGER, "Team" INTEGER, "RangeType" INTEGER, "RangeParam" TEXT, "Warning" INTEGER);
 
@@ -301,7 +351,9 @@ CREATE TABLE "Upgrade" ("ID" INTEGER, "StepType" INTEGER, "StepDataType" INTEGER
 
 CREATE TABLE "Vip" ("ID" INTEGER, "Level" INTEGER, "Crystal" INTEGER, "NeedCrystalNums" INTEGER, "Buythephysicalnumber" INTEGER, "Uppelimitoffriends" INTEGER, "Testfield" INTEGER, "TestfieldBuy" INTEGER, "Thearena" INTEGER, "Brave" INTEGER, "BraveBuy" INTEGER, "VIPgiftbag" INTEGER, "EquipAutoStrenghenOpen" INTEGER, "GemAutoSynthesisOpen" INTEGER, "DigGoldDayTime" INTEGER, "WorldBoss" INTEGER, "JueDou" INTEGER, "UnionBoss" INTEGER, "GuanQiaSaoDangCD" INTEGER, "Juren" INTEGER, "GeBuLin" INTEGER, "BOSSDiaoLuo" INTEGER, "Expedition" INTEGER, "YiJianSaoDang" INTEGER, "FriendPraiseNum" INTEGER, "Luckydrawforfree" INTEGER, "CoolDown1" INTEGER, "CoolDown2" INTEGER, "CoolDown3" INTEGER, "Tavernposition" INTEGER, "Gemsynthesis" INTEGER, "Removestones" INTEGER, "Refiningelements" INTEGER, "Fullscreenbroadcast" INTEGER, "Guild" INTEGER, "TrainingExpVip" INTEGER, "TrainingNumBase" INTEGER, "SaoDangTime" INTEGER, "DianGold" INTEGER);
 INSERT INTO "Vip" VALUES (320000000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO "Vip" VALUES (320000001, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000001, 1, 100, 100, 3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000002, 2, 500, 500, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000003, 3, 1000, 1000, 8, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000004, 4, 0, 0, 0, 0, 2, 3, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

@@ -12,5 +12,7 @@ namespace Cmd
         public ArenaInfo myArenaInfo;
         // The opponent's arena standing.
         public ArenaRole m_ArenaRole;
+        // The opponent chosen to challenge; its name goes on the opponent built from its team.
+        public SimpleRoleInfo m_SimpleRoleInfo;
     }
 }

@@ -12,6 +12,29 @@ public class RoleData
     public RoleSkillDatas _skillDatas = new RoleSkillDatas();
     private int m_EvoloveStar;
 
+    public string _ImageIcon;
+    public string _Name;
+    public HeroAttackType _AttackType;
+    // The profession's equipment rules (weapon kinds, armour, fashion).
+    public RoleActorData _ActorData;
+    // The bag index of the item worn at each place (HeroEquipType), 0 for none.
+    public int[] _equipments = new int[7];
+    public int fightingCapacity;
+    // Experience within the current level, and toward the next quality.
+    public int exptub;
+    public int expQuality;
+    private int m_Quality;
+    // One column per RoleAttributeDataType.
+    public AttributeData[] m_AttributeDatas = new AttributeData[(int)RoleAttributeDataType.Count];
+
+    public RoleData()
+    {
+        for (int i = 0; i < m_AttributeDatas.Length; i++)
+        {
+            m_AttributeDatas[i] = new AttributeData();
+        }
+    }
+
     public int GetEvoloveStar()
     {
         return m_EvoloveStar;
@@ -20,5 +43,71 @@ public class RoleData
     public void SetEvoloveStar(int star)
     {
         m_EvoloveStar = star;
+    }
+
+    // The most stars the hero can reach: its hero shop row's AdvancedLevelMax, else the stars a hero can hold.
+    public int GetMaxEvoloveStar()
+    {
+        foreach (HeroShopConfig config in Singleton<ConfigMG>.Ins.m_HeroShopTable.GetConfig().Values)
+        {
+            if (config.ActorHeroID == _ConfigId)
+            {
+                return config.AdvancedLevelMax;
+            }
+        }
+        return UIGlobalData.ms_iHeroStarMaxNum;
+    }
+
+    public int GetQuality()
+    {
+        return m_Quality;
+    }
+
+    /// <summary>
+    /// With isCalculate the attribute columns are worked out again for the hero's level.
+    /// </summary>
+    public void SetQuality(int quality, bool isCalculate)
+    {
+        m_Quality = quality;
+        if (isCalculate)
+        {
+            CalculateAttribute();
+        }
+    }
+
+    // Basic: the actor's level-1 attributes plus their growth for each level above 1; Total: the sum of
+    // the kinds from Basic to HeroEvolve (the columns after them are partial sums).
+    private void CalculateAttribute()
+    {
+        AttributeData basic = new AttributeData();
+        ActorAttributeConfig config;
+        if (Singleton<ConfigMG>.Ins.m_ActorAttributeTable.GetConfig().TryGetValue(_ConfigId, out config))
+        {
+            int grownLevels = _Level > 1 ? _Level - 1 : 0;
+            basic.UpdateAttribute((int)PropertyType.PT_LifeMaxValue, config.LifeMaxValue + config.LifeGrow * grownLevels);
+            basic.UpdateAttribute((int)PropertyType.PT_AttackValue, config.AttackValue + config.AttackGrow * grownLevels);
+            basic.UpdateAttribute((int)PropertyType.PT_DefenceValue, config.DefenceValue + config.DefenceGrow * grownLevels);
+            basic.UpdateAttribute((int)PropertyType.PT_HitPrec, config.HitPrec);
+            basic.UpdateAttribute((int)PropertyType.PT_EngPrec, config.EngPrec);
+            basic.UpdateAttribute((int)PropertyType.PT_CritPrec, config.CritPrec);
+        }
+        m_AttributeDatas[(int)RoleAttributeDataType.Basic] = basic;
+
+        AttributeData total = new AttributeData();
+        for (int col = (int)RoleAttributeDataType.Basic; col <= (int)RoleAttributeDataType.HeroEvolve; col++)
+        {
+            for (int i = 0; i < total._PropertiesChangeByValue.Length; i++)
+            {
+                total._PropertiesChangeByValue[i] += m_AttributeDatas[col]._PropertiesChangeByValue[i];
+                total._PropertiesChangeByPercent[i] += m_AttributeDatas[col]._PropertiesChangeByPercent[i];
+            }
+        }
+        m_AttributeDatas[(int)RoleAttributeDataType.Total] = total;
+
+        // The fighting capacity weighs the total as an item's does.
+        int[] value = total._PropertiesChangeByValue;
+        fightingCapacity = (int)(value[(int)PropertyType.AP_Unknown3] * 0.2f + value[(int)PropertyType.PT_AttackValue] * 4 + value[(int)PropertyType.PT_DefenceValue]
+            + value[(int)PropertyType.PT_EngPrec] + value[(int)PropertyType.PT_CritPrec] + value[(int)PropertyType.PT_LifeMaxValue]
+            + value[(int)PropertyType.AP_Unknown2] * 2.5f + value[(int)PropertyType.PT_AttackSpeed] * 2.5f + value[(int)PropertyType.AP_Unknown4] * 5);
     }
 }

@@ -130,7 +130,7 @@ public class ModeTests
         Assert.NotNull(GameObject.Find("PreLoad").GetComponent<WorldBossLevelPreLoad>());
         Assert.Equal(130004005, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
 
-        Reply("CP_PROGRD_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"itemnum\": 2}]}");
+        Reply("CP_PROGRD_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"templateidx\": 120701001, \"itemnum\": 2}]}");
         RunUntil(() => GameObject.Find(kRoot + "ArcadeResultCalculatePanel(Clone)") != null);
         EngineLoop.Run(15);
         string score = Text(kRoot + "ArcadeResultCalculatePanel(Clone)/RewardScoreLabel");
@@ -184,7 +184,7 @@ public class ModeTests
 
         // The fight's end (the boss's 600 life taken) sends the heroes' hits; the answer brings the result screen.
         // A reward's item id is its itemidx, as the result screens read it.
-        Reply("CP_RESULT_WORLDBOSS", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"itemnum\": 2}]}");
+        Reply("CP_RESULT_WORLDBOSS", "ItemList_Response", "{\"list\": [{\"itemidx\": 120701001, \"templateidx\": 120701001, \"itemnum\": 2}]}");
         RunUntil(() => GameObject.Find(kRoot + "WorldBossResultCalculatePanel(Clone)") != null);
         int damage = -Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas[100100001]._DamageValue;
         Assert.True(damage >= 600);
