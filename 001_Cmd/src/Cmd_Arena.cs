@@ -383,7 +383,7 @@ namespace Cmd
   }
 
   /// <summary>
-  /// Wire values 0 to 3 as GetTeam_Request's Read and Write map them; the client's team kinds follow.
+  /// Wire values 0 to 3, then the client's team kinds, as GetTeam_Request's Read and Write map them.
   /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"TeamType")]
   public enum TeamType

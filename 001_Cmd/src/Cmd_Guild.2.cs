@@ -35,6 +35,14 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossEnter_Request")]
   public class GuildBossEnter_Request : global::ProtoBuf.IExtensible
   {
+    private int _bossidx = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"bossidx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int bossidx
+    {
+      get { return _bossidx; }
+      set { _bossidx = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -43,13 +51,21 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossFightingPlayerInfo")]
   public class GuildBossFightingPlayerInfo : global::ProtoBuf.IExtensible
   {
+    private int _uid = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   /// <summary>
-  /// Carries no declared fields yet; a received boss_info keeps its fields as extension data.
+  /// The guild's total damage to its boss and the members fighting it.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossInfo")]
   public class GuildBossInfo : global::ProtoBuf.IExtensible
@@ -76,6 +92,22 @@ namespace Cmd
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuildBossResult_Request")]
   public class GuildBossResult_Request : global::ProtoBuf.IExtensible
   {
+    private int _my_damage = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"my_damage", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int my_damage
+    {
+      get { return _my_damage; }
+      set { _my_damage = value; }
+    }
+    private int _other_player_damage = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"other_player_damage", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int other_player_damage
+    {
+      get { return _other_player_damage; }
+      set { _other_player_damage = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -336,7 +336,7 @@ public sealed partial class SerializeInterface : TypeModel {
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 // Each team type is written as a fixed wire number so that renumbering the C# enum
-                // does not change the format. A value outside the four named cases throws.
+                // does not change the format. A value outside the named cases throws.
                 switch (teamType__local)
                 {
                     case Cmd.TeamType.NormalPrama:
@@ -350,6 +350,27 @@ public sealed partial class SerializeInterface : TypeModel {
                         break;
                     case Cmd.TeamType.SkyLadderPrama:
                         ProtoWriter.WriteInt32((Int32)3, dest);
+                        break;
+                    case Cmd.TeamType.TT_ALL:
+                        ProtoWriter.WriteInt32((Int32)4, dest);
+                        break;
+                    case Cmd.TeamType.TEAM_FRIEND:
+                        ProtoWriter.WriteInt32((Int32)5, dest);
+                        break;
+                    case Cmd.TeamType.REPETION:
+                        ProtoWriter.WriteInt32((Int32)6, dest);
+                        break;
+                    case Cmd.TeamType.TYPE_FIGHT:
+                        ProtoWriter.WriteInt32((Int32)7, dest);
+                        break;
+                    case Cmd.TeamType.YUANZHENG_TEAM:
+                        ProtoWriter.WriteInt32((Int32)8, dest);
+                        break;
+                    case Cmd.TeamType.PVP_TEAM:
+                        ProtoWriter.WriteInt32((Int32)9, dest);
+                        break;
+                    case Cmd.TeamType.SIEGE_ATTACKER_TEAM:
+                        ProtoWriter.WriteInt32((Int32)10, dest);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(dest, teamType__local);
@@ -379,7 +400,7 @@ public sealed partial class SerializeInterface : TypeModel {
                     case (2):
                         if (((object)(value)) == null) {Cmd.GetTeam_Request typedValue_local0__in_local12 = new Cmd.GetTeam_Request(); ProtoReader.NoteObject(typedValue_local0__in_local12, source); value = typedValue_local0__in_local12;}
                         Int32 num15__local = source.ReadInt32();
-                        // Wire values 0 to 3 map to the four team types. Any other number throws
+                        // Wire values 0 to 10 map to the team types. Any other number throws
                         // rather than storing an unnamed enum value.
                         switch ((num15__local))
                         {
@@ -394,6 +415,27 @@ public sealed partial class SerializeInterface : TypeModel {
                                 break;
                             case (3):
                                 teamType__local = Cmd.TeamType.SkyLadderPrama;
+                                break;
+                            case (4):
+                                teamType__local = Cmd.TeamType.TT_ALL;
+                                break;
+                            case (5):
+                                teamType__local = Cmd.TeamType.TEAM_FRIEND;
+                                break;
+                            case (6):
+                                teamType__local = Cmd.TeamType.REPETION;
+                                break;
+                            case (7):
+                                teamType__local = Cmd.TeamType.TYPE_FIGHT;
+                                break;
+                            case (8):
+                                teamType__local = Cmd.TeamType.YUANZHENG_TEAM;
+                                break;
+                            case (9):
+                                teamType__local = Cmd.TeamType.PVP_TEAM;
+                                break;
+                            case (10):
+                                teamType__local = Cmd.TeamType.SIEGE_ATTACKER_TEAM;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(Cmd.TeamType), num15__local);

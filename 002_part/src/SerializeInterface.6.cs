@@ -379,16 +379,24 @@ public sealed partial class SerializeInterface : TypeModel {
             return instance;
       }
       /// <summary>
-      /// GuildBossFightingPlayerInfo declares no fields yet, so only the extension data it was read with goes out.
+      /// Writes uid, field 1, left out when zero.
       /// </summary>
       private static  void Write(global::Cmd.GuildBossFightingPlayerInfo instance, ProtoWriter dest) {
             if(instance.GetType() != typeof(global::Cmd.GuildBossFightingPlayerInfo)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Cmd.GuildBossFightingPlayerInfo), instance.GetType()); }
+            if (instance.uid != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.uid, dest); }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
       }
       private static  global::Cmd.GuildBossFightingPlayerInfo Read(global::Cmd.GuildBossFightingPlayerInfo instance, ProtoReader source) {
             int field;
             while((field = source.ReadFieldHeader())>0) {
                   switch(field) {
+                        case 1:
+                              if(instance == null) {
+                                    instance = new global::Cmd.GuildBossFightingPlayerInfo();
+                                    ProtoReader.NoteObject(instance, source);
+                              }
+                              instance.uid = source.ReadInt32();
+                              break;
                         default:
                               if(instance == null) {
                                     instance = new global::Cmd.GuildBossFightingPlayerInfo();

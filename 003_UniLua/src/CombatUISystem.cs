@@ -19,6 +19,10 @@ public class CombatUISystem : iCombatMG
         {
             m_LevelInfo.setFriendChallenge();
         }
+        if (Singleton<DataCenter>.Ins.m_CombatData.m_Mode == LevelMode.GuildBoss)
+        {
+            m_LevelInfo.setGuildBossChallange();
+        }
     }
 
     public override bool OnRecvEvent(CombatEvent eventName, iCombatInstance target, object data)

@@ -32,6 +32,8 @@ public class DBAnimationMG
     public DBAnimator createOneAnimator(string skeletonName, string atlasName)
     {
         GameObject go = new GameObject(skeletonName);
+        // The skeleton's clips play through its Animation.
+        go.AddComponent<Animation>();
         DBAnimator animator = go.AddComponent<DBAnimator>();
         animator.m_SkeletonName = skeletonName;
         animator.m_AtlasName = atlasName;

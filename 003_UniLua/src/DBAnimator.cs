@@ -10,6 +10,8 @@ public class DBAnimator : MonoBehaviour
     public string m_AtlasName;
     // Animation now playing, null before the first Play.
     public string currentAnimName;
+    // Shading the model is drawn with.
+    public AnimColorState m_ColorState = AnimColorState.NormalDiffuse;
     // Textures put on bones in place of the skeleton's own (bone: atlas/texture).
     public System.Collections.Generic.Dictionary<string, string> m_BoneTextures = new System.Collections.Generic.Dictionary<string, string>();
 
@@ -22,6 +24,17 @@ public class DBAnimator : MonoBehaviour
     public void Play(string animationName, PlayMode mode)
     {
         currentAnimName = animationName;
+    }
+
+    // Fades from the animation playing into the named one over fadeLength seconds.
+    public void CrossFade(string animationName, float fadeLength)
+    {
+        currentAnimName = animationName;
+    }
+
+    public void changeAnimatorColor(AnimColorState state)
+    {
+        m_ColorState = state;
     }
 
     public void changeBoneTexture(string boneName, string textureName, string atlasName)

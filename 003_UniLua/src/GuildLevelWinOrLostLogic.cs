@@ -26,9 +26,7 @@ public class GuildLevelWinOrLostLogic : LevelWinOrLoseLogic {
 
     void Start()
     {
-        // combatData is only set in OnRecvEvent, so this needs at least one event to have arrived
-        // before Start runs.
-        DataCenter.Ins.m_CombatData.TimeCountDownInSec = combatData.m_LevelConfig.TimeLimit;
+        DataCenter.Ins.m_CombatData.TimeCountDownInSec = DataCenter.Ins.m_CombatData.m_LevelConfig.TimeLimit;
     }
 
     public override bool OnRecvEvent(CombatEvent eventName, int targetid, object data, delEventFinished onfinish = null)

@@ -29,12 +29,22 @@ public class LevelGameState : iGameState
         yield return null;
         CombatSystem.Ins.initializeAllSystem();
         ((CombatUISystem)iCombatMG.getFromScene("CombatUISystem")).ShowLevelInfo(level);
-        new GameObject("LevelStatLogic").AddComponent<LevelStatLogic>();
+        // The level's course; the guild boss level's own takes its place (it hands the other events to its base).
+        if (combatData.m_Mode != LevelMode.GuildBoss)
+        {
+            new GameObject("LevelStatLogic").AddComponent<LevelStatLogic>();
+        }
         if (combatData.m_Mode == LevelMode.FriendChallange)
         {
             // The duel's own course and end, after the level's (a death is counted before it is judged).
             LevelStateFriendLogic.CreateLevelStatFriendLogic();
             LevelWinOrLoseFriendLogic.CreateLevelStateWorldFriendLogic();
+        }
+        else if (combatData.m_Mode == LevelMode.GuildBoss)
+        {
+            // The guild boss level's course (the team's losses) and end (the damage sent).
+            GuildLevelStatLogic.CreateLevelStatGoblinLogic();
+            GuildLevelWinOrLostLogic.CreateLevelWinOrLoseBossLogic();
         }
         else
         {

@@ -9,6 +9,8 @@ public class RoleData
     public bool _IsBelongMe = true;
     public string _OwnPlayerName;
     public System.Collections.Generic.Dictionary<GearType, int> _Gears = new System.Collections.Generic.Dictionary<GearType, int>();
+    // A helper's hero wears its owner's gear, which is not in the player's bag.
+    public Cmd.ItemList_Response equipList = new Cmd.ItemList_Response();
     public RoleSkillDatas _skillDatas = new RoleSkillDatas();
     private int m_EvoloveStar;
 
@@ -73,6 +75,23 @@ public class RoleData
         {
             CalculateAttribute();
         }
+    }
+
+    // The attribute columns again with the gear given (a helper's, not in the bag): Equip is its items' sum.
+    public void CalculateHeroAttribute(Cmd.ItemList_Response equip)
+    {
+        AttributeData gear = new AttributeData();
+        foreach (Cmd.ItemData_Response item in equip.list)
+        {
+            AttributeData attribute = new ItemData(item).m_Attribute;
+            for (int i = 0; i < gear._PropertiesChangeByValue.Length; i++)
+            {
+                gear._PropertiesChangeByValue[i] += attribute._PropertiesChangeByValue[i];
+                gear._PropertiesChangeByPercent[i] += attribute._PropertiesChangeByPercent[i];
+            }
+        }
+        m_AttributeDatas[(int)RoleAttributeDataType.Equip] = gear;
+        CalculateAttribute();
     }
 
     // Basic: the actor's level-1 attributes plus their growth for each level above 1; Total: the sum of
