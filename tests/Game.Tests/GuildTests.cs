@@ -31,7 +31,7 @@ public class GuildTests
 
     // From the start (gold and tokens in the bag) to the guild screen; role is the role's guild reply, and its guild's
     // details and members answer when it is in one.
-    private static void OpenGuild(string role = "{\"guildidx\": 7, \"guildpost\": 4, \"boss_damage\": 300}")
+    private static void OpenGuild(string role = "{\"guildidx\": 7, \"guildpost\": 4, \"boss_damage\": 300}", string guild = kEmber)
     {
         Play.Boot();
         Play.EnterGame(Play.kGold + ", {\"itemidx\": 2, \"templateidx\": 120603002, \"itemnum\": 120}");
@@ -39,7 +39,7 @@ public class GuildTests
         Reply("CP_LOAD_ROLEGUILD", "RoleGuild_Response", role);
         if (role != kNoGuild)
         {
-            Reply("CP_LOAD_GUILDLIST", "GuildList", "{\"list\": [" + kEmber + "]}");
+            Reply("CP_LOAD_GUILDLIST", "GuildList", "{\"list\": [" + guild + "]}");
             Reply("CP_LOAD_GUILDMEMBER", "GuildMemberList", kMembers);
         }
         Play.Click(Play.kMainScene + "HorizontalMoveContent/Guild");
@@ -487,5 +487,171 @@ public class GuildTests
         Server.Ins.Push("CP_EXTRACT_GUILDCONVFB", 0, "", "");
         EngineLoop.Run(1);
         Assert.Equal(new[] { CombatEvent.Network_Received_Level_result }, probe.m_Heard);
+    }
+
+    private const string kBoss = kRoot + "GuildBossPanel(Clone)/";
+
+    // The guild's boss (level 1, 50 of 200 experience) with the members fighting it (uids).
+    private static string BossGuild(string fighting)
+    {
+        return kEmber.Replace("\"bosslv\": 1,", "\"bosslv\": 1, \"bossexp\": 50,").Replace("12000}", "12000, \"fighting_list\": [" + fighting + "]}");
+    }
+
+    // J15: the boss screen shows the boss's level and experience (a donation adds to it), the members fighting (as
+    // the server pushes them) and the challenges left; a challenge takes another fighting member's heroes as helpers
+    // (their attack with their gear's) and opens the team screen, whose start asks to enter, then starts the level.
+    [Fact]
+    public void BossScreenChallengeTakesAHelperAndEnters()
+    {
+        OpenGuild("{\"guildidx\": 7, \"guildpost\": 4, \"boss_damage\": 300, \"challenge_boss_count\": 1}", BossGuild("{\"uid\": 1001}"));
+        Play.Click(kMain + "HasJoinedGuildNode/GuildBossBtn");
+        EngineLoop.Run(3);
+        Assert.Equal("LV.1 Guild_Boss_106", Text(kBoss + "BossNameLabel"));
+        Assert.Equal("50/200", Text(kBoss + "BossNameNode/BossLevelLabel"));
+        Assert.Equal("Challenges left: 2/3", Text(kBoss + "LeftChallangeTimesLabel"));
+        Assert.Equal("300", Text(kBoss + "MyInfoNode/Damage"));
+        Assert.Equal("Fighting: 1", Text(kBoss + "FightingNumsNode/Label"));
+        Server.Ins.Push("CP_GUILD_BOSS_STATE", 0, "GuildBossInfo", "{\"fighting_list\": [{\"uid\": 1001}, {\"uid\": 1002}]}");
+        EngineLoop.Run(1);
+        Assert.Equal("Fighting: 2", Text(kBoss + "FightingNumsNode/Label"));
+        Reply("CP_DONATE_GUILD", "ItemList_Response", "{\"list\": [{\"itemidx\": 21, \"templateidx\": 120603006, \"itemnum\": 45}]}");
+        Play.Click(kBoss + "DonateBtn");
+        EngineLoop.Run(2);
+        Play.Click(kRoot + "GuildDonatePanel(Clone)/DragPanel/GuildDonateItem(Clone)/DonateBtn");
+        EngineLoop.Run(3);
+        TakeAlert();
+        Assert.Equal("65/200", Text(kBoss + "BossNameNode/BossLevelLabel"));
+
+        Reply("CP_GET_ROLES", "RoleInfo_List", "{\"list\": [{\"rolename\": \"QnJhbQ==\"}]}");
+        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 3, \"advlv\": 1, \"quality\": 2}]}");
+        Reply("CP_ARENA_ITEMS", "ItemList_Response", "{\"list\": [{\"itemidx\": 40, \"templateidx\": 120102001, \"itemnum\": 1, \"herotid\": 100100002}]}");
+        List<RoleList_Request> asked = Sent<RoleList_Request>(NetProtocol.CP_GET_ROLES, () => Play.Click(kBoss + "ChallangeBtn"));
+        Assert.Equal(new[] { 1002 }, asked[0].uids);
+        PlayerData helper = Guild.m_HelperData;
+        RoleData borrowed = helper.choosedRole[0];
+        int attack = borrowed.m_AttributeDatas[(int)RoleAttributeDataType.Total]._PropertiesChangeByValue[(int)PropertyType.PT_AttackValue];
+        Assert.Equal(new object[] { 1002, "Bram", 100100002, 3, 80 + 8 * 2 + 25 }, new object[] { helper.PlayerId, helper.PlayerName,
+            borrowed.heroID, borrowed._Level, attack });
+
+        int level = 0;
+        NotificationMG.Callback<int> onStart = id => level = id;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_Guild_Boss_Level, onStart);
+        List<GuildBossEnter_Request> enter = Sent<GuildBossEnter_Request>(NetProtocol.CP_GUILD_BOSS_ENTER, () => Play.Click(kRoot + "EditRoleQueue(Clone)/StartBtn"));
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_Guild_Boss_Level, onStart);
+        Assert.Equal(0, enter[0].bossidx);
+        Assert.Equal(130022001, level);
+    }
+
+    // The guild boss level as LevelLogic hands it on (the player's heroes of those actors, the team for
+    // GuildBattleMG), with the result's answer queued.
+    private static void EnterGuildLevel(params int[] actors)
+    {
+        OpenGuild();
+        Dictionary<int, object> data = new Dictionary<int, object>();
+        RoleData[] team = new RoleData[actors.Length];
+        for (int i = 0; i < actors.Length; i++)
+        {
+            team[i] = new RoleData();
+            team[i].heroID = team[i]._ConfigId = actors[i];
+            team[i]._Level = 1;
+            team[i].SetEvoloveStar(1);
+            Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actors[i]] = team[i];
+            Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(team[i]);
+        }
+        LevelConfig config = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(130022001);
+        data.Add((int)DataRpyType.RT_LevelCfg, config);
+        data.Add((int)DataRpyType.RT_SelfTeamData, team);
+        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)config.Type);
+        Singleton<GuildBattleMG>.Ins.InitTeamData(data);
+        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+        Reply("CP_GUILD_BOSS_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 31, \"templateidx\": 120603006, \"itemnum\": 20}]}");
+    }
+
+    // The guild boss result sent while the level runs (at most a minute of play).
+    private static List<GuildBossResult_Request> RunToResult(Action act)
+    {
+        return Sent<GuildBossResult_Request>(NetProtocol.CP_GUILD_BOSS_RESULT, () =>
+        {
+            act();
+            for (int i = 0; i < 1800 && GameObject.Find(kRoot + "LevelVictoryPanelV2(Clone)") == null; i++)
+            {
+                EngineLoop.Frame();
+            }
+        });
+    }
+
+    // J15: in the guild boss level the countdown runs; once the boss has killed the team the damage the heroes dealt
+    // is sent, and the answer's rewards show on the result screen.
+    [Fact]
+    public void GuildLevelSendsTheTeamsDamageAndShowsTheRewards()
+    {
+        EnterGuildLevel(100100001, 100100002);
+        EngineLoop.Run(70);
+        Assert.Equal("00:30", Text(kRoot + "LevelInforPanel(Clone)/GuildBossCombatCountLabel"));
+        List<GuildBossResult_Request> sent = RunToResult(() => { });
+        CombatData combat = Singleton<DataCenter>.Ins.m_CombatData;
+        int dealt = -combat.m_CombatActorDatas[100100001]._DamageValue - combat.m_CombatActorDatas[100100002]._DamageValue;
+        Assert.True(dealt > 0 && combat.m_CombatActorDatas[100100002]._HP == 0);
+        Assert.Equal(new[] { dealt, 0, dealt }, new[] { sent[0].my_damage, sent[0].other_player_damage, Guild.myDamage });
+        Assert.Equal("Item_GuildHonour", Text(kRoot + "LevelVictoryPanelV2(Clone)/RewardGrid/RewardItem(Clone)/NameLaber"));
+    }
+
+    // The boss screen's refusals: alone in the fight no helper is asked for; a refused entry starts no level; at the
+    // day's limit (the VIP row's UnionBoss) a challenge is refused with its alert and opens no team screen.
+    [Fact]
+    public void BossChallengeRefusals()
+    {
+        OpenGuild("{\"guildidx\": 7, \"guildpost\": 4, \"challenge_boss_count\": 2}", BossGuild("{\"uid\": 1001}"));
+        Play.Click(kMain + "HasJoinedGuildNode/GuildBossBtn");
+        EngineLoop.Run(3);
+        Assert.Empty(Sent<RoleList_Request>(NetProtocol.CP_GET_ROLES, () => Play.Click(kBoss + "ChallangeBtn")));
+        int level = 0;
+        NotificationMG.Callback<int> onStart = id => level = id;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_Guild_Boss_Level, onStart);
+        Reply("CP_GUILD_BOSS_ENTER", "", "", 5);
+        Play.Click(kRoot + "EditRoleQueue(Clone)/StartBtn");
+        EngineLoop.Run(3);
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_Guild_Boss_Level, onStart);
+        Assert.Equal(0, level);
+
+        Guild.myGuildInfo.challenge_boss_count = 3;
+        Play.Click(kBoss + "ChallangeBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("210100128", TakeAlert());
+        Assert.Null(GameObject.Find(kRoot + "EditRoleQueue(Clone)"));
+    }
+
+    // GuildBattleMG's result is a win once the team has no hero left (a death of another id counts then too); a new
+    // team starts again.
+    [Fact]
+    public void GuildBattleWinsWhenTheTeamIsGone()
+    {
+        EngineLoop.Reset();
+        Server.Ins.Clear();
+        GuildBattleMG battle = new GuildBattleMG();
+        Dictionary<int, object> data = new Dictionary<int, object>();
+        data[1] = new[] { new RoleData { heroID = 1 }, new RoleData { heroID = 2 } };
+        battle.InitTeamData(data);
+        battle.OnActorDie(1);
+        battle.OnActorDie(100000);
+        Assert.Equal(COMBATRESULT.None, battle.currentCombatState());
+        battle.OnActorDie(2);
+        Assert.Equal(COMBATRESULT.Win, battle.currentCombatState());
+        battle.InitTeamData(data);
+        Assert.Equal(new[] { 2, (int)COMBATRESULT.None }, new[] { battle.m_SelfTeam.Count, (int)battle.currentCombatState() });
+    }
+
+    // Leaving the guild boss level: only a retreat sends the damage dealt so far (a second later).
+    [Fact]
+    public void GuildLevelRetreatSendsTheDamage()
+    {
+        EnterGuildLevel(100100001);
+        EngineLoop.Run(60);
+        ClientLogic.Ins.SendEventToLogic(CombatEvent.Exit_Level, 0, "Pause");
+        Assert.Empty(Sent<GuildBossResult_Request>(NetProtocol.CP_GUILD_BOSS_RESULT, () => EngineLoop.Run(20)));
+        List<GuildBossResult_Request> sent = RunToResult(() => ClientLogic.Ins.SendEventToLogic(CombatEvent.Exit_Level, 0, "Retreat"));
+        ActorData hero = Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas[100100001];
+        Assert.True(hero._HP > 0 && hero._DamageValue < 0);
+        Assert.Equal(-hero._DamageValue, sent[0].my_damage);
     }
 }
