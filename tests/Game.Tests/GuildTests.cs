@@ -581,7 +581,7 @@ public class GuildTests
     }
 
     // J15: in the guild boss level the countdown runs; once the boss has killed the team the damage the heroes dealt
-    // is sent, and the answer's rewards show on the result screen.
+    // is sent, and the answer's rewards show on the result screen, whose OK goes back to the guild's boss screen.
     [Fact]
     public void GuildLevelSendsTheTeamsDamageAndShowsTheRewards()
     {
@@ -594,6 +594,13 @@ public class GuildTests
         Assert.True(dealt > 0 && combat.m_CombatActorDatas[100100002]._HP == 0);
         Assert.Equal(new[] { dealt, 0, dealt }, new[] { sent[0].my_damage, sent[0].other_player_damage, Guild.myDamage });
         Assert.Equal("Item_GuildHonour", Text(kRoot + "LevelVictoryPanelV2(Clone)/RewardGrid/RewardItem(Clone)/NameLaber"));
+
+        Reply("CP_LOAD_ROLEGUILD", "RoleGuild_Response", "{\"guildidx\": 7, \"guildpost\": 4, \"boss_damage\": 900}");
+        Reply("CP_LOAD_GUILDLIST", "GuildList", "{\"list\": [" + kEmber + "]}");
+        Reply("CP_LOAD_GUILDMEMBER", "GuildMemberList", kMembers);
+        Play.Click(kRoot + "LevelVictoryPanelV2(Clone)/OkBtn");
+        EngineLoop.Run(30);
+        Assert.Equal("900", Text(kBoss + "MyInfoNode/Damage"));
     }
 
     // The boss screen's refusals: alone in the fight no helper is asked for; a refused entry starts no level; at the
