@@ -19,6 +19,7 @@ INSERT INTO "ActorAdvanced" VALUES (100800102, 300100001, 120301001, 20);
 CREATE TABLE "ActorAttribute" ("ID" INTEGER, "LifeMaxValue" INTEGER, "AttackValue" INTEGER, "DefenceValue" INTEGER, "HitPrec" INTEGER, "EngPrec" INTEGER, "CritPrec" INTEGER, "LifeGrow" INTEGER, "AttackGrow" INTEGER, "DefenceGrow" INTEGER);
 INSERT INTO "ActorAttribute" VALUES (100100001, 500, 60, 20, 90, 10, 5, 50, 5, 2);
 INSERT INTO "ActorAttribute" VALUES (100100002, 350, 80, 10, 90, 10, 5, 35, 8, 1);
+INSERT INTO "ActorAttribute" VALUES (100109002, 350, 80, 10, 90, 10, 5, 35, 8, 1);
 INSERT INTO "ActorAttribute" VALUES (200100001, 150, 40, 5, 90, 5, 0, 20, 4, 1);
 INSERT INTO "ActorAttribute" VALUES (200100002, 600, 50, 15, 90, 5, 0, 60, 5, 2);
 
@@ -27,6 +28,7 @@ INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS',
 INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
+INSERT INTO "ActorCommon" VALUES (100109002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
 INSERT INTO "ActorCommon" VALUES (200100001, 'MonsterName_Goblin', '', '', '', '', '', 'birth_smoke', 300200001, 140000003, 0, 0, '170000001', 150002001);
 INSERT INTO "ActorCommon" VALUES (200100002, 'MonsterName_Orc', '', '', '', '', '', 'birth_smoke', 300200002, 140000003, 0, 0, '0', 150002002);
 
@@ -133,6 +135,7 @@ INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 3
 INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0, '');
 INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0, '');
 INSERT INTO "Level" VALUES (130016001, 16, 'WorldBoss_LevelName', 1, '', 3, 0, 0, 0, 0, '200100002');
+INSERT INTO "Level" VALUES (130019001, 19, 'LevelName_Yuanzheng', 1, '', 3, 0, 0, 0, 0, '');
 INSERT INTO "Level" VALUES (130021001, 21, 'LevelName_Friend', 1, '', 3, 0, 0, 50, 90, '');
 INSERT INTO "Level" VALUES (130022001, 22, 'LevelName_GuildBoss', 8, '', 3, 0, 0, 0, 30, '200100002');
 

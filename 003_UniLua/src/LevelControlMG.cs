@@ -4,15 +4,18 @@ using Net;
 
 /// <summary>
 /// The level panel and the player's level progress on the server: the load the main menu waits
-/// for, level resets and the floors' star rewards.
+/// for, level resets and the floors' star rewards; its LevelLogic turns the screens' starts into levels.
 /// </summary>
 public class LevelControlMG : ILevelControl
 {
     private GetStarRewardDataCallBack m_StarRewardDataCallBack;
+    private LevelLogic m_LevelLogic = new LevelLogic();
 
     public static LevelControlMG Initialize()
     {
-        return new LevelControlMG();
+        LevelControlMG control = new LevelControlMG();
+        control.m_LevelLogic.Init();
+        return control;
     }
 
     public void ShowLevelPanel()
@@ -23,6 +26,7 @@ public class LevelControlMG : ILevelControl
     public void Dispose()
     {
         m_StarRewardDataCallBack = null;
+        m_LevelLogic.Dispose();
     }
 
     public void ResetOneLevel(int levelid, Action<bool> deleReset)
@@ -107,8 +111,8 @@ public class LevelControlMG : ILevelControl
         DebugEx.Warn("GetFloorStarRewardResult: no reward for floor " + floorId + " index " + rewardIdx);
     }
 
-    // Nothing reads the leave message.
     public void SetLevelLeaveMsg(string _Msg)
     {
+        m_LevelLogic.SetLevelLeaveMsg(_Msg);
     }
 }

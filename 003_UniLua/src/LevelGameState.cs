@@ -53,23 +53,47 @@ public class LevelGameState : iGameState
         CombatItemDropSystem.CreateItemDropSystem();
 
         SceneManager.Ins.Init(level);
+        List<RoleData> helpers = new List<RoleData>();
         foreach (RoleData role in (RoleData[])m_LevelData[(int)DataRpyType.RT_SelfTeamData])
         {
             combatData.m_PlayerActorIds.Add(role.heroID);
-            SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_1, true);
+            if (role._IsBelongMe)
+            {
+                SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_1, true);
+            }
+            else
+            {
+                helpers.Add(role);
+            }
         }
         PreLoadRes.Ins.PreLoad();
         while (!PreLoadRes.s_PreLoad)
         {
             yield return null;
         }
-        // The preload takes the player's own heroes (the actors in the combat by then); the enemy team comes after.
+        // The preload takes the player's own heroes (the actors in the combat by then); the helpers (another
+        // player's heroes, the guild boss level's) and the enemy team come after.
+        foreach (RoleData role in helpers)
+        {
+            SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_1, true);
+        }
         object enemies;
         if (m_LevelData.TryGetValue((int)DataRpyType.RT_EnemyTeamData, out enemies))
         {
             foreach (RoleData role in (RoleData[])enemies)
             {
                 SceneManager.Ins.CreateActor(role, (int)GameCamp.Camp_2, true);
+            }
+        }
+        // Heroes that kept part of their life from an earlier fight (the expedition's) enter with it.
+        object lives;
+        if (m_LevelData.TryGetValue((int)LevelKeyType.KeyType_HeroHp, out lives))
+        {
+            foreach (KeyValuePair<int, int> life in (Dictionary<int, int>)lives)
+            {
+                ActorData actor = combatData.m_CombatActorDatas[life.Key];
+                actor._HP = actor._MaxHP * life.Value / YuanzhengMG.FullHp;
+                CombatSystem.Ins.BroadcastEvent(CombatEvent.UI_Show_Hud, life.Key, (float)actor._HP / actor._MaxHP);
             }
         }
         SceneManager.Ins.EnterNextRoom();

@@ -17,8 +17,12 @@ public class RoleSkillDatas
         List<RoleSkillData> skills = new List<RoleSkillData>();
         foreach (KeyValuePair<int, RoleTalentSkillData> talent in m_TalentSkills)
         {
+            if (talent.Value.CurrentLevel <= 0)
+            {
+                continue;
+            }
             TalentSkillConfig config = Singleton<ConfigMG>.Ins.m_TalentSkillTable.GetConfigByKey(talent.Key);
-            if (talent.Value.CurrentLevel > 0 && config != null && config.Skill != 0)
+            if (config != null && config.Skill != 0)
             {
                 skills.Add(new RoleSkillData(config.Skill));
             }

@@ -49,4 +49,46 @@ public class YuanzhengMG : Singleton<YuanzhengMG>
         int hp;
         return m_EnemyHeroHp.TryGetValue(heroId, out hp) ? hp : FullHp;
     }
+
+    /// <summary>
+    /// The level's heroes enter with the life they kept (LevelKeyType.KeyType_HeroHp: hero id to thousandths),
+    /// the player's from its record and, withEnemy, the enemy team's from theirs.
+    /// </summary>
+    public void setRoleDataHp(Dictionary<int, object> oneLevelData, bool withEnemy)
+    {
+        Dictionary<int, int> hp = new Dictionary<int, int>();
+        foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData])
+        {
+            hp[role.heroID] = getHeroHpById(role._ConfigId);
+        }
+        if (withEnemy)
+        {
+            foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_EnemyTeamData])
+            {
+                hp[role.heroID] = getEnemyHeroHpById(role._ConfigId);
+            }
+        }
+        oneLevelData[(int)LevelKeyType.KeyType_HeroHp] = hp;
+    }
+
+    /// <summary>
+    /// The expedition's team: a hero with no life left stays out.
+    /// </summary>
+    public void InitTeamData(Dictionary<int, object> oneLevelData)
+    {
+        Dictionary<int, int> hp = (Dictionary<int, int>)oneLevelData[(int)LevelKeyType.KeyType_HeroHp];
+        List<RoleData> alive = new List<RoleData>();
+        foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData])
+        {
+            if (hp[role.heroID] > 0)
+            {
+                alive.Add(role);
+            }
+            else
+            {
+                hp.Remove(role.heroID);
+            }
+        }
+        oneLevelData[(int)DataRpyType.RT_SelfTeamData] = alive.ToArray();
+    }
 }

@@ -205,8 +205,8 @@ public class FriendTests
         return role;
     }
 
-    // From the friend screen (a duel voucher in the bag) Bob's challenge button, then the level entered as the
-    // challenge's preparation (Bob's team) and LevelLogic leave it: my hero at level mine against Bob's at his;
+    // From the friend screen (a duel voucher in the bag) Bob's challenge button, Bob's team as the challenge's
+    // preparation leaves it, then the duel's start (LevelLogic): my hero at level mine against Bob's at his;
     // the result's reply is queued. The result requests sent are returned as the fight ends.
     private static List<FriendPvPResult_Request> Duel(int mine, int his, int code, string rewards, float time = 0)
     {
@@ -218,17 +218,11 @@ public class FriendTests
         bob.PlayerName = "Bob";
         bob.choosedRole.Add(Hero(100100002, his));
         Singleton<DataCenter>.Ins.m_FriendData.m_ChallengePlayer = bob;
-        LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(130021001);
-        Dictionary<int, object> data = new Dictionary<int, object>();
-        data.Add((int)DataRpyType.RT_LevelCfg, level);
-        // My hero is one of the player's own, as the team screen picks it.
+        // My hero is one of the player's own, in the team the team screen leaves.
         RoleData me = Hero(100100001, mine);
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[me.heroID] = me;
-        data.Add((int)DataRpyType.RT_SelfTeamData, new[] { me });
-        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)level.Type);
-        data.Add(2, Singleton<DataCenter>.Ins.enemyPlayer.choosedRole.ToArray());
-        FriendMG.Ins.InitTeamData(data);
-        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+        Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(me);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Friend_Challange_Start, 130021001);
         for (int i = 0; i < 20 && GameObject.Find("UI Root (2D)/LevelInforPanel(Clone)/GoChallengePanel") == null; i++)
         {
             EngineLoop.Frame();

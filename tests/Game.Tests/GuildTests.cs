@@ -533,37 +533,39 @@ public class GuildTests
         Assert.Equal(new object[] { 1002, "Bram", 100100002, 3, 80 + 8 * 2 + 25 }, new object[] { helper.PlayerId, helper.PlayerName,
             borrowed.heroID, borrowed._Level, attack });
 
-        int level = 0;
-        NotificationMG.Callback<int> onStart = id => level = id;
-        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_Guild_Boss_Level, onStart);
+        Mine(100100001);
         List<GuildBossEnter_Request> enter = Sent<GuildBossEnter_Request>(NetProtocol.CP_GUILD_BOSS_ENTER, () => Play.Click(kRoot + "EditRoleQueue(Clone)/StartBtn"));
-        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_Guild_Boss_Level, onStart);
         Assert.Equal(0, enter[0].bossidx);
-        Assert.Equal(130022001, level);
+        // The level (LevelLogic): the player's hero, then the helper's as its own actor (id + 9000), used once.
+        EngineLoop.Run(30);
+        Assert.Equal(130022001, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
+        Assert.Equal(new[] { 100100001, 100109002 }, Singleton<DataCenter>.Ins.m_CombatData.m_PlayerActorIds.ToArray());
+        Assert.Equal(new[] { 100100001, 100109002 }, Singleton<GuildBattleMG>.Ins.m_SelfTeam.ConvertAll(r => r.heroID));
+        Assert.NotNull(GameObject.Find("SC_Level/SceneManager/Actor100109002"));
+        Assert.Null(Guild.m_HelperData);
     }
 
-    // The guild boss level as LevelLogic hands it on (the player's heroes of those actors, the team for
-    // GuildBattleMG), with the result's answer queued.
+    // One of the player's heroes, in the player's team.
+    private static void Mine(int actor)
+    {
+        RoleData hero = new RoleData();
+        hero.heroID = hero._ConfigId = actor;
+        hero._Level = 1;
+        hero.SetEvoloveStar(1);
+        Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actor] = hero;
+        Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
+    }
+
+    // The guild boss level as the boss screen starts it (LevelLogic, the player's heroes of those actors), with the
+    // result's answer queued.
     private static void EnterGuildLevel(params int[] actors)
     {
         OpenGuild();
-        Dictionary<int, object> data = new Dictionary<int, object>();
-        RoleData[] team = new RoleData[actors.Length];
-        for (int i = 0; i < actors.Length; i++)
+        foreach (int actor in actors)
         {
-            team[i] = new RoleData();
-            team[i].heroID = team[i]._ConfigId = actors[i];
-            team[i]._Level = 1;
-            team[i].SetEvoloveStar(1);
-            Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actors[i]] = team[i];
-            Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(team[i]);
+            Mine(actor);
         }
-        LevelConfig config = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(130022001);
-        data.Add((int)DataRpyType.RT_LevelCfg, config);
-        data.Add((int)DataRpyType.RT_SelfTeamData, team);
-        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)config.Type);
-        Singleton<GuildBattleMG>.Ins.InitTeamData(data);
-        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Start_Guild_Boss_Level, 130022001);
         Reply("CP_GUILD_BOSS_RESULT", "ItemList_Response", "{\"list\": [{\"itemidx\": 31, \"templateidx\": 120603006, \"itemnum\": 20}]}");
     }
 

@@ -8,6 +8,7 @@ public class LevelTests
     private const string kPanel = "UI Root (2D)/LevelPanel(Clone)/";
     private const string kFloor = kPanel + "FloorRoot/130100001(Clone)/";
     private const string kScene = "SC_Level/SceneManager/";
+    private const string kEnergy = "{\"itemidx\": 3, \"templateidx\": 120603003, \"itemnum\": 60}";
 
     private static string Label(string path)
     {
@@ -39,28 +40,32 @@ public class LevelTests
         get { return Singleton<DataCenter>.Ins.m_CombatData; }
     }
 
-    // From the main scene into the level state with the level's data, as LevelLogic hands it on: the player's
-    // heroes of those actors (ids from 1), as the hero load leaves them.
-    private static void EnterLevel(int levelId, params int[] actors)
+    // The player's heroes of those actors (ids from 1), as the hero load leaves them, in the team.
+    private static void Heroes(params int[] actors)
     {
-        Play.ToMainScene();
-        RoleData[] team = new RoleData[actors.Length];
         for (int i = 0; i < actors.Length; i++)
         {
-            team[i] = new RoleData();
-            team[i].heroID = i + 1;
-            team[i]._ConfigId = actors[i];
-            team[i]._Level = 1;
-            team[i].SetEvoloveStar(1);
-            team[i]._skillDatas.GetAllTalentSkills()[190000001] = new RoleTalentSkillData { CurrentLevel = 1 };
-            Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[i + 1] = team[i];
+            RoleData hero = new RoleData();
+            hero.heroID = i + 1;
+            hero._ConfigId = actors[i];
+            hero._Level = 1;
+            hero.SetEvoloveStar(1);
+            hero._skillDatas.GetAllTalentSkills()[190000001] = new RoleTalentSkillData { CurrentLevel = 1 };
+            Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[i + 1] = hero;
+            Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
         }
-        LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(levelId);
-        Dictionary<int, object> data = new Dictionary<int, object>();
-        data.Add((int)DataRpyType.RT_LevelCfg, level);
-        data.Add((int)DataRpyType.RT_SelfTeamData, team);
-        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)level.Type);
-        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+    }
+
+    // From the start (60 energy) into the level with those heroes: the level chosen and started (LevelLogic), the
+    // entry let in.
+    private static void EnterLevel(int levelId, params int[] actors)
+    {
+        Play.Boot();
+        Play.EnterGame(Play.kGold + ", " + kEnergy);
+        Heroes(actors);
+        Server.Ins.Queue("CP_ENTER_TOWER", 0, "", "");
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Select_Level, Singleton<DataCenter>.Ins.m_LevelData.levelInfos[levelId], (GameObject)null);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Start_Level_Btn);
         RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
     }
 
@@ -74,17 +79,34 @@ public class LevelTests
         Assert.True(done());
     }
 
-    // J30: the level screen from the menu: the server's passed level has its stars and opens the next; the next
-    // chosen shows its name, cost and reward; a locked one or the empty map chooses nothing.
-    [Fact]
-    public void LevelScreenShowsServerStarsAndTheChosenLevel()
+    // The level screen from the menu, the server's passed first level with 2 stars, 60 energy.
+    private static void OpenLevels()
     {
         Play.Boot();
         Server.Ins.Queue("CP_LOAD_LEVEL", 0, "TowerList_Response", "{\"list\": [{\"toweridx\": 130000001, \"star\": 2, \"times\": 1}]}");
-        Play.EnterGame(Play.kGold);
+        Play.EnterGame(Play.kGold + ", " + kEnergy);
         EngineLoop.Run(10);
         Play.Click(Play.kMainScene + "HorizontalMoveContent/Level");
         EngineLoop.Run(2);
+    }
+
+    // The level entry requests the start sends.
+    private static int EntriesAsked(string start)
+    {
+        int asked = 0;
+        EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_ENTER_TOWER, e => asked++);
+        Play.Click(start);
+        EngineLoop.Run(2);
+        return asked;
+    }
+
+    // J30: the level screen from the menu: the server's passed level has its stars and opens the next; the next
+    // chosen shows its name, cost and reward, and its start asks nothing while its cost (80) is more than the
+    // energy (60); a locked one or the empty map chooses nothing.
+    [Fact]
+    public void LevelScreenShowsServerStarsAndTheChosenLevel()
+    {
+        OpenLevels();
 
         Assert.Equal("2/3", Label(kFloor + "Node 1/StarLabel"));
         Assert.Equal("2/27", Label(kPanel + "FloorStarLabel"));
@@ -95,18 +117,30 @@ public class LevelTests
         Assert.Equal("LevelName_1_2", Label(kPanel + "LevelNameLabel"));
         Assert.Equal("80", Label(kPanel + "CostLabel"));
         Assert.Equal("ItemName_Potion", Label(kPanel + "RewardGrid/RewardItem(Clone)/NameLaber"));
+        Assert.Equal(0, EntriesAsked(kPanel + "StartBtn"));
+        Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
         Play.Click(kPanel + "FloorRoot");
         Assert.Null(GameObject.Find(kPanel + "StartBtn"));
     }
 
-    // J31: the heroes clear the first room (a goblin's dropped item is picked up by the hero beside it a second
+    // J31: the first level started from the level screen: a refused entry (11081) shows its alert; let in, the
+    // level state starts and the entry costs 30% of its energy (6: 2). The heroes clear the first room (a goblin's dropped item is picked up by the hero beside it a second
     // after it falls, before its time is out), the arrow brings the boss's room (its hits lower the hero's blood
     // bar), its death sends the result, whose answer shows the stars and rewards; OK goes back to the level
     // screen, where the level has its stars.
     [Fact]
     public void LevelRunsRoomByRoomToItsResult()
     {
-        EnterLevel(130000001, 100100001, 100100002);
+        OpenLevels();
+        Heroes(100100001, 100100002);
+        Play.Click(kFloor + "Node 1");
+        Server.Ins.Queue("CP_ENTER_TOWER", 11081, "", "");
+        Assert.Equal(1, EntriesAsked(kPanel + "StartBtn"));
+        Assert.Equal("210100084", Label("UI Root (2D)/MsgPanel(Clone)/Message"));
+        Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
+        Play.Click(kPanel + "StartBtn");
+        RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
+        Assert.Equal(58, Singleton<GlobalMG>.Ins.m_PlayDataController.GetCurrencyNum(ResourceType.ENERGY));
         Assert.Equal("1/2", Label("UI Root (2D)/LevelInforPanel(Clone)/roomInfoLabel"));
         RunUntil(() => Combat.killed == 1);
         Assert.NotNull(GameObject.Find(kScene + "DropItemObject170000001"));
@@ -254,6 +288,35 @@ public class LevelTests
         RunUntil(() => Combat.isEnd);
         EngineLoop.Run(10);
         Assert.Null(GameObject.Find("UI Root (2D)/LevelLosePanel(Clone)"));
+    }
+
+    // The expedition's start (LevelLogic): each side enters with the life it kept (thousandths), a hero with none
+    // left stays out on either side.
+    [Fact]
+    public void ExpeditionLevelStartsWithTheLifeKept()
+    {
+        Play.ToMainScene();
+        Cmd.ExpeditionTowerInfo info = new Cmd.ExpeditionTowerInfo();
+        info.my_hero_state.Add(new Cmd.HeroHPInfo { heroid = 100100001, hp = 400 });
+        info.my_hero_state.Add(new Cmd.HeroHPInfo { heroid = 100100003 });
+        info.enemy_hero_state.Add(new Cmd.HeroHPInfo { heroid = 100100002, hp = 500 });
+        info.enemy_hero_state.Add(new Cmd.HeroHPInfo { heroid = 100100004 });
+        Singleton<YuanzhengMG>.Ins.SetTowerInfo(info);
+        YuanzhengData expedition = Singleton<DataCenter>.Ins.m_YuanzhengData;
+        expedition.m_ChallengePlayer = new PlayerData();
+        foreach (int actor in new[] { 100100001, 100100003, 100100002, 100100004 })
+        {
+            RoleData hero = new RoleData { heroID = actor, _ConfigId = actor, _Level = 1 };
+            hero.SetEvoloveStar(1);
+            Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actor] = hero;
+            (actor % 2 == 1 ? expedition.choosedRole : expedition.m_ChallengePlayer.choosedRole).Add(hero);
+        }
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Start_Yuan_Zheng_Level_Btn, 130019001);
+        RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
+
+        Assert.Equal(new[] { 1, 2 }, new[] { Combat.m_PlayerActorIds.Count, Combat.m_CombatActorDatas.Count });
+        Assert.Equal(new[] { 200, 175 }, new[] { Actor(100100001)._HP, Actor(100100002)._HP });
+        Assert.Equal(0.4f, GameObject.Find(kScene + "Actor100100001/Blood/bloodSlider").GetComponent<UISlider>().sliderValue, 3);
     }
 
     // The level select's background editor (driven from the editor): two decorations become one mesh on

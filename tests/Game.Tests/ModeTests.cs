@@ -85,21 +85,15 @@ public class ModeTests
         Assert.Equal(alert, Text(kAlert));
     }
 
-    // LevelLogic (the levels issue's, not in the build yet) hears a mode's start and enters the level state with
-    // the level, the team (here one hero) and the level's mode; then frames until the condition holds.
-    private static void EnterLevel(int levelId)
+    // One of the player's heroes, in that team (the mode's line-up), for LevelLogic to take into the mode's level.
+    private static void Hero(List<RoleData> team)
     {
         RoleData hero = new RoleData();
         hero.heroID = hero._ConfigId = 100100001;
         hero._Level = 1;
         hero.SetEvoloveStar(1);
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[hero.heroID] = hero;
-        LevelConfig level = Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(levelId);
-        Dictionary<int, object> data = new Dictionary<int, object>();
-        data.Add((int)DataRpyType.RT_LevelCfg, level);
-        data.Add((int)DataRpyType.RT_SelfTeamData, new RoleData[] { hero });
-        data.Add((int)DataRpyType.RT_GameMode, (LevelMode)level.Type);
-        Singleton<GameStateMG>.Ins.switchToGameState(GameState.LEVEL_STATE, data);
+        team.Add(hero);
     }
 
     private static void RunUntil(System.Func<bool> done)
@@ -118,14 +112,12 @@ public class ModeTests
     public void ArcadeRunCountsItsScoreUp()
     {
         ToMainScene();
-        NotificationMG.Callback<int> onStart = EnterLevel;
-        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Select_Arcade_Level, onStart);
+        Hero(Singleton<ArcadeMG>.Ins.m_ArcadeData.choosedRole);
         Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
         Tap(Play.kMainScene + "Shilianchang", 5);
         Reply("CP_ENTER_PROGRD", "", "");
         Tap(kArcade + "RightNodeLogic/EnterBtn");
         Tap(kRoot + "EditRoleQueue(Clone)/StartBtn", 0);
-        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Select_Arcade_Level, onStart);
         RunUntil(() => GameObject.Find("PreLoad") != null);
         Assert.NotNull(GameObject.Find("PreLoad").GetComponent<WorldBossLevelPreLoad>());
         Assert.Equal(130004005, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
@@ -172,12 +164,10 @@ public class ModeTests
         Assert.Equal(2, GameObject.Find(kRoot + "WorldBossRankingPanel(Clone)/m_Grid").transform.childCount);
         Assert.Equal("[FF8C00]Bran[-]", Text(kRoot + "WorldBossRankingPanel(Clone)/m_Grid/RankingItem(Clone)/m_Name1"));
 
-        NotificationMG.Callback onStart = () => EnterLevel(Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.toweridx);
-        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
+        Hero(Singleton<DataCenter>.Ins.m_PlayerData.choosedRole);
         Reply("CP_ENTER_WORLDBOSS", "WorldBossInfo", "{\"templateidx\": 150001001, \"toweridx\": 130016001, \"currenthp\": 780000}");
         Tap(kBoss + "ChallengeBtn");
         Tap(kRoot + "EditRoleQueue(Clone)/StartBtn", 1);
-        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_World_Boss_Level_Btn, onStart);
         Assert.Equal(780000, Singleton<DataCenter>.Ins.m_WorldBossData.m_WorldBossInfo.currenthp);
         RunUntil(() => GameObject.Find("PreLoad") != null);
         Assert.NotNull(GameObject.Find("PreLoad").GetComponent<WorldBossLevelPreLoad>());
