@@ -23,6 +23,12 @@ public class UIDraggablePanelEx : MonoBehaviour
         m_Items.Add(go);
     }
 
+    // The row object at pool slot iObjectIndex.
+    public GameObject GetChildObject(int iObjectIndex)
+    {
+        return m_Items[iObjectIndex];
+    }
+
     public void SetItemDataUpdate(ItemDataUpdate update)
     {
         m_ItemDataUpdate = update;
