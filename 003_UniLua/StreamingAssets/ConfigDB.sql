@@ -24,7 +24,7 @@ INSERT INTO "ActorAttribute" VALUES (200100002, 600, 50, 15, 90, 5, 0, 60, 5, 2)
 
 CREATE TABLE "ActorCommon" ("ID" INTEGER, "Name" TEXT, "Describe" TEXT, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Inset" TEXT, "InsetAtlas" TEXT, "BirthEffect" TEXT, "DefaultAvatarID" INTEGER, "DefaultAttackID" INTEGER, "SkillID" INTEGER, "RelateActor" INTEGER, "MonsterDropID" TEXT, "AIID" INTEGER);
 INSERT INTO "ActorCommon" VALUES (100100001, 'ActorName_ZS', 'ActorDescribe_ZS', 'zs_head_', 'HeadAtlas', 'zs_inset', 'HeroAtlas', '', 300100001, 140000001, 0, 0, '', 150001001);
-INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', '', '', '', '', '', 300100002, 140000002, 0, 0, '', 150001002);
+INSERT INTO "ActorCommon" VALUES (100100002, 'ActorName_FS', 'ActorDescribe_FS', 'fs_head_', 'HeadAtlas', 'fs_inset', 'HeroAtlas', '', 300100002, 140000002, 0, 0, '', 150001002);
 INSERT INTO "ActorCommon" VALUES (100100003, 'ActorName_GJS', 'ActorDescribe_GJS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO "ActorCommon" VALUES (100100004, 'ActorName_MS', 'ActorDescribe_MS', '', '', '', '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO "ActorCommon" VALUES (200100001, 'MonsterName_Goblin', '', '', '', '', '', 'birth_smoke', 300200001, 140000003, 0, 0, '170000001', 150002001);
@@ -41,6 +41,7 @@ CREATE TABLE "ActorSkill" ("ID" INTEGER, "Skill1ID" INTEGER, "Skill2ID" INTEGER,
 
 CREATE TABLE "Actor" ("ID" INTEGER, "ProfessionName" TEXT, "EquipType" INTEGER, "WeaponEquip1" INTEGER, "WeaponEquip2" INTEGER, "FashionType" INTEGER, "MaxLevel" INTEGER, "ClassChange1" INTEGER, "ClassChangeItem1" INTEGER, "ClassChange2" INTEGER, "ClassChangeItem2" INTEGER, "ExchangeItemID" INTEGER);
 INSERT INTO "Actor" VALUES (100100001, 'Profession_ZS', 1, 1, 2, 1, 60, 0, 0, 0, 0, 0);
+INSERT INTO "Actor" VALUES (100100002, 'Profession_FS', 2, 3, 0, 2, 60, 0, 0, 0, 0, 0);
 
 CREATE TABLE "AdvancedNew" ("ID" INTEGER, "NeedHerolevel" INTEGER, "NeedItem1" INTEGER, "NeedItemNum1" INTEGER, "NeedItem2" INTEGER, "NeedItemNum2" INTEGER, "NeedItem3" INTEGER, "NeedItemNum3" INTEGER, "OpenSkill" INTEGER);
 INSERT INTO "AdvancedNew" VALUES (3, 5, 0, 0, 0, 0, 0, 0, 190000001);
@@ -132,6 +133,11 @@ INSERT INTO "Level" VALUES (130004005, 4, 'Dungeon_LevelName', 5, '', 4, 0, 0, 3
 INSERT INTO "Level" VALUES (130004006, 4, 'Dungeon_LevelName', 6, '', 4, 0, 0, 320, 0, '');
 INSERT INTO "Level" VALUES (130004007, 4, 'Dungeon_LevelName', 7, '', 4, 0, 0, 340, 0, '');
 INSERT INTO "Level" VALUES (130016001, 16, 'WorldBoss_LevelName', 1, '', 3, 0, 0, 0, 0, '200100002');
+INSERT INTO "Level" VALUES (130019000, 19, 'LevelName_Yuanzheng', 1, '', 4, 0, 0, 0, 0, '');
+INSERT INTO "Level" VALUES (130019001, 19, 'LevelName_Yuanzheng', 2, '130019000', 4, 0, 0, 0, 0, '');
+INSERT INTO "Level" VALUES (130019002, 19, 'LevelName_Yuanzheng', 3, '130019001', 4, 0, 0, 0, 0, '');
+INSERT INTO "Level" VALUES (130019003, 19, 'LevelName_Yuanzheng', 4, '130019002', 4, 0, 0, 0, 0, '');
+INSERT INTO "Level" VALUES (130019004, 19, 'LevelName_Yuanzheng', 5, '130019003', 4, 0, 0, 0, 0, '');
 INSERT INTO "Level" VALUES (130021001, 21, 'LevelName_Friend', 1, '', 3, 0, 0, 50, 90, '');
 
 CREATE TABLE "Localication" ("ID" TEXT, "cn" TEXT);
@@ -279,6 +285,7 @@ INSERT INTO "HeroReword" VALUES (439794002, 2, 100100002, 0, 1, 1, 120301002, 10
 
 CREATE TABLE "HeroShop" ("ID" INTEGER, "HeroType" INTEGER, "ActorHeroID" INTEGER, "AdvancedNewID" INTEGER, "HeroQuality" INTEGER, "AdvancedLevel" INTEGER, "AdvancedLevelMax" INTEGER, "HeroDesc" TEXT, "GameEventID" INTEGER, "UnlockDesc" TEXT, "ConsumeItemID" INTEGER, "ConsumeItemNum" INTEGER, "Discount" INTEGER, "DiscountNum" INTEGER, "TimeLimit" INTEGER, "GiftItemID1" INTEGER, "GiftItemID2" INTEGER, "GiftItemID3" INTEGER, "GiftItemID4" INTEGER, "GiftItemID5" INTEGER, "GiftItemID6" INTEGER, "HeroHp" INTEGER, "HeroAtt" INTEGER, "HeroDef" INTEGER, "HeroQualifications" INTEGER);
 INSERT INTO "HeroShop" VALUES (318000001, 1, 100100001, 0, 1, 1, 5, 'HeroDesc_ZS', 0, '', 120301001, 10, 1, 8, 0, 0, 0, 0, 0, 0, 0, 500, 60, 20, 1);
+INSERT INTO "HeroShop" VALUES (318000002, 2, 100100002, 0, 1, 1, 5, 'HeroDesc_FS', 0, '', 120301002, 10, 1, 8, 0, 0, 0, 0, 0, 0, 0, 350, 80, 10, 1);
 
 CREATE TABLE "Hit" ("ID" INTEGER, "Hit" TEXT, "Hurt" TEXT);
 

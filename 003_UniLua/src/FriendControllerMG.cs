@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Cmd;
 using Net;
+using UnityEngine;
 
 /// <summary>
 /// Friend requests to the server; a callback given with a request runs when its success is
@@ -12,6 +13,8 @@ public class FriendControllerMG : IFriendController
     private FriendAddSuccessCallBack m_DelCallBack;
     private SearchFriendByNameCallBack m_SearchCallBack;
     private SearchFriendByNameCallBack m_RecommendCallBack;
+    // The friend duel's level (LevelName_Friend).
+    private const int c_FriendLevelId = 130021001;
 
     public static FriendControllerMG Initialize()
     {
@@ -25,6 +28,7 @@ public class FriendControllerMG : IFriendController
         n.AddListener<int>(AllEvent.Friend_Praise_Success, Ins.OnPraised);
         n.AddListener<int>(AllEvent.Friend_Get_Praised_Reward_Success, idx => Singleton<DataCenter>.Ins.m_FriendData.addReceivedAwardId(idx));
         n.AddListener<List<FriendPraiseDropInfo>>(AllEvent.Friend_Refresh_Praised_Reward_Success, list => Singleton<DataCenter>.Ins.m_FriendData.m_PraisedRewardList = list);
+        n.AddListener<object>(AllEvent.Friend_Get_Challange_Team, Ins.OnChallangeTeam);
         return Ins;
     }
 
@@ -131,6 +135,21 @@ public class FriendControllerMG : IFriendController
         Singleton<DataCenter>.Ins.m_FriendData.IsFriendChallangePrepare = true;
         Singleton<DataCenter>.Ins.m_BattlePreparedType = BattlePrepareType.Friend;
         BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, Uid(challangeFriendId));
+    }
+
+    /// <summary>
+    /// The challenged friend's team is in: the friend is the opponent, and the team screen opens, whose start begins
+    /// the duel's level.
+    /// </summary>
+    private void OnChallangeTeam(object _EventData)
+    {
+        PlayerData friend = RoleDataMG.GetPlayerForTeam(_EventData);
+        friend.PlayerName = Singleton<DataCenter>.Ins.m_FriendData.m_FriendSimpleData[friend.PlayerId].rolename;
+        Singleton<DataCenter>.Ins.m_FriendData.m_ChallengePlayer = friend;
+        GameObject panel = UiFactory.Ins.ShowModalUI(UiPrefabName.EditYuanzhengRolePanel, false);
+        EditYuanzhengRoleQueue queue = panel.GetComponent<EditYuanzhengRoleQueue>();
+        queue._levelInfo = Singleton<DataCenter>.Ins.m_LevelData.levelInfos[c_FriendLevelId];
+        queue.mCallback = () => Singleton<NotificationMG>.Ins.Broadcast<int>(AllEvent.Friend_Challange_Start, c_FriendLevelId);
     }
 
     public void PraiseFriend(int uid)

@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// 关卡节点: one floor node on a level map: its level's stars, or its lock; a tap on an open one chooses the level.
+// 关卡节点: one floor node on a level map: its level's stars, or its lock; a tap on an open one chooses the level
+// (in the expedition, prepares its fight).
 public class LevelNodeLogic : MonoBehaviour
 {
     // Level config id of the floor this node stands for.
@@ -21,6 +22,11 @@ public class LevelNodeLogic : MonoBehaviour
         if (levelData.canIntoLevel(CurrentLevelConfigId))
         {
             Singleton<NotificationMG>.Ins.Broadcast<LevelInfo, GameObject>(AllEvent.Select_Level, levelData.levelInfos[CurrentLevelConfigId], gameObject);
+            // An expedition floor's fight is against its opponent's team.
+            if (Singleton<DataCenter>.Ins.m_YuanzhengData.isInYuanzheng)
+            {
+                Singleton<YuanzhengMG>.Ins.PrepareFight(levelData.levelInfos[CurrentLevelConfigId]);
+            }
         }
     }
 }

@@ -249,7 +249,7 @@ public class LoginMG : ILoginControl
             return;
         }
         Singleton<DataCenter>.Ins.InitRoleReponse(SerializerFunc.Deserialize<Role_Reponse>(data));
-        GotoMainScene();
+        GetTeamFromSrvReadyToMainScene();
     }
 
     public void PlayCG()
@@ -325,9 +325,35 @@ public class LoginMG : ILoginControl
         Singleton<DataCenter>.Ins.mCanHireHeroNum = Singleton<GlobalMG>.Ins.m_VIPController.GetVIPData(VIPDataType.TeamFreeSlotNum);
     }
 
+    /// <summary>
+    /// The player's heroes (all of them: the team reply for the player's own uid), then the main scene. The
+    /// team reply is a viewed team to its handler, not an opponent.
+    /// </summary>
     public void GetTeamFromSrvReadyToMainScene()
     {
-        BaseMonoMG<NetMG>.Ins.SendToMainSrv<object>(NetProtocol.CP_TEAM_HEROS, null);
+        EventMG.ProtocolEvent.AddFunc(NetProtocol.CP_TEAM_HEROS, OnTeam);
+        CP_TEAM_HEROS_Handler.setMark();
+        RoleUid_Request request = new RoleUid_Request();
+        request.uid = Singleton<DataCenter>.Ins.m_PlayerData.PlayerId;
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, request);
         GotoMainScene();
+    }
+
+    // Each hero of the reply joins the player's heroes (as a hired one does); the team starts from them.
+    private void OnTeam(object _EventData)
+    {
+        EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_TEAM_HEROS, OnTeam);
+        byte[] data = (byte[])EventData.Second(_EventData);
+        if (!ReplyOK(_EventData, "Team") || data == null)
+        {
+            return;
+        }
+        GameRoleSystemUiData heroes = Singleton<DataCenter>.Ins.mGameRoleSystemUiData;
+        heroes.mAllheroList = SerializerFunc.Deserialize<HeroList_Response>(data);
+        foreach (Hero_Response hero in heroes.mAllheroList.list)
+        {
+            heroes.AddHireHero(RoleDataMG.GetRoleDataForHero(hero));
+        }
+        Singleton<GlobalMG>.Ins.m_MainScene.UpdateOutFightHeroData();
     }
 }

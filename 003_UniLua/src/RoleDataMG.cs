@@ -1,4 +1,6 @@
 using System;
+using Cmd;
+using ProtoBuf;
 
 // 英雄数据工具: what the design tables say of a hero; the callers then set what the server says of it.
 public static class RoleDataMG
@@ -30,5 +32,36 @@ public static class RoleDataMG
         role._ActorData = new RoleActorData(actorId);
         role.SetQuality(1, true);
         return role;
+    }
+
+    /// <summary>
+    /// The hero as the server's reply has it: level, experience, stars, quality and talent levels over the design's.
+    /// </summary>
+    public static RoleData GetRoleDataForHero(Hero_Response hero)
+    {
+        RoleData role = GetRoleDataForPlayer(hero.herotid, hero.herolv);
+        role.exptub = hero.exptub;
+        role.SetEvoloveStar(hero.advlv);
+        role.expQuality = hero.qualexp;
+        role.SetQuality(hero.quality, true);
+        role._skillDatas.SetTalentSkillLevel(hero.tid_1, hero.lev_1);
+        role._skillDatas.SetTalentSkillLevel(hero.tid_2, hero.lev_2);
+        role._skillDatas.SetTalentSkillLevel(hero.tid_3, hero.lev_3);
+        role._skillDatas.SetTalentSkillLevel(hero.tid_4, hero.lev_4);
+        return role;
+    }
+
+    /// <summary>
+    /// The player a team reply (CP_TEAM_HEROS, as its handler hands it on) is of: the uid asked for, its heroes the team.
+    /// </summary>
+    public static PlayerData GetPlayerForTeam(object _EventData)
+    {
+        PlayerData player = new PlayerData();
+        player.PlayerId = SerializerFunc.Deserialize<RoleUid_Request>((byte[])EventData.Third(_EventData)).uid;
+        foreach (Hero_Response hero in SerializerFunc.Deserialize<HeroList_Response>((byte[])EventData.Second(_EventData)).list)
+        {
+            player.choosedRole.Add(GetRoleDataForHero(hero));
+        }
+        return player;
     }
 }

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using Cmd;
+using Net;
+using UnityEngine;
 
 /// <summary>
 /// 远征: the life each hero has left in the expedition, the player's and the opponent's, as the
-/// server's tower info gives it.
+/// server's tower info gives it; a floor's fight is prepared against its opponent's team.
 /// </summary>
 public class YuanzhengMG : Singleton<YuanzhengMG>
 {
@@ -12,16 +14,50 @@ public class YuanzhengMG : Singleton<YuanzhengMG>
 
     private Dictionary<int, int> m_MyHeroHp = new Dictionary<int, int>();
     private Dictionary<int, int> m_EnemyHeroHp = new Dictionary<int, int>();
+    // The opponents' uids, one for each floor from the first.
+    private List<int> m_EnemyPlayers = new List<int>();
+    // The floor whose fight is being prepared.
+    private LevelInfo m_Level;
 
     /// <summary>
     /// The server's tower info: the floor reached (a level config id, 0 before the first), the
-    /// resets left and both sides' life.
+    /// resets left, the floors' opponents and both sides' life; the expedition's team starts from the
+    /// player's heroes.
     /// </summary>
     public void SetTowerInfo(ExpeditionTowerInfo info)
     {
         Singleton<DataCenter>.Ins.m_YuanzhengData.currentTowerIdx = info.curr_toweridx;
         Singleton<DataCenter>.Ins.m_YuanzhengData.leftResetCount = info.reset_count;
+        m_EnemyPlayers = info.enemy_player_list;
         SetHeroHp(info.my_hero_state, info.enemy_hero_state);
+        Singleton<GlobalMG>.Ins.m_LoginControl.YuanzhengOutFightHeroInit();
+    }
+
+    /// <summary>
+    /// An open floor chosen: its opponent's team is asked for (CP_TEAM_HEROS, whose handler hands an
+    /// expedition's team on), then the team screen opens.
+    /// </summary>
+    public void PrepareFight(LevelInfo level)
+    {
+        m_Level = level;
+        Singleton<DataCenter>.Ins.m_BattlePreparedType = BattlePrepareType.Yuanzheng;
+        Singleton<NotificationMG>.Ins.AddListener<object>(AllEvent.On_Get_Yuan_Zheng_Role_Info, OnEnemyTeam);
+        RoleUid_Request request = new RoleUid_Request();
+        // The first floor is level 130019000.
+        request.uid = m_EnemyPlayers[level.ConfigId - 130019000];
+        BaseMonoMG<NetMG>.Ins.SendToMainSrv(NetProtocol.CP_TEAM_HEROS, request);
+    }
+
+    // The opponent's team is in: the team screen, whose start begins the floor's level.
+    private void OnEnemyTeam(object _EventData)
+    {
+        Singleton<NotificationMG>.Ins.RemoveListener<object>(AllEvent.On_Get_Yuan_Zheng_Role_Info, OnEnemyTeam);
+        Singleton<DataCenter>.Ins.m_YuanzhengData.m_ChallengePlayer = RoleDataMG.GetPlayerForTeam(_EventData);
+        GameObject panel = UiFactory.Ins.ShowModalUI(UiPrefabName.EditYuanzhengRolePanel, false);
+        EditYuanzhengRoleQueue queue = panel.GetComponent<EditYuanzhengRoleQueue>();
+        queue._levelInfo = m_Level;
+        int levelId = m_Level.ConfigId;
+        queue.mCallback = () => Singleton<NotificationMG>.Ins.Broadcast<int>(AllEvent.Start_Yuan_Zheng_Level_Btn, levelId);
     }
 
     private void SetHeroHp(List<HeroHPInfo> myHeros, List<HeroHPInfo> enemyHeros)

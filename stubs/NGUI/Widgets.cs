@@ -27,7 +27,15 @@ public class UIWidget : MonoBehaviour
 
 public class UILabel : UIWidget
 {
-    public string text = "";
+    [SerializeField]
+    private string mText = "";
+
+    // A null text is kept as empty, as NGUI's label does.
+    public string text
+    {
+        get { return mText; }
+        set { mText = value ?? ""; }
+    }
     // Lets [rrggbb] colour codes in the text be read as colours rather than shown.
     public bool supportEncoding = true;
 }
