@@ -23,7 +23,7 @@ public class LevelNodeLogic : MonoBehaviour
         {
             Singleton<NotificationMG>.Ins.Broadcast<LevelInfo, GameObject>(AllEvent.Select_Level, levelData.levelInfos[CurrentLevelConfigId], gameObject);
             // An expedition floor's fight is against its opponent's team.
-            if (Singleton<DataCenter>.Ins.m_YuanzhengData.isInYuanzheng)
+            if (Singleton<ConfigMG>.Ins.m_LevelTable.GetConfigByKey(CurrentLevelConfigId).Type == (int)LevelMode.Yuanzheng)
             {
                 Singleton<YuanzhengMG>.Ins.PrepareFight(levelData.levelInfos[CurrentLevelConfigId]);
             }

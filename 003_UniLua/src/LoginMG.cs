@@ -339,12 +339,13 @@ public class LoginMG : ILoginControl
         GotoMainScene();
     }
 
-    // Each hero of the reply joins the player's heroes (as a hired one does); the team starts from them.
+    // Each hero of the reply joins the player's heroes (as a hired one does); the team starts from them. A refused reply
+    // leaves none.
     private void OnTeam(object _EventData)
     {
         EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_TEAM_HEROS, OnTeam);
         byte[] data = (byte[])EventData.Second(_EventData);
-        if (!ReplyOK(_EventData, "Team") || data == null)
+        if ((ushort)EventData.First(_EventData) != (ushort)SrvErrorCode.SEC_OK || data == null)
         {
             return;
         }

@@ -94,6 +94,30 @@ public class HeroTests
         Assert.Null(GameObject.Find(desc + "10/key"));
     }
 
+    // J25: the role's heroes come on the way to the main scene (its team, asked for its own uid): they are the player's heroes
+    // and team, and the Role menu opens the role screen with them; a refused team reply leaves none.
+    [Fact]
+    public void OwnHeroesLoadFromTheStart()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + ", " + kHero.Replace("100100001", "100100002") + "]}");
+        Play.EnterGame(Play.kGold);
+        PlayerData player = Singleton<DataCenter>.Ins.m_PlayerData;
+        RoleData hero = player.m_RoleDatas[kZS];
+        Assert.Equal(new[] { kZS, 100100002 }, player.choosedRole.Select(r => r.heroID));
+        Assert.Equal(new[] { 3, 2, 2, 40, 2 }, new[] { hero._Level, hero.GetEvoloveStar(), hero.GetQuality(), hero.exptub, hero._skillDatas.GetAllTalentSkills()[190000001].CurrentLevel });
+        Assert.Equal(2, Singleton<DataCenter>.Ins.mGameRoleSystemUiData.mAllheroList.list.Count);
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+        Assert.Equal("600", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item6/value"));
+        Assert.NotNull(GameObject.Find(kRoot + "RolePanel(Clone)/RoleSlot2/ActorIcon 100100002"));
+
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 11, "", "");
+        Play.EnterGame(Play.kGold);
+        Assert.Empty(Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas);
+    }
+
     // J25: a team reply is a viewed team (marked: cached per hero and player; a missing role gives an empty list)
     // or else the opponent, named from the chosen role, whose items are asked next.
     [Fact]

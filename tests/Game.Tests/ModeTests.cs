@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
+using Cmd;
 using GameServer;
+using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -11,6 +14,11 @@ public class ModeTests
     private const string kYuanzheng = kRoot + "YuanzhengPanel(Clone)/";
     private const string kStore = kRoot + "YuanzhengStorePanel(Clone)/";
     private const string kAlert = kRoot + "MsgPanel(Clone)/Message";
+    private const string kQueue = kRoot + "EditYuanzhengRoleQueue(Clone)/";
+    private const string kTalents = "\"tid_1\": 190000001, \"tid_2\": 190000002, \"tid_3\": 190000003, \"tid_4\": 190000004";
+    // The role's heroes: a ZS at level 3 and an FS at level 1.
+    private const string kHeroes = "{\"list\": [{\"herotid\": 100100001, \"herolv\": 3, \"quality\": 2, " + kTalents
+        + "}, {\"herotid\": 100100002, \"herolv\": 1, " + kTalents + "}]}";
     private const string kFloor5 = "{\"templateidx\": 130004005, \"highestidx\": 130004006, \"score\": 350, \"resetcount\": 1, \"buyreset\": 1}";
 
     // From the start to the main scene on VIP 4 (arcade resets 2 + 3 to buy, 3 world boss attempts),
@@ -320,5 +328,96 @@ public class ModeTests
         EngineLoop.Run(2);
         AbyssMineUiData mine = Singleton<DataCenter>.Ins.mAbyssMineUiData;
         Assert.Equal(new[] { 12, 3600, 7200, 10800 }, new[] { mine.digElementNum, mine.gold1time, mine.gold10time, mine.tokentime });
+    }
+
+    // From the start with the role's heroes (and the levels passed, the bag's items) to the main scene.
+    private static void ToMainSceneWithHeroes(string passed, string items)
+    {
+        Singleton<YuanzhengMG>.Depose();
+        Play.Boot();
+        Reply("CP_TEAM_HEROS", "HeroList_Response", kHeroes);
+        Reply("CP_LOAD_LEVEL", "TowerList_Response", passed);
+        Play.EnterGame(Play.kGold + items);
+        EngineLoop.Run(10);
+    }
+
+    private static bool Shown(string path)
+    {
+        return GameObject.Find(path) != null;
+    }
+
+    // The list's row of heroes (the ZS first: higher level), a tap on its slot n.
+    private const string kListSlot = kQueue + "HasHeroPanel/GridLayer/HeroAvatarsItem(Clone)0/HeroAvatarSlot";
+
+    // J22: an open floor's tap asks its opponent (the tower info's, by floor) for his team, and the team screen shows the
+    // expedition's team (the player's heroes, the fallen FS left out) and both sides' capacity; a tap in the list takes a
+    // hero out or puts it back (not the fallen), an empty team is refused, and start sends every hero's attributes, whose
+    // answer begins the floor's level.
+    [Fact]
+    public void ExpeditionTeamScreenEditsTheTeam()
+    {
+        ToMainSceneWithHeroes("{\"list\": [{\"toweridx\": 130019000}]}", "");
+        Reply("CP_TOWER_LOAD_EXPEDITION", "ExpeditionTowerInfo", "{\"curr_toweridx\": 130019001, \"enemy_player_list\": [2001, 2002], "
+            + "\"my_hero_state\": [{\"heroid\": 100100002}]}");
+        Tap(Play.kMainScene + "Yuanzheng", 5);
+        List<byte[]> sent = new List<byte[]>();
+        EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_TEAM_HEROS, e => sent.Add((byte[])EventData.Third(e)));
+        EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_FTCAP_HEROS, e => sent.Add((byte[])EventData.Third(e)));
+        Tap(kYuanzheng + "LevelNode/Node 3");
+        Assert.Empty(sent);
+        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 5}]}");
+        Tap(kYuanzheng + "LevelNode/Node 2", 5);
+        Assert.Equal(2002, sent.Single().Deserialize<RoleUid_Request>().uid);
+
+        Dictionary<int, RoleData> mine = Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas;
+        Assert.Equal("ActorName_ZS", Text(kQueue + "outFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+        Assert.False(Shown(kQueue + "outFightHerosGridLayer/HeroAvatarSlot2"));
+        Assert.True(Shown(kListSlot + "2/GrayTexture"));
+        Assert.Equal(mine[100100001].fightingCapacity.ToString(), Text(kQueue + "FCLabel"));
+        Assert.Equal(Singleton<DataCenter>.Ins.enemyPlayer.choosedRole[0].fightingCapacity.ToString(), Text(kQueue + "EnemyCapacityLabel"));
+        Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+
+        Tap(kListSlot + "1", 20);
+        Tap(kListSlot + "2");
+        Assert.Empty(Singleton<DataCenter>.Ins.choosedRole);
+        Tap(kQueue + "StartBtn");
+        Assert.Equal("210100003", Text(kAlert));
+        Tap(kRoot + "MsgPanel(Clone)/OkButton");
+
+        int started = 0;
+        NotificationMG.Callback<int> onStart = id => started = id;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_Yuan_Zheng_Level_Btn, onStart);
+        Tap(kListSlot + "1");
+        Assert.Equal("ActorName_ZS", Text(kQueue + "outFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+        Reply("CP_FTCAP_HEROS", "", "");
+        Tap(kQueue + "StartBtn");
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_Yuan_Zheng_Level_Btn, onStart);
+        HeroFtCapList attributes = sent[1].Deserialize<HeroFtCapList>();
+        Assert.Equal(new[] { 100100001, 100100002 }, attributes.list.Select(h => h.heroid));
+        Assert.Equal(mine[100100001].m_AttributeDatas[8]._PropertiesChangeByValue[3], attributes.list[0].attack);
+        Assert.Equal(130019001, started);
+    }
+
+    // J18: the challenged friend's team (CP_TEAM_HEROS as the friend's battle) makes him the opponent on the team screen,
+    // with his name and the duel vouchers in the bag; start begins the duel's level.
+    [Fact]
+    public void FriendChallengeOpensTheTeamScreen()
+    {
+        ToMainSceneWithHeroes("{}", ", {\"itemidx\": 4, \"templateidx\": 120610001, \"itemnum\": 3}");
+        Reply("CP_LOAD_FRIEND", "RoleFriendInfo", FriendTests.Friends(null, "Bob"));
+        Tap(Play.kMainScene + "HorizontalMoveContent/Friend", 5);
+        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 5}]}");
+        Tap(FriendTests.kPanel + "FriendGrid/2002/ChallangeBtn", 20);
+        Assert.Equal("Bob", Text(kQueue + "EnemyName"));
+        Assert.Equal("3", Text(kQueue + "FriendChallangeVoucherNode/Label"));
+        Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+
+        int started = 0;
+        NotificationMG.Callback<int> onStart = id => started = id;
+        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Friend_Challange_Start, onStart);
+        Reply("CP_FTCAP_HEROS", "", "");
+        Tap(kQueue + "StartBtn");
+        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Friend_Challange_Start, onStart);
+        Assert.Equal(130021001, started);
     }
 }
