@@ -17,8 +17,8 @@ public class ModeTests
     private const string kQueue = kRoot + "EditYuanzhengRoleQueue(Clone)/";
     private const string kTalents = "\"tid_1\": 190000001, \"tid_2\": 190000002, \"tid_3\": 190000003, \"tid_4\": 190000004";
     // The role's heroes: a ZS at level 3 and an FS at level 1.
-    private const string kHeroes = "{\"list\": [{\"herotid\": 100100001, \"herolv\": 3, \"quality\": 2, " + kTalents
-        + "}, {\"herotid\": 100100002, \"herolv\": 1, " + kTalents + "}]}";
+    private const string kHeroes = "{\"list\": [{\"herotid\": 100100001, \"herolv\": 3, \"advlv\": 1, \"quality\": 2, " + kTalents
+        + "}, {\"herotid\": 100100002, \"herolv\": 1, \"advlv\": 1, " + kTalents + "}]}";
     private const string kFloor5 = "{\"templateidx\": 130004005, \"highestidx\": 130004006, \"score\": 350, \"resetcount\": 1, \"buyreset\": 1}";
 
     // From the start to the main scene on VIP 4 (arcade resets 2 + 3 to buy, 3 world boss attempts),
@@ -374,18 +374,16 @@ public class ModeTests
         Assert.Equal("210100003", Text(kAlert));
         Tap(kRoot + "MsgPanel(Clone)/OkButton");
 
-        int started = 0;
-        NotificationMG.Callback<int> onStart = id => started = id;
-        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Start_Yuan_Zheng_Level_Btn, onStart);
         Tap(kListSlot + "1");
         Assert.Equal("ActorName_ZS", Text(kQueue + "outFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
         Reply("CP_FTCAP_HEROS", "", "");
         Tap(kQueue + "StartBtn");
-        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Start_Yuan_Zheng_Level_Btn, onStart);
         HeroFtCapList attributes = sent[1].Deserialize<HeroFtCapList>();
         Assert.Equal(new[] { 100100001, 100100002 }, attributes.list.Select(h => h.heroid));
         Assert.Equal(mine[100100001].m_AttributeDatas[8]._PropertiesChangeByValue[3], attributes.list[0].attack);
-        Assert.Equal(130019001, started);
+        RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
+        Assert.Equal(130019001, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
+        Assert.Equal(new[] { 100100001 }, Singleton<DataCenter>.Ins.m_CombatData.m_PlayerActorIds);
     }
 
     // J18: the challenged friend's team (CP_TEAM_HEROS as the friend's battle) makes him the opponent on the team screen,
@@ -402,12 +400,9 @@ public class ModeTests
         Assert.Equal("3", Text(kQueue + "FriendChallangeVoucherNode/Label"));
         Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
 
-        int started = 0;
-        NotificationMG.Callback<int> onStart = id => started = id;
-        Singleton<NotificationMG>.Ins.AddListener(AllEvent.Friend_Challange_Start, onStart);
         Reply("CP_FTCAP_HEROS", "", "");
         Tap(kQueue + "StartBtn");
-        Singleton<NotificationMG>.Ins.RemoveListener(AllEvent.Friend_Challange_Start, onStart);
-        Assert.Equal(130021001, started);
+        RunUntil(() => GameObject.Find(kRoot + "LevelInforPanel(Clone)/GoChallengePanel") != null);
+        Assert.Equal(130021001, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
     }
 }
