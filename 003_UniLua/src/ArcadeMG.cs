@@ -36,9 +36,11 @@ public class ArcadeMG : Singleton<ArcadeMG>
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.ArcadePanel_Display_Entrance);
     }
 
-    // Opens the arcade screen; bRefresh asks for its data again first (a finished run changed it).
+    // Opens the arcade screen, its line-up starting from the player's heroes; bRefresh asks for its data again
+    // first (a finished run changed it).
     public void ShowArcadePanel(bool bRefresh)
     {
+        Singleton<GlobalMG>.Ins.m_LoginControl.ArcadeOutFightHeroInit();
         if (bRefresh)
         {
             RequestArcadeData();
