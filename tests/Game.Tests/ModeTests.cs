@@ -93,15 +93,15 @@ public class ModeTests
         Assert.Equal(alert, Text(kAlert));
     }
 
-    // One of the player's heroes, in that team (the mode's line-up), for LevelLogic to take into the mode's level.
-    private static void Hero(List<RoleData> team)
+    // One of the player's heroes, in the player's team, for LevelLogic to take into the mode's level.
+    private static void Hero()
     {
         RoleData hero = new RoleData();
         hero.heroID = hero._ConfigId = 100100001;
         hero._Level = 1;
         hero.SetEvoloveStar(1);
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[hero.heroID] = hero;
-        team.Add(hero);
+        Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
     }
 
     private static void RunUntil(System.Func<bool> done)
@@ -113,14 +113,15 @@ public class ModeTests
         Assert.True(done());
     }
 
-    // J20: a floor the server lets in starts from the team screen; its level (preloaded as the world boss's) is won,
-    // its result goes to the arcade, whose reward brings the result screen: the set score counts up from 0 and
-    // the run's items come in (a tap before both are done is not taken); a tap then leaves for the arcade screen.
+    // J20: a floor the server lets in starts from the team screen with the arcade's line-up (the player's heroes); its
+    // level (preloaded as the world boss's) is won, its result goes to the arcade, whose reward brings the result screen:
+    // the set score counts up from 0 and the run's items come in (a tap before both are done is not taken); a tap then
+    // leaves for the arcade screen.
     [Fact]
     public void ArcadeRunCountsItsScoreUp()
     {
         ToMainScene();
-        Hero(Singleton<ArcadeMG>.Ins.m_ArcadeData.choosedRole);
+        Hero();
         Reply("CP_LOAD_TOWER", "ProGrd_Response", kFloor5);
         Tap(Play.kMainScene + "Shilianchang", 5);
         Reply("CP_ENTER_PROGRD", "", "");
@@ -172,7 +173,7 @@ public class ModeTests
         Assert.Equal(2, GameObject.Find(kRoot + "WorldBossRankingPanel(Clone)/m_Grid").transform.childCount);
         Assert.Equal("[FF8C00]Bran[-]", Text(kRoot + "WorldBossRankingPanel(Clone)/m_Grid/RankingItem(Clone)/m_Name1"));
 
-        Hero(Singleton<DataCenter>.Ins.m_PlayerData.choosedRole);
+        Hero();
         Reply("CP_ENTER_WORLDBOSS", "WorldBossInfo", "{\"templateidx\": 150001001, \"toweridx\": 130016001, \"currenthp\": 780000}");
         Tap(kBoss + "ChallengeBtn");
         Tap(kRoot + "EditRoleQueue(Clone)/StartBtn", 1);
