@@ -401,9 +401,12 @@ public class ModeTests
         Assert.Equal("3", Text(kQueue + "FriendChallangeVoucherNode/Label"));
         Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
 
+        // My FS out (an actor's id is its hero's: one FS a level), then start: the duel's level, my ZS against his FS.
+        Tap(kListSlot + "2");
         Reply("CP_FTCAP_HEROS", "", "");
         Tap(kQueue + "StartBtn");
-        RunUntil(() => GameObject.Find(kRoot + "LevelInforPanel(Clone)/GoChallengePanel") != null);
+        RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
         Assert.Equal(130021001, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
+        Assert.Equal(new[] { 100100001, 100100002 }, Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas.Keys);
     }
 }
