@@ -75,7 +75,6 @@ public class UiFactory : MonoBehaviour
         UiPrefbBox[(int)UiPrefabName.UpQualityPanel] = "Prefab/UI/RolePanel/UpQualityPanel";
 
         UiPrefbBox[(int)(UiPrefabName.EditRoleQueue)] = "Prefab/UI/RolePanel/EditRoleQueue";
-        UiPrefbBox[(int)(UiPrefabName.EditRoleQueuePanel)] = "Prefab/UI/RolePanel/EditRoleQueue";
 
         UiPrefbBox[(int)(UiPrefabName.ItemStaticsInfo)] = "Prefab/UI/RolePanel/ItemStaticsInfo";
         UiPrefbBox[(int)(UiPrefabName.ItemAttributesItem)] = "Prefab/UI/RolePanel/ItemAttributesItem";
@@ -280,7 +279,7 @@ public class UiFactory : MonoBehaviour
         //WorldBoss
         UiPrefbBox[(int)UiPrefabName.WorldBossPanel] = "Prefab/UI/WorldBoss/WorldBossPanel";
 
-        UiPrefbBox[(int)UiPrefabName.WorldBossRanking] = "Prefab/UI/WorldBoss/WorldBossRankingPanel";
+        UiPrefbBox[(int)UiPrefabName.WorldBossRankingPanel] = "Prefab/UI/WorldBoss/WorldBossRankingPanel";
         UiPrefbBox[(int)UiPrefabName.WorldBossResultCalculatePanel] = "Prefab/UI/WorldBoss/WorldBossResultCalculatePanel";
 
         //Ranking
@@ -371,7 +370,7 @@ public class UiFactory : MonoBehaviour
         UiPrefbBox[(int)(UiPrefabName.ArcadeBenefitActivity)] = "Prefab/UI/BenefitActivity/BenefitActivityPanel1";
 
         //远征
-        UiPrefbBox[(int)UiPrefabName.YuanzhengPanel] = "Prefab/UI/Yuanzheng/YuanzhengPanel";
+        UiPrefbBox[(int)UiPrefabName.YuanzhengLevelPanel] = "Prefab/UI/Yuanzheng/YuanzhengPanel";
         UiPrefbBox[(int)UiPrefabName.YuanzhengRulePanel] = "Prefab/UI/Yuanzheng/YuanzhengRulePanel";
         UiPrefbBox[(int)UiPrefabName.EditYuanzhengRolePanel] = "Prefab/UI/Yuanzheng/EditYuanzhengRoleQueue";
         UiPrefbBox[(int)UiPrefabName.YuanzhengChestPanel] = "Prefab/UI/Yuanzheng/YuanzhengChestPanel";
