@@ -4,28 +4,23 @@ using System.Collections.Generic;
 // duel is won when the friend's heroes are all dead, lost when the player's are or its time is up.
 public class FriendMG : Singleton<FriendMG>
 {
-    private List<int> m_SelfTeam = new List<int>();
-    private List<int> m_EnemyTeam = new List<int>();
+    private List<RoleData> m_SelfTeam = new List<RoleData>();
+    private List<RoleData> m_EnemyTeam = new List<RoleData>();
 
-    // The level's data: the player's heroes and the friend's (RoleData arrays).
+    // The level's data: the player's heroes and the friend's (RoleData arrays); a death is found by the uid the
+    // level gave its hero (SceneManager.CreateActor).
     public void InitTeamData(Dictionary<int, object> oneLevelData)
     {
         m_SelfTeam.Clear();
         m_EnemyTeam.Clear();
-        foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData])
-        {
-            m_SelfTeam.Add(role.heroID);
-        }
-        foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_EnemyTeamData])
-        {
-            m_EnemyTeam.Add(role.heroID);
-        }
+        m_SelfTeam.AddRange((RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData]);
+        m_EnemyTeam.AddRange((RoleData[])oneLevelData[(int)DataRpyType.RT_EnemyTeamData]);
     }
 
     public void OnActorDie(int targetid)
     {
-        m_SelfTeam.Remove(targetid);
-        m_EnemyTeam.Remove(targetid);
+        m_SelfTeam.RemoveAll(role => role.heroID == targetid);
+        m_EnemyTeam.RemoveAll(role => role.heroID == targetid);
     }
 
     public COMBATRESULT currentBattleResult()

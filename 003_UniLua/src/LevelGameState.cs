@@ -89,11 +89,11 @@ public class LevelGameState : iGameState
         object lives;
         if (m_LevelData.TryGetValue((int)LevelKeyType.KeyType_HeroHp, out lives))
         {
-            foreach (KeyValuePair<int, int> life in (Dictionary<int, int>)lives)
+            foreach (KeyValuePair<RoleData, int> life in (Dictionary<RoleData, int>)lives)
             {
-                ActorData actor = combatData.m_CombatActorDatas[life.Key];
+                ActorData actor = combatData.m_CombatActorDatas[life.Key.heroID];
                 actor._HP = actor._MaxHP * life.Value / YuanzhengMG.FullHp;
-                CombatSystem.Ins.BroadcastEvent(CombatEvent.UI_Show_Hud, life.Key, (float)actor._HP / actor._MaxHP);
+                CombatSystem.Ins.BroadcastEvent(CombatEvent.UI_Show_Hud, life.Key.heroID, (float)actor._HP / actor._MaxHP);
             }
         }
         SceneManager.Ins.EnterNextRoom();

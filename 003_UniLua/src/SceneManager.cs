@@ -8,6 +8,8 @@ public class SceneManager : MonoBehaviour
 {
     // Monsters' uids start here, above any hero's id.
     private const int c_MonsterUidBase = 100000;
+    // A hero's uid taken in the combat moves on by this, as the guild helper's heroes are kept apart (LevelLogic).
+    private const int c_TakenUidStep = 9000;
 
     static SceneManager _ins = null;
     // Found by its object's name, as CombatSystem is; null outside a level.
@@ -68,8 +70,13 @@ public class SceneManager : MonoBehaviour
     }
 
     // The actor's data (its ActorAttribute row at its level), object and AI; heroes stand left, enemies right.
+    // Its uid is its hero's id, moved on while taken (the same hero on both sides); the role keeps it.
     public void CreateActor(RoleData role, int team, bool isHero)
     {
+        while (Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas.ContainsKey(role.heroID))
+        {
+            role.heroID += c_TakenUidStep;
+        }
         ActorData data = new ActorData(role);
         data._Team = team;
         ActorAttributeConfig attribute = Singleton<ConfigMG>.Ins.m_ActorAttributeTable.GetConfig()[role._ConfigId];

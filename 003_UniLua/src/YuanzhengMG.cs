@@ -87,21 +87,21 @@ public class YuanzhengMG : Singleton<YuanzhengMG>
     }
 
     /// <summary>
-    /// The level's heroes enter with the life they kept (LevelKeyType.KeyType_HeroHp: hero id to thousandths),
+    /// The level's heroes enter with the life they kept (LevelKeyType.KeyType_HeroHp: hero to thousandths),
     /// the player's from its record and, withEnemy, the enemy team's from theirs.
     /// </summary>
     public void setRoleDataHp(Dictionary<int, object> oneLevelData, bool withEnemy)
     {
-        Dictionary<int, int> hp = new Dictionary<int, int>();
+        Dictionary<RoleData, int> hp = new Dictionary<RoleData, int>();
         foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData])
         {
-            hp[role.heroID] = getHeroHpById(role._ConfigId);
+            hp[role] = getHeroHpById(role._ConfigId);
         }
         if (withEnemy)
         {
             foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_EnemyTeamData])
             {
-                hp[role.heroID] = getEnemyHeroHpById(role._ConfigId);
+                hp[role] = getEnemyHeroHpById(role._ConfigId);
             }
         }
         oneLevelData[(int)LevelKeyType.KeyType_HeroHp] = hp;
@@ -112,17 +112,17 @@ public class YuanzhengMG : Singleton<YuanzhengMG>
     /// </summary>
     public void InitTeamData(Dictionary<int, object> oneLevelData)
     {
-        Dictionary<int, int> hp = (Dictionary<int, int>)oneLevelData[(int)LevelKeyType.KeyType_HeroHp];
+        Dictionary<RoleData, int> hp = (Dictionary<RoleData, int>)oneLevelData[(int)LevelKeyType.KeyType_HeroHp];
         List<RoleData> alive = new List<RoleData>();
         foreach (RoleData role in (RoleData[])oneLevelData[(int)DataRpyType.RT_SelfTeamData])
         {
-            if (hp[role.heroID] > 0)
+            if (hp[role] > 0)
             {
                 alive.Add(role);
             }
             else
             {
-                hp.Remove(role.heroID);
+                hp.Remove(role);
             }
         }
         oneLevelData[(int)DataRpyType.RT_SelfTeamData] = alive.ToArray();

@@ -206,7 +206,7 @@ public class FriendTests
     }
 
     // From the friend screen (a duel voucher in the bag) Bob's challenge button, Bob's team as the challenge's
-    // preparation leaves it, then the duel's start (LevelLogic): my hero at level mine against Bob's at his;
+    // preparation leaves it, then the duel's start (LevelLogic): my ZS at level mine against Bob's ZS at his;
     // the result's reply is queued. The result requests sent are returned as the fight ends.
     private static List<FriendPvPResult_Request> Duel(int mine, int his, int code, string rewards, float time = 0)
     {
@@ -216,7 +216,7 @@ public class FriendTests
         PlayerData bob = new PlayerData();
         bob.PlayerId = 2002;
         bob.PlayerName = "Bob";
-        bob.choosedRole.Add(Hero(100100002, his));
+        bob.choosedRole.Add(Hero(100100001, his));
         Singleton<DataCenter>.Ins.m_FriendData.m_ChallengePlayer = bob;
         // My hero is one of the player's own, in the team the team screen leaves.
         RoleData me = Hero(100100001, mine);

@@ -343,20 +343,20 @@ public class ModeTests
     // J22: an open floor's tap asks its opponent (the tower info's, by floor) for his team, and the team screen shows the
     // expedition's team (the player's heroes, the fallen FS left out) and both sides' capacity; a tap in the list takes a
     // hero out or puts it back (not the fallen), an empty team is refused, and start sends every hero's attributes, whose
-    // answer begins the floor's level.
+    // answer begins the floor's level: my ZS and his each with the life it kept (400 of 600, 500 of 700).
     [Fact]
     public void ExpeditionTeamScreenEditsTheTeam()
     {
         ToMainSceneWithHeroes("{\"list\": [{\"toweridx\": 130019000}]}", "");
         Reply("CP_TOWER_LOAD_EXPEDITION", "ExpeditionTowerInfo", "{\"curr_toweridx\": 130019001, \"enemy_player_list\": [2001, 2002], "
-            + "\"my_hero_state\": [{\"heroid\": 100100002}]}");
+            + "\"my_hero_state\": [{\"heroid\": 100100002}, {\"heroid\": 100100001, \"hp\": 400}], \"enemy_hero_state\": [{\"heroid\": 100100001, \"hp\": 500}]}");
         Tap(Play.kMainScene + "Yuanzheng", 5);
         List<byte[]> sent = new List<byte[]>();
         EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_TEAM_HEROS, e => sent.Add((byte[])EventData.Third(e)));
         EventMG.ProtocolEvent.AddFunc(Net.NetProtocol.CP_FTCAP_HEROS, e => sent.Add((byte[])EventData.Third(e)));
         Tap(kYuanzheng + "LevelNode/Node 3");
         Assert.Empty(sent);
-        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 5}]}");
+        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100001, \"herolv\": 5}]}");
         Tap(kYuanzheng + "LevelNode/Node 2", 5);
         Assert.Equal(2002, sent.Single().Deserialize<RoleUid_Request>().uid);
 
@@ -366,7 +366,7 @@ public class ModeTests
         Assert.True(Shown(kListSlot + "2/GrayTexture"));
         Assert.Equal(mine[100100001].fightingCapacity.ToString(), Text(kQueue + "FCLabel"));
         Assert.Equal(Singleton<DataCenter>.Ins.enemyPlayer.choosedRole[0].fightingCapacity.ToString(), Text(kQueue + "EnemyCapacityLabel"));
-        Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+        Assert.Equal("ActorName_ZS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
 
         Tap(kListSlot + "1", 20);
         Tap(kListSlot + "2");
@@ -385,6 +385,7 @@ public class ModeTests
         RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
         Assert.Equal(130019001, Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.ID);
         Assert.Equal(new[] { 100100001 }, Singleton<DataCenter>.Ins.m_CombatData.m_PlayerActorIds);
+        Assert.Equal(new[] { 240, 350 }, Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas.Values.Select(a => a._HP));
     }
 
     // J18: the challenged friend's team (CP_TEAM_HEROS as the friend's battle) makes him the opponent on the team screen,
@@ -401,7 +402,7 @@ public class ModeTests
         Assert.Equal("3", Text(kQueue + "FriendChallangeVoucherNode/Label"));
         Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
 
-        // My FS out (an actor's id is its hero's: one FS a level), then start: the duel's level, my ZS against his FS.
+        // My FS out, then start: the duel's level, my ZS against his FS.
         Tap(kListSlot + "2");
         Reply("CP_FTCAP_HEROS", "", "");
         Tap(kQueue + "StartBtn");
