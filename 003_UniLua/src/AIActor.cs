@@ -1,4 +1,6 @@
-// AI角色: an actor's AI: its states, its target and its AI row (the AIID of its ActorCommon row).
+/// <summary>
+/// An actor's AI: its states, its target and its AI row (the AIID of its ActorCommon row).
+/// </summary>
 public class AIActor
 {
     public int UID;

@@ -1,4 +1,6 @@
-// AI状态: one state of an actor's AI; the state machine runs Enter when it comes in, Execute each frame, Exit when it goes.
+/// <summary>
+/// One state of an actor's AI; the state machine runs Enter when it comes in, Execute each frame, Exit when it goes.
+/// </summary>
 public class AIActorState
 {
     public AIActor Actor;

@@ -1,4 +1,6 @@
-// 计数器类型: what a MonsterGlobalCounter counts: seconds (Points in ms), or (any other type) its own turns.
+/// <summary>
+/// What a MonsterGlobalCounter counts: seconds (Points in ms), or (any other type) its own turns.
+/// </summary>
 public enum AICounterType
 {
     TimeCountDown,

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// AI管理: the combat's AIs by actor uid, run each frame; their decisions go to the actors (CombatSystem) and their
-// casts to the level's logic.
+/// <summary>
+/// The combat's AIs by actor uid, run each frame; their decisions go to the actors (CombatSystem) and their
+/// casts to the level's logic.
+/// </summary>
 public class AIMG
 {
     public static Dictionary<int, AIActor> ListOfAI = new Dictionary<int, AIActor>();

@@ -1,5 +1,7 @@
-// 怪物AI: a monster (or an enemy hero) fights whoever is nearest in its DefenseRange, or whoever hits it; its
-// AI row adds the global states of its own skills, born dialogue, counter and Lua conditions.
+/// <summary>
+/// A monster (or an enemy hero) fights whoever is nearest in its DefenseRange, or whoever hits it; its
+/// AI row adds the global states of its own skills, born dialogue, counter and Lua conditions.
+/// </summary>
 public class AIMonster : AIActor
 {
     public AIMonster(int uid, bool isenable)

@@ -1,4 +1,6 @@
-// 活动公告数据: DataCenter keeps one.
+/// <summary>
+/// DataCenter keeps one.
+/// </summary>
 public class ActivityNoticeDatas
 {
 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// 战斗角色数据: a hero as it enters combat, keyed by its uid in CombatData.m_CombatActorDatas.
+/// <summary>
+/// A hero as it enters combat, keyed by its uid in CombatData.m_CombatActorDatas.
+/// </summary>
 public class ActorData
 {
     public RoleData _OriginDatas;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 待机: the actor stands; once IdleDuration has gone by it looks for a target again.
+/// <summary>
+/// The actor stands; once IdleDuration has gone by it looks for a target again.
+/// </summary>
 public class ActorIdle : AIActorState
 {
     public float IdleDuration;

@@ -1,7 +1,9 @@
 using UnityEngine;
 
-// 战斗角色: an actor's object in the combat: it stands, walks, goes to its target's attack place and attacks
-// (its default attack, every AttackInterval ms) as its AI tells it; a tap on it goes to the touch input.
+/// <summary>
+/// An actor's object in the combat: it stands, walks, goes to its target's attack place and attacks
+/// (its default attack, every AttackInterval ms) as its AI tells it; a tap on it goes to the touch input.
+/// </summary>
 public class ActorInstance : iCombatInstance
 {
     // The half width every actor takes in an attack place's distance.

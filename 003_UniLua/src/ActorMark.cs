@@ -1,4 +1,6 @@
-// 角色标记: whether an actor is one of the team's major heroes (not a summon or a hired helper).
+/// <summary>
+/// Whether an actor is one of the team's major heroes (not a summon or a hired helper).
+/// </summary>
 public class ActorMark
 {
     private bool m_Major = true;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 角色状态: the states (ActorStateType) an actor is in now.
+/// <summary>
+/// The states (ActorStateType) an actor is in now.
+/// </summary>
 public class ActorState
 {
     private List<ActorStateType> m_States = new List<ActorStateType>();

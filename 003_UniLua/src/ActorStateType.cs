@@ -1,4 +1,6 @@
-// 角色状态类型
+/// <summary>
+/// 角色状态类型
+/// </summary>
 public enum ActorStateType
 {
     Dead,

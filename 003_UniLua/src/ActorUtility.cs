@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 战斗角色工具
+/// <summary>
+/// 战斗角色工具
+/// </summary>
 public static class ActorUtility
 {
     // An actor is alive while it is in the combat and not dead.

@@ -1,4 +1,6 @@
-// 动画颜色状态: the shading an animator's model is drawn with.
+/// <summary>
+/// The shading an animator's model is drawn with.
+/// </summary>
 public enum AnimColorState
 {
     NormalDiffuse

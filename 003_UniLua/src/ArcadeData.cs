@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 街机数据: the arcade's line-up.
+/// <summary>
+/// The arcade's line-up.
+/// </summary>
 public class ArcadeData
 {
     public bool isInArcade;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 街机关卡列表: the floors from the current one on, one a child of the grid, each named by its level.
+/// <summary>
+/// The floors from the current one on, one a child of the grid, each named by its level.
+/// </summary>
 public class ArcadeLevelGridViewLogic : MonoBehaviour
 {
     public UIGrid Grid;

@@ -1,8 +1,10 @@
 using Cmd;
 using ProtoBuf;
 
-// 街机: holds the arcade's data, its rank list and a run's reward; each request registers its reply's
-// handler, which removes itself, so one request gets one handling.
+/// <summary>
+/// Holds the arcade's data, its rank list and a run's reward; each request registers its reply's
+/// handler, which removes itself, so one request gets one handling.
+/// </summary>
 public class ArcadeMG : Singleton<ArcadeMG>
 {
     public ArcadeData m_ArcadeData = new ArcadeData();

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 竞技场: the arena's teams, one line-up a round: the player's chosen heroes against the opponent's.
+/// <summary>
+/// The arena's teams, one line-up a round: the player's chosen heroes against the opponent's.
+/// </summary>
 public class ArenaMG : Singleton<ArenaMG>
 {
     public List<List<RoleData>> m_SelfTeam = new List<List<RoleData>>();

@@ -1,4 +1,6 @@
-// 属性加成: flat and percentage changes, indexed by attribute id (an id from 100 up is a percentage on id % 100).
+/// <summary>
+/// Flat and percentage changes, indexed by attribute id (an id from 100 up is a percentage on id % 100).
+/// </summary>
 public class AttributeData
 {
     public int[] _PropertiesChangeByValue = new int[100];

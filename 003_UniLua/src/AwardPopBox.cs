@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 奖励弹框: shows the award controller's items until closed.
+/// <summary>
+/// Shows the award controller's items until closed.
+/// </summary>
 public class AwardPopBox : MonoBehaviour
 {
     public GameObject CloseBtn;

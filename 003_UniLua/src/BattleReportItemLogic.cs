@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 战报条目: one report row, its time and what happened.
+/// <summary>
+/// One report row, its time and what happened.
+/// </summary>
 public class BattleReportItemLogic : MonoBehaviour
 {
     public UILabel TimeLabel;

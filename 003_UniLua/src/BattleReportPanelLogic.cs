@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 战报界面: the battle report list's parts; a report panel fills the list from its own data.
+/// <summary>
+/// The battle report list's parts; a report panel fills the list from its own data.
+/// </summary>
 public class BattleReportPanelLogic : MonoBehaviour
 {
     public GameObject BackBtn;

@@ -1,4 +1,6 @@
-// 屠魔数据: DataCenter keeps one.
+/// <summary>
+/// DataCenter keeps one.
+/// </summary>
 public class BraveMazeData
 {
 }

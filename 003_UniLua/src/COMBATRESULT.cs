@@ -1,4 +1,6 @@
-// 战斗结果: how a fight stands; the number is what the result requests carry.
+/// <summary>
+/// How a fight stands; the number is what the result requests carry.
+/// </summary>
 public enum COMBATRESULT
 {
     None,

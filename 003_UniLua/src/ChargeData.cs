@@ -1,4 +1,6 @@
-// 充值项: an entry of DataCenter's charge list.
+/// <summary>
+/// An entry of DataCenter's charge list.
+/// </summary>
 public class ChargeData
 {
 }

@@ -1,4 +1,6 @@
-// 首充项: an entry of DataCenter's first-charge list.
+/// <summary>
+/// An entry of DataCenter's first-charge list.
+/// </summary>
 public class ChargeFirstData
 {
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 聊天数据: the chat messages received, all channels in one record.
+/// <summary>
+/// The chat messages received, all channels in one record.
+/// </summary>
 public class ChatMsgData
 {
     public List<ChatMsgItem> ChatMsgRecord;

@@ -1,4 +1,6 @@
-// 聊天消息: one message of the chat record; ChannelType is a TalkLocalType value.
+/// <summary>
+/// One message of the chat record; ChannelType is a TalkLocalType value.
+/// </summary>
 public class ChatMsgItem
 {
     public int ChannelType;

@@ -1,4 +1,6 @@
-// 聊天文字类型: what a piece of chat text is, which picks its colour.
+/// <summary>
+/// What a piece of chat text is, which picks its colour.
+/// </summary>
 public enum ChatRoomTextType
 {
     MyName,

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 道具格子: a tappable cell that shows one item.
+/// <summary>
+/// A tappable cell that shows one item.
+/// </summary>
 public class ClickableSlotLogic : MonoBehaviour
 {
     // Key of the item in PlayerData.m_ItemDatas.

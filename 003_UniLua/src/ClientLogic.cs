@@ -1,7 +1,9 @@
 using UnityEngine;
 
-// 客户端战斗逻辑: the level's logic side; each event goes to every logic component (iCombatLogic) of the scene,
-// as each mode's logic makes its own object.
+/// <summary>
+/// The level's logic side; each event goes to every logic component (iCombatLogic) of the scene,
+/// as each mode's logic makes its own object.
+/// </summary>
 public class ClientLogic : MonoBehaviour
 {
     static ClientLogic _ins = null;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 竞技场数据: DataCenter creates it at initialize; the opponent chosen, and each opponent's challenge data by id.
+/// <summary>
+/// DataCenter creates it at initialize; the opponent chosen, and each opponent's challenge data by id.
+/// </summary>
 public class ColiseumData
 {
     public int currentTargetId;

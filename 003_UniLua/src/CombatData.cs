@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 战斗数据: PlayerData.initialize creates it and DataCenter shares it; combat actors by hero id.
+/// <summary>
+/// PlayerData.initialize creates it and DataCenter shares it; combat actors by hero id.
+/// </summary>
 public class CombatData
 {
     // The level fought, its mode, and the uids of the player's own heroes in it.

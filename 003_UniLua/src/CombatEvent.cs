@@ -1,4 +1,6 @@
-// 战斗事件: what the combat and the level's logic tell each other.
+/// <summary>
+/// What the combat and the level's logic tell each other.
+/// </summary>
 public enum CombatEvent
 {
     Level_Active_Trigger,

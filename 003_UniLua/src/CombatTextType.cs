@@ -1,4 +1,6 @@
-// 战斗文字: what a text over an actor tells: life lost, life won, or words the actor says.
+/// <summary>
+/// What a text over an actor tells: life lost, life won, or words the actor says.
+/// </summary>
 public enum CombatTextType
 {
     Damage,

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 战斗文字: a text over an actor: red for life lost, green for life won, white for words; it fades in a second.
+/// <summary>
+/// A text over an actor: red for life lost, green for life won, white for words; it fades in a second.
+/// </summary>
 public class CombatTextUIScript : MonoBehaviour
 {
     public UILabel TextLabel;

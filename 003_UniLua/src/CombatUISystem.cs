@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// 战斗界面: the combat's screens: the level's bar (LevelInfoPanelScript), each actor's blood bar and texts over
-// it, the way on when a room is cleared, and the result screens.
+/// <summary>
+/// The combat's screens: the level's bar (LevelInfoPanelScript), each actor's blood bar and texts over
+/// it, the way on when a room is cleared, and the result screens.
+/// </summary>
 public class CombatUISystem : iCombatMG
 {
     private LevelInfoPanelScript m_LevelInfo;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 骨骼动画管理: makes skeletal animators.
+/// <summary>
+/// Makes skeletal animators.
+/// </summary>
 public class DBAnimationMG
 {
     private static DBAnimationMG s_Instance;

@@ -1,4 +1,6 @@
-// 掉落触发: who picks a dropped item up by touching it (the MonsterDrop row's TriggerType).
+/// <summary>
+/// Who picks a dropped item up by touching it (the MonsterDrop row's TriggerType).
+/// </summary>
 public enum DropItemTrigger
 {
     DIT_HeroTouch = 1,

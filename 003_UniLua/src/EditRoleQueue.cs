@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 出战队伍: the team screen a mode's fight opens; its start button hands on to the mode's callback.
+/// <summary>
+/// The team screen a mode's fight opens; its start button hands on to the mode's callback.
+/// </summary>
 public class EditRoleQueue : MonoBehaviour
 {
     public GameObject StartBtn;

@@ -1,4 +1,6 @@
-// 任务条件逻辑: a quest's logic.
+/// <summary>
+/// A quest's logic.
+/// </summary>
 public class EventLogic
 {
 }

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 好友挑战冷却: counts the friend challenge cooldown down in seconds.
+/// <summary>
+/// Counts the friend challenge cooldown down in seconds.
+/// </summary>
 public class FriendCD : BaseMonoMG<FriendCD>
 {
     public float FriendChallangeCD;

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-// 好友切磋: the friend duel's two teams as the level starts with them; each death takes a hero off its side. The
-// duel is won when the friend's heroes are all dead, lost when the player's are or its time is up.
+/// <summary>
+/// The friend duel's two teams as the level starts with them; each death takes a hero off its side. The
+/// duel is won when the friend's heroes are all dead, lost when the player's are or its time is up.
+/// </summary>
 public class FriendMG : Singleton<FriendMG>
 {
     private List<RoleData> m_SelfTeam = new List<RoleData>();

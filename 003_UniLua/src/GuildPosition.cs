@@ -1,4 +1,6 @@
-// 公会职位: the guildpost values (as EGuildPost numbers them from 1).
+/// <summary>
+/// The guildpost values (as EGuildPost numbers them from 1).
+/// </summary>
 public enum GuildPosition
 {
     Fighting_Member = 1,

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 场景图片: an atlas image standing in the level's scene (a dropped item), size pixels wide and high.
+/// <summary>
+/// An atlas image standing in the level's scene (a dropped item), size pixels wide and high.
+/// </summary>
 public class ImageRenderElement : MonoBehaviour
 {
     public void CreateFromAtlas(string atlasName, string iconName, Vector3 localPos, int size)

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 道具信息: the pop-up that shows an item's name and description with up to two buttons.
+/// <summary>
+/// The pop-up that shows an item's name and description with up to two buttons.
+/// </summary>
 public class ItemStaticInfoScript : MonoBehaviour
 {
     public UILabel NameLabel;

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// 关卡地图: the floor nodes of a level map, "Node 1" first.
+/// <summary>
+/// The floor nodes of a level map, "Node 1" first.
+/// </summary>
 public class LevelFloorLogic : MonoBehaviour
 {
     // Config id of the expedition's first floor (floor n is this plus n - 1).

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 关卡失败: the lost level's screen; OK leaves the level.
+/// <summary>
+/// The lost level's screen; OK leaves the level.
+/// </summary>
 public class LevelLosePanelLogic : MonoBehaviour
 {
     public GameObject OkBtn;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 关卡: the level being played. The level's scene holds it, so Ins is null outside a level.
+/// <summary>
+/// The level being played. The level's scene holds it, so Ins is null outside a level.
+/// </summary>
 public class LevelMG : MonoBehaviour
 {
     public static LevelMG Ins;

@@ -1,7 +1,9 @@
 using UnityEngine;
 
-// 关卡节点: one floor node on a level map: its level's stars, or its lock; a tap on an open one chooses the level
-// (in the expedition, prepares its fight).
+/// <summary>
+/// One floor node on a level map: its level's stars, or its lock; a tap on an open one chooses the level
+/// (in the expedition, prepares its fight).
+/// </summary>
 public class LevelNodeLogic : MonoBehaviour
 {
     // Level config id of the floor this node stands for.

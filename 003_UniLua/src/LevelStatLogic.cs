@@ -1,8 +1,10 @@
 using Cmd;
 using Net;
 
-// 关卡进程: the normal level's course: the AI's casts go to the offline server, kills are counted, a cleared
-// room shows the way on (the last one ends the level) and the way on brings the next room.
+/// <summary>
+/// The normal level's course: the AI's casts go to the offline server, kills are counted, a cleared
+/// room shows the way on (the last one ends the level) and the way on brings the next room.
+/// </summary>
 public class LevelStatLogic : iCombatLogic
 {
     public CombatData _combatData;

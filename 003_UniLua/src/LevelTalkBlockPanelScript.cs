@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 关卡对话: the story's words over the level; the speed button closes it at once.
+/// <summary>
+/// The story's words over the level; the speed button closes it at once.
+/// </summary>
 public class LevelTalkBlockPanelScript : MonoBehaviour
 {
     public void ForceClose()

@@ -1,7 +1,9 @@
 using UnityEngine;
 
-// 关卡倒计时: the seconds an actor of the level has left (a guarded one: the level fails at 0); with
-// isDisableOnDie the count stops when that actor dies.
+/// <summary>
+/// The seconds an actor of the level has left (a guarded one: the level fails at 0); with
+/// isDisableOnDie the count stops when that actor dies.
+/// </summary>
 public class LevelTimeCountDownLogic : MonoBehaviour
 {
     public UILabel TimeLabel;

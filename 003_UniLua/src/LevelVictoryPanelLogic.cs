@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 关卡胜利: the won level's screen: its stars, gold and the rewards the server gave; OK leaves the level.
+/// <summary>
+/// The won level's screen: its stars, gold and the rewards the server gave; OK leaves the level.
+/// </summary>
 public class LevelVictoryPanelLogic : MonoBehaviour
 {
     public UILabel StarLabel;

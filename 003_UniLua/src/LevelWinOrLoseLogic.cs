@@ -2,9 +2,11 @@ using Cmd;
 using Net;
 using UnityEngine;
 
-// 关卡胜负: the normal level's end: its last monster dead wins, its last hero dead loses; the result goes to the
-// server (CP_TOWER_RESULT; an arcade floor's and the world boss's through their managers), whose answer (the
-// rewards) brings the result screen; leaving goes back to the menu.
+/// <summary>
+/// The normal level's end: its last monster dead wins, its last hero dead loses; the result goes to the
+/// server (CP_TOWER_RESULT; an arcade floor's and the world boss's through their managers), whose answer (the
+/// rewards) brings the result screen; leaving goes back to the menu.
+/// </summary>
 public class LevelWinOrLoseLogic : iCombatLogic
 {
     // The Sound row of the failure's music.

@@ -1,4 +1,6 @@
-// 逻辑服信息: the chosen game server.
+/// <summary>
+/// The chosen game server.
+/// </summary>
 public class LogicSrvInfo
 {
     public int logicServId;

@@ -1,4 +1,6 @@
-// 登录信息: the logged-in account's id and role name.
+/// <summary>
+/// The logged-in account's id and role name.
+/// </summary>
 public class LoginInfo
 {
     public int u_id;

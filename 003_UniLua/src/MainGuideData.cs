@@ -1,4 +1,6 @@
-// 新手引导数据: DataCenter keeps one.
+/// <summary>
+/// DataCenter keeps one.
+/// </summary>
 public class MainGuideData
 {
 }

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 主界面: the main scene's root script the role screen keeps a reference to; it shows the role's name.
+/// <summary>
+/// The main scene's root script the role screen keeps a reference to; it shows the role's name.
+/// </summary>
 public class MainSceneUiScript : MonoBehaviour
 {
     public UILabel RoleName;

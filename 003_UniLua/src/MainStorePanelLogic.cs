@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 商店主界面: opens the store of the system that asked for it.
+/// <summary>
+/// Opens the store of the system that asked for it.
+/// </summary>
 public class MainStorePanelLogic : MonoBehaviour
 {
     // Each store opens on its first category (HeroDebris, the one every caller passes).

@@ -1,4 +1,6 @@
-// 佣兵头像数据: an entry of DataCenter's hero icon list.
+/// <summary>
+/// An entry of DataCenter's hero icon list.
+/// </summary>
 public class MercenaryHeadData
 {
 }

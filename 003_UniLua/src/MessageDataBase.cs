@@ -1,4 +1,6 @@
-// 提示信息: the message boxes' texts, by their id (the Localization key the alert shows).
+/// <summary>
+/// The message boxes' texts, by their id (the Localization key the alert shows).
+/// </summary>
 public class MessageDataBase
 {
     public enum MessageID

@@ -1,5 +1,7 @@
-// 怪物攻击: the monster fights its target until it dies; with StartRule 2 or 3 its StartAction is cast as the
-// fight starts and ends (MonsterGlobalAttackStartEnd).
+/// <summary>
+/// The monster fights its target until it dies; with StartRule 2 or 3 its StartAction is cast as the
+/// fight starts and ends (MonsterGlobalAttackStartEnd).
+/// </summary>
 public class MonsterAttackTarget : AIActorState
 {
     private MonsterGlobalAttackStartEnd m_StartEnd;

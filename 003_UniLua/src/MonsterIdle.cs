@@ -1,4 +1,6 @@
-// 怪物待机: a standing monster looks for a target once its idle time is over.
+/// <summary>
+/// A standing monster looks for a target once its idle time is over.
+/// </summary>
 public class MonsterIdle : ActorIdle
 {
     public override void Execute()

@@ -1,4 +1,6 @@
-// 怪物仇恨: the monster takes the nearest enemy in its DefenseRange, else it stands for a second.
+/// <summary>
+/// The monster takes the nearest enemy in its DefenseRange, else it stands for a second.
+/// </summary>
 public class MonsterRefreshHatred : AIActorState
 {
     public override void Enter()

@@ -1,4 +1,6 @@
-// 新活动: ConfigMG keeps one.
+/// <summary>
+/// ConfigMG keeps one.
+/// </summary>
 public class NewActivityMG
 {
 }

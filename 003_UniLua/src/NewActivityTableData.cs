@@ -1,4 +1,6 @@
-// 新活动表数据: ConfigMG keeps one.
+/// <summary>
+/// ConfigMG keeps one.
+/// </summary>
 public class NewActivityTableData
 {
 }

@@ -1,4 +1,6 @@
-// 新手试练数据: DataCenter keeps one.
+/// <summary>
+/// DataCenter keeps one.
+/// </summary>
 public class NewbieTrainingLogicData
 {
 }

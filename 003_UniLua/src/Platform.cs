@@ -1,4 +1,6 @@
-// 平台: the namespace AchievementData.cs imports; none of its types is used.
+/// <summary>
+/// The namespace AchievementData.cs imports; none of its types is used.
+/// </summary>
 namespace Platform
 {
 }

@@ -1,7 +1,9 @@
 using UnityEngine;
 
-// 角色创建: builds an actor's object under a parent: the animator of its look (the AvatarEquipment row of the
-// avatar it wears, else of its star's ActorAdvanced row, else its ActorCommon default) and its combat instance.
+/// <summary>
+/// Builds an actor's object under a parent: the animator of its look (the AvatarEquipment row of the
+/// avatar it wears, else of its star's ActorAdvanced row, else its ActorCommon default) and its combat instance.
+/// </summary>
 public class PlayerCreator
 {
     public virtual iCombatInstance CreateIns(RoleData role, Transform parent)

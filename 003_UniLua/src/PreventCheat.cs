@@ -1,4 +1,6 @@
-// 防作弊: what the client watches against cheating in a level: the level entered now, from its start.
+/// <summary>
+/// What the client watches against cheating in a level: the level entered now, from its start.
+/// </summary>
 public class PreventCheat : Singleton<PreventCheat>
 {
     public void Reset()

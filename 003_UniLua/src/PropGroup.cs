@@ -1,4 +1,6 @@
-// 属性组: indexes of an actor's percentage property changes.
+/// <summary>
+/// Indexes of an actor's percentage property changes.
+/// </summary>
 public enum PropGroup
 {
     DamageResistancePercent,

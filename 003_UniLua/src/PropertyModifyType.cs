@@ -1,4 +1,6 @@
-// 属性修改类型: indexes of an actor's total property values; a script asks for one by its number.
+/// <summary>
+/// Indexes of an actor's total property values; a script asks for one by its number.
+/// </summary>
 public enum PropertyModifyType
 {
     Flame,

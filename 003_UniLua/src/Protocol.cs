@@ -1,4 +1,6 @@
-// 协议: the namespace CombatSystem.cs imports; none of its types is used.
+/// <summary>
+/// The namespace CombatSystem.cs imports; none of its types is used.
+/// </summary>
 namespace Protocol
 {
 }

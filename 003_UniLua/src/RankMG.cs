@@ -1,4 +1,6 @@
-// 排行榜: ConfigMG keeps one.
+/// <summary>
+/// ConfigMG keeps one.
+/// </summary>
 public class RankMG
 {
 }

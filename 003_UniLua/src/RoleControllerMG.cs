@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// 角色控制: the player's hand on the heroes: a tap on a hero chooses it, a tap on an enemy sends the chosen hero
-// after it; the level turns the control off and on.
+/// <summary>
+/// The player's hand on the heroes: a tap on a hero chooses it, a tap on an enemy sends the chosen hero
+/// after it; the level turns the control off and on.
+/// </summary>
 public class RoleControllerMG : iCombatMG
 {
     private List<iCombatInstance> m_Roles = new List<iCombatInstance>();

@@ -1,4 +1,6 @@
-// 英雄数据: one hero of a player.
+/// <summary>
+/// One hero of a player.
+/// </summary>
 public class RoleData
 {
     public int heroID;

@@ -2,7 +2,9 @@ using System;
 using Cmd;
 using ProtoBuf;
 
-// 英雄数据工具: what the design tables say of a hero; the callers then set what the server says of it.
+/// <summary>
+/// What the design tables say of a hero; the callers then set what the server says of it.
+/// </summary>
 public static class RoleDataMG
 {
     // The ActorAdvanced row of the actor at that star: 100800000 + (the part of the id above 100109000 + the part

@@ -1,4 +1,6 @@
-// 英雄技能数据: one active skill of a hero (a SkillMain id), with the icon and text of its sub skill's ActiveSkill row.
+/// <summary>
+/// One active skill of a hero (a SkillMain id), with the icon and text of its sub skill's ActiveSkill row.
+/// </summary>
 public class RoleSkillData
 {
     public int SkillId;

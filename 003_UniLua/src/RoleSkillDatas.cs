@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 英雄技能数据: a hero's talent skills by skill id.
+/// <summary>
+/// A hero's talent skills by skill id.
+/// </summary>
 public class RoleSkillDatas
 {
     private Dictionary<int, RoleTalentSkillData> m_TalentSkills = new Dictionary<int, RoleTalentSkillData>();

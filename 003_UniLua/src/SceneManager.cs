@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-// 关卡场景: the level's scene: the actors' root, the rooms of monsters (the Level row's Monsters: rooms split by
-// ';', a room's ActorCommon ids by ','), and each frame the AIs and the fight's time.
+/// <summary>
+/// The level's scene: the actors' root, the rooms of monsters (the Level row's Monsters: rooms split by
+/// ';', a room's ActorCommon ids by ','), and each frame the AIs and the fight's time.
+/// </summary>
 public class SceneManager : MonoBehaviour
 {
     // Monsters' uids start here, above any hero's id.

@@ -1,4 +1,6 @@
-// 商店英雄: an entry of DataCenter's shop hero list.
+/// <summary>
+/// An entry of DataCenter's shop hero list.
+/// </summary>
 public class ShopHeroData
 {
     public HeroShopConfig heroShopConfig;

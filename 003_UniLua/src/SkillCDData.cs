@@ -1,4 +1,6 @@
-// 技能冷却: one active skill of a combat actor: its cooldown, the wait before its first cast, when it was cast last.
+/// <summary>
+/// One active skill of a combat actor: its cooldown, the wait before its first cast, when it was cast last.
+/// </summary>
 public class SkillCDData
 {
     public int SkillId;

@@ -4,10 +4,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 
-/*
- * 技能脚本与C#之间的数据转换: 技能回应和目标转成Lua表(HybridDictionary), 再从Lua表读回
- * */
-
+/// <summary>
+/// 技能脚本与C#之间的数据转换: 技能回应和目标转成Lua表(HybridDictionary), 再从Lua表读回
+/// </summary>
 public static class SkillInterfaceForLua
 {
     // No skill script calls a C# function of this library yet: it opens empty.

@@ -1,4 +1,6 @@
-// 技能逻辑: what the combat asks of a skill before it is cast.
+/// <summary>
+/// What the combat asks of a skill before it is cast.
+/// </summary>
 public static class SkillLogic
 {
     // The actor's default attack flies to its target (its NormalAttack row has a fly effect).

@@ -1,4 +1,6 @@
-// 服务器列表项: one server of a page in the server list.
+/// <summary>
+/// One server of a page in the server list.
+/// </summary>
 public class SrvUiItem
 {
     public int position;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 服务器列表页: the servers of one page (20 a page).
+/// <summary>
+/// The servers of one page (20 a page).
+/// </summary>
 public class SrvUiUtems
 {
     public List<SrvUiItem> SrvUiUtemList = new List<SrvUiItem>();

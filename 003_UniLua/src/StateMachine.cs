@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 状态机: an actor's current AI state and its global states, which run beside it.
+/// <summary>
+/// An actor's current AI state and its global states, which run beside it.
+/// </summary>
 public class StateMachine
 {
     private AIActor m_Owner;

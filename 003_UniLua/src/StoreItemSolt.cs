@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 公会商店格子: one goods slot of the guild store (its item shows beside it); a tap selects its column and buys one.
+/// <summary>
+/// One goods slot of the guild store (its item shows beside it); a tap selects its column and buys one.
+/// </summary>
 public class StoreItemSolt : MonoBehaviour
 {
     private int m_ShopID;

@@ -1,4 +1,6 @@
-// 商店类型: which store the main store panel shows.
+/// <summary>
+/// Which store the main store panel shows.
+/// </summary>
 public enum StoreMode
 {
     ArcadeStore,

@@ -1,4 +1,6 @@
-// 聊天频道
+/// <summary>
+/// 聊天频道
+/// </summary>
 public enum TalkLocalType
 {
     Talk_Local_None,

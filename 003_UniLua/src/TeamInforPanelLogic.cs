@@ -1,7 +1,9 @@
 using UnityEngine;
 using Cmd;
 
-// 阵容信息: another player's team, asked from the server when the panel is given the player.
+/// <summary>
+/// Another player's team, asked from the server when the panel is given the player.
+/// </summary>
 public class TeamInforPanelLogic : MonoBehaviour
 {
     // iTeamIndex: which of the player's teams, 0 the first; every caller asks for the first.

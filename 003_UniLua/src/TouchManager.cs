@@ -1,5 +1,7 @@
-// 触控: the margins of the screen (pixels) that the combat keeps its actors out of: the sides, the bottom and
-// the top, where the level's bars are.
+/// <summary>
+/// The margins of the screen (pixels) that the combat keeps its actors out of: the sides, the bottom and
+/// the top, where the level's bars are.
+/// </summary>
 public static class TouchManager
 {
     public static float ScreenBoundaryX = 40;

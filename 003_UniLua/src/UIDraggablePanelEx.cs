@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// 循环列表: a scroll list that reuses a few row objects for any number of data rows.
+/// <summary>
+/// A scroll list that reuses a few row objects for any number of data rows.
+/// </summary>
 public class UIDraggablePanelEx : MonoBehaviour
 {
     // Fills the row object go (pool slot iObjectIndex) with data row iDataIndex.

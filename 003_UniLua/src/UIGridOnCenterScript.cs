@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 居中: keeps a grid of m_TotalItems cells centred on its parent while enabled.
+/// <summary>
+/// Keeps a grid of m_TotalItems cells centred on its parent while enabled.
+/// </summary>
 public class UIGridOnCenterScript : MonoBehaviour
 {
     public int m_TotalItems;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 数字标签: a label whose new text fades in as it changes.
+/// <summary>
+/// A label whose new text fades in as it changes.
+/// </summary>
 public class UILabelAnimSetter : MonoBehaviour
 {
     public UILabel Label;

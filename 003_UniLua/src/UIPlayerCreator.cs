@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 界面角色创建: an actor shown on a screen (the hero of the role screen): the combat's actor on the UI layer.
+/// <summary>
+/// An actor shown on a screen (the hero of the role screen): the combat's actor on the UI layer.
+/// </summary>
 public class UIPlayerCreator : PlayerCreator
 {
     public override iCombatInstance CreateIns(RoleData role, Transform parent)

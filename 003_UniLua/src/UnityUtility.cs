@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-// 工具: helpers the screens share for finding children and filling their labels.
+/// <summary>
+/// Helpers the screens share for finding children and filling their labels.
+/// </summary>
 public static class UnityUtility
 {
     // Depth-first search under root for a descendant named name; found stays null when none is.

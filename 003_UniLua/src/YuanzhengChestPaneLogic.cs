@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 远征宝箱: the chest of a cleared expedition floor.
+/// <summary>
+/// The chest of a cleared expedition floor.
+/// </summary>
 public class YuanzhengChestPaneLogic : MonoBehaviour
 {
     public GameObject CloseBtn;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// 远征数据: the expedition's line-up and opponent.
+/// <summary>
+/// The expedition's line-up and opponent.
+/// </summary>
 public class YuanzhengData
 {
     public bool isInYuanzheng;

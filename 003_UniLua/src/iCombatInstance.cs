@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 战斗实例: an object of the combat (an actor); CombatSystem hands it the events aimed at its uid.
+/// <summary>
+/// An object of the combat (an actor); CombatSystem hands it the events aimed at its uid.
+/// </summary>
 public class iCombatInstance : MonoBehaviour
 {
     public int uid;

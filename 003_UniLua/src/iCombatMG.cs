@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// 战斗系统: a system of the combat's scene (the combat's screens, the touch input) that CombatSystem tells its events.
+/// <summary>
+/// A system of the combat's scene (the combat's screens, the touch input) that CombatSystem tells its events.
+/// </summary>
 public class iCombatMG : MonoBehaviour
 {
     // The system on the scene's object of that name, null when there is none.
