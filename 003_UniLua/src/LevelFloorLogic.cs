@@ -19,12 +19,13 @@ public class LevelFloorLogic : MonoBehaviour
         }
     }
 
-    // Gives each node its expedition floor's level config id; the expedition has normal floors only.
+    // Gives each node its expedition floor's level config id and shows its stars and lock (normal floors only).
     public void setYuanzhengDifficultType(LevelDifficultType type)
     {
         for (int i = 0; i < LevelNodeLogicList.Count; i++)
         {
             LevelNodeLogicList[i].CurrentLevelConfigId = c_YuanzhengFirstLevelId + i;
+            LevelNodeLogicList[i].Refresh();
         }
     }
 }
