@@ -263,6 +263,8 @@ public class YuanzhengPanelLogic : MonoBehaviour
 
             setLeftResetTimesLabel();
             currentTowerIdx = 1;
+            // Floor 1, where the reset starts again, opens again.
+            Singleton<DataCenter>.Ins.m_LevelData.levelInfos[130019000].isLocked = false;
         }
         else
         {

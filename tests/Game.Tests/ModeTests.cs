@@ -267,6 +267,28 @@ public class ModeTests
         Assert.Equal("210000138", Text(kAlert));
     }
 
+    // J22: the floor map shows each floor's stars and lock from the level data; a reset relocks the floors but
+    // floor 1, whose tap asks its opponent's team again.
+    [Fact]
+    public void ExpeditionResetReopensFloorOne()
+    {
+        ToMainSceneWithHeroes("{\"list\": [{\"toweridx\": 130019000, \"star\": 2}]}", "");
+        Reply("CP_TOWER_LOAD_EXPEDITION", "ExpeditionTowerInfo", "{\"curr_toweridx\": 130019001, \"reset_count\": 1}");
+        Tap(Play.kMainScene + "Yuanzheng", 5);
+        Assert.Equal("2/3", Text(kYuanzheng + "LevelNode/Node 1/StarLabel"));
+        Assert.False(Shown(kYuanzheng + "LevelNode/Node 2/LockSprite"));
+        Assert.True(Shown(kYuanzheng + "LevelNode/Node 3/LockSprite"));
+
+        Reply("CP_TOWER_RESET_EXPEDITON", "ExpeditionTowerInfo", "{\"enemy_player_list\": [3001]}");
+        Tap(kYuanzheng + "restartBtn");
+        Tap(kRoot + "MsgPanel(Clone)/OkButton", 5);
+        Assert.False(Shown(kYuanzheng + "LevelNode/Node 1/LockSprite"));
+        Assert.True(Shown(kYuanzheng + "LevelNode/Node 2/LockSprite"));
+        Reply("CP_TEAM_HEROS", "HeroList_Response", "{\"list\": [{\"herotid\": 100100002}]}");
+        Tap(kYuanzheng + "LevelNode/Node 1", 5);
+        Assert.Equal("ActorName_FS", Text(kQueue + "EnemyOutFightHerosGridLayer/HeroAvatarSlot1/HeroName"));
+    }
+
     // A store good dearer than the tokens left is refused before any request.
     [Fact]
     public void ExpeditionStoreRefusesShortTokens()
