@@ -242,6 +242,15 @@ INSERT INTO "Setting" VALUES ('EnetgyMenu', '210200003/210200001');
 INSERT INTO "Setting" VALUES ('UnlockRecruit1', '0');
 INSERT INTO "Setting" VALUES ('UnlockRecruit2', '0');
 INSERT INTO "Setting" VALUES ('UnlockRecruit3', '0');
+INSERT INTO "Setting" VALUES ('UnlockRecruit4', '100');
+INSERT INTO "Setting" VALUES ('UnlockRecruit5', '200');
+INSERT INTO "Setting" VALUES ('UnlockRecruit6', '300');
+INSERT INTO "Setting" VALUES ('UnlockRecruit7', '400');
+INSERT INTO "Setting" VALUES ('UnlockRecruit8', '500');
+INSERT INTO "Setting" VALUES ('UnlockRecruit9', '600');
+INSERT INTO "Setting" VALUES ('UnlockRecruit10', '700');
+INSERT INTO "Setting" VALUES ('UnlockRecruit11', '800');
+INSERT INTO "Setting" VALUES ('UnlockRecruit12', '900');
 INSERT INTO "Setting" VALUES ('Shuxing0', 'Attr_Life');
 
 CREATE TABLE "SkillBindEffect" ("ID" INTEGER, "EffectName" TEXT);

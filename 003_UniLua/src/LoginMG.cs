@@ -339,8 +339,8 @@ public class LoginMG : ILoginControl
         GotoMainScene();
     }
 
-    // Each hero of the reply joins the player's heroes (as a hired one does); the team starts from them. A refused reply
-    // leaves none.
+    // Each hero of the reply joins the player's heroes (as a hired one does); the team starts from them, so the hire list
+    // keeps none. A refused reply leaves none.
     private void OnTeam(object _EventData)
     {
         EventMG.ProtocolEvent.DelFunc(NetProtocol.CP_TEAM_HEROS, OnTeam);
@@ -355,6 +355,7 @@ public class LoginMG : ILoginControl
         {
             heroes.AddHireHero(RoleDataMG.GetRoleDataForHero(hero));
         }
+        heroes.mHireHeroList.Clear();
         Singleton<GlobalMG>.Ins.m_MainScene.UpdateOutFightHeroData();
     }
 }

@@ -171,6 +171,28 @@ public class HeroTests
         Assert.Equal("210100003", Text(kRoot + "MsgPanel(Clone)/Message"));
     }
 
+    // J25: the loaded heroes sit in the team only (three here): a seat tap takes its hero to the hire list, alone there;
+    // with the hire list's three open cells taken (two hires), the next tap is refused with the game's alert.
+    [Fact]
+    public void LoadedHeroesSitInTheTeamOnlyAndAFullHireListRefusesATap()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + ", " + kHero.Replace("100100001", "100100002") + ", " + kHero.Replace("100100001", "100109002") + "]}");
+        Play.EnterGame(Play.kGold + ", " + kDebris);
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+        Play.Click(kRoot + "RolePanel(Clone)/RoleSlot1");
+        Team_Response team = Sent<Team_Response>("CP_SET_TEAM");
+        Assert.Equal(new[] { 100100002, 100109002, 0 }, new[] { team.sit_1, team.sit_2, team.sit_3 });
+        Assert.Equal(new[] { kZS }, Singleton<DataCenter>.Ins.mGameRoleSystemUiData.mHireHeroList.Select(r => r.heroID));
+
+        Hire(0);
+        Hire(0);
+        Play.Click(kRoot + "RolePanel(Clone)/RoleSlot1");
+        EngineLoop.Run(2);
+        Assert.Equal("210100002", Text(kRoot + "MsgPanel(Clone)/Message"));
+    }
+
     // J26: the star screen compares the numbers given from before with the hero's now; the quality screen shows the
     // old and new quality and the talent the new quality opens (learnt at level 1).
     [Fact]
