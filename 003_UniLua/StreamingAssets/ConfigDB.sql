@@ -4,7 +4,7 @@
 CREATE TABLE "ActiveSkill" ("ID" INTEGER, "Cool" INTEGER, "StartEffect" TEXT, "HitEffect" TEXT, "FlyEffect" TEXT, "IconAtlas" TEXT, "IconName" TEXT, "Describe" TEXT);
 INSERT INTO "ActiveSkill" VALUES (142000001, 8000, '', '', '', 'SkillAtlas', 'skill_whirlwind', 'SkillDesc_Whirlwind');
 INSERT INTO "ActiveSkill" VALUES (142000002, 6000, '', '', '', 'SkillAtlas', 'skill_heal', 'SkillDesc_Heal');
-INSERT INTO "ActiveSkill" VALUES (142000003, 60000, '', '', '', 'SkillAtlas', 'skill_execute', 'SkillDesc_Execute');
+INSERT INTO "ActiveSkill" VALUES (142000003, 10000, '', '', '', 'SkillAtlas', 'skill_execute', 'SkillDesc_Execute');
 
 CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Before" TEXT, "After" TEXT, "Prize1" INTEGER, "Quantity1" INTEGER, "Prize2" INTEGER, "Quantity2" INTEGER, "Prize3" INTEGER, "Quantity3" INTEGER);
 INSERT INTO "Activity" VALUES (170001001, 1, 1, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 1000, 120603002, 10, 0, 0);

@@ -207,8 +207,9 @@ public class FriendTests
 
     // From the friend screen (a duel voucher in the bag) Bob's challenge button, Bob's team as the challenge's
     // preparation leaves it, then the duel's start (LevelLogic): my ZS at level mine against Bob's ZS at his;
-    // the result's reply is queued. The result requests sent are returned as the fight ends.
-    private static List<FriendPvPResult_Request> Duel(int mine, int his, int code, string rewards, float time = 0)
+    // the result's reply is queued. The result requests sent are returned as the fight ends. A talent given is my
+    // ZS's, learnt.
+    private static List<FriendPvPResult_Request> Duel(int mine, int his, int code, string rewards, float time = 0, int talent = 0)
     {
         OpenFriends(Friends(null, "Bob"));
         Play.Click(kPanel + "FriendGrid/2002/ChallangeBtn");
@@ -220,6 +221,10 @@ public class FriendTests
         Singleton<DataCenter>.Ins.m_FriendData.m_ChallengePlayer = bob;
         // My hero is one of the player's own, in the team the team screen leaves.
         RoleData me = Hero(100100001, mine);
+        if (talent != 0)
+        {
+            me._skillDatas.SetTalentSkillLevel(talent, 1);
+        }
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[me.heroID] = me;
         Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(me);
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Friend_Challange_Start, 130021001);
@@ -265,6 +270,14 @@ public class FriendTests
         EngineLoop.Run(10);
         Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
         Assert.NotNull(GameObject.Find(kPanel + "FriendGrid/2002"));
+    }
+
+    // J32: the duel is played in auto mode: my ZS casts its learnt execute (a special skill) once its cool is over;
+    // its listener then takes all of the life a hit leaves at 30% or less, which wins a duel of equals.
+    [Fact]
+    public void DuelWonByTheExecuteCastInPlay()
+    {
+        Assert.Equal((int)COMBATRESULT.Win, Duel(3, 3, 0, kReward, 0, 190000003).Single().result);
     }
 
     // My hero falls, or the clock runs out first: lost, the lose screen, and no reward keeps the voucher. A refused
