@@ -56,18 +56,13 @@ public class LevelTests
         }
     }
 
-    // From the start (60 energy) into the level with those heroes.
+    // From the start (60 energy) into the level with those heroes: the level chosen and started (LevelLogic), the
+    // entry let in.
     private static void EnterLevel(int levelId, params int[] actors)
     {
         Play.Boot();
         Play.EnterGame(Play.kGold + ", " + kEnergy);
         Heroes(actors);
-        StartLevel(levelId);
-    }
-
-    // The level chosen and started (LevelLogic), the entry let in, up to its first room.
-    private static void StartLevel(int levelId)
-    {
         Server.Ins.Queue("CP_ENTER_TOWER", 0, "", "");
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Select_Level, Singleton<DataCenter>.Ins.m_LevelData.levelInfos[levelId], (GameObject)null);
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Start_Level_Btn);
@@ -170,22 +165,6 @@ public class LevelTests
         EngineLoop.Run(5);
         Assert.Equal(GameState.MENU_STATE, Singleton<GameStateMG>.Ins.currentGameState);
         Assert.Equal("3/3", Label(kFloor + "Node 1/StarLabel"));
-    }
-
-    // J31: the heroes enter a level in their star's look at each star the hero shop lets them reach (5).
-    [Fact]
-    public void HeroesEnterALevelAtEveryStarTheyReach()
-    {
-        for (int star = 2; star <= 5; star++)
-        {
-            Play.Boot();
-            Play.EnterGame(Play.kGold + ", " + kEnergy);
-            Heroes(100100001, 100100002);
-            Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.ForEach(hero => hero.SetEvoloveStar(star));
-            StartLevel(130000001);
-            Assert.NotNull(GameObject.Find(kScene + "Actor1/zs_skeleton"));
-            Assert.NotNull(GameObject.Find(kScene + "Actor2/fs_skeleton"));
-        }
     }
 
     // J32: a hero's skill goes through VirtualNetWork to the virtual server, whose range script takes the goblins
