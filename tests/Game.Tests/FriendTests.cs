@@ -83,6 +83,17 @@ public class FriendTests
         Assert.Equal("Friend_013", Text("UI Root (2D)/FriendRulePanel(Clone)/rule"));
     }
 
+    // J16: a friend's head shows his team from the server's reply.
+    [Fact]
+    public void FriendHeadShowsHisTeam()
+    {
+        OpenFriends(Friends(null, "Bob"));
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 7}]}");
+        Play.Click(kPanel + "FriendGrid/2002/HeadBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("Lv:7", Text("UI Root (2D)/TeamInforPanel(Clone)/HeroGrid/HeroItem(Clone)/HeroLevel"));
+    }
+
     // The log's text (a localization key) follows its type, who sent it and, for a praise, its value.
     [Fact]
     public void FriendLogTextFollowsTypeSenderAndValue()
