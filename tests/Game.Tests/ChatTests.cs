@@ -59,6 +59,22 @@ public class ChatTests
         Assert.Equal("VIP4", FriendTests.Text("UI Root (2D)/ShowChatRoleInfoPanel(Clone)/m_lblVipLevel"));
     }
 
+    // Bob's role info shows no guild action to a player with no guild; the public tab lists its channel.
+    [Fact]
+    public void NoGuildHidesGuildActionsAndPublicTabListsItsChannel()
+    {
+        OpenChatWithBob();
+        Server.Ins.Push("TP_TALK_ROLE", 0, "ChatToRole_Response", Message(2002, "Bob", "psst", 1001));
+        Server.Ins.Push("TP_TALK_LOCAL", 0, "ChatToLocal_Response", "{\"local\": 1, \"uid\": 2007, \"rolename\": \"Gus\", \"message\": \"hi\"}");
+        EngineLoop.Run(2);
+        Play.Click(kChat + "MsgList/ChatInfoItem(Clone)0");
+        EngineLoop.Run(1);
+        Assert.Null(GameObject.Find("UI Root (2D)/ShowChatRoleInfoPanel(Clone)/m_goMemberPromoteBtn"));
+
+        Play.Click(kChat + "ChatLogic/PublicTag");
+        Assert.Equal(new[] { "Gus: hi" }, Rows());
+    }
+
     // On the public channel the text goes as a local message; pushes land in their own channel and
     // their senders become contacts; the answer to our send clears the input.
     [Fact]
