@@ -1,4 +1,5 @@
 using UnityEngine;
+using Cmd;
 
 /// <summary>
 /// Shows the award controller's items until closed.
@@ -6,6 +7,8 @@ using UnityEngine;
 public class AwardPopBox : MonoBehaviour
 {
     public GameObject CloseBtn;
+    // The awarded items, a row (Prefab/UI/Award/AwardItem) each.
+    public UIGrid AwardGrid;
 
     // Opened for an expedition floor's award.
     private bool m_IsYuanzhengState;
@@ -13,6 +16,13 @@ public class AwardPopBox : MonoBehaviour
     void Start()
     {
         UIEventListener.Get(CloseBtn).onClick = OnCloseBtnClick;
+        GameObject awardItem = Singleton<InputOutputMG>.Ins.LoadResource("Prefab/UI/Award/AwardItem");
+        foreach (ItemData_Response item in Singleton<GlobalMG>.Ins.m_AwardController.GetAwardItemList())
+        {
+            GameObject go = NGUITools.AddChild(AwardGrid.gameObject, awardItem);
+            go.GetComponent<AwardItemSlot>().SetItemData(item.templateidx, item.itemnum, false, Vector3.zero);
+        }
+        AwardGrid.Reposition();
     }
 
     public void setYuanzhengState()

@@ -165,6 +165,18 @@ public class FriendTests
         Assert.NotNull(GameObject.Find(kPanel + "RewardGrid/350000002/HasRewardMark"));
     }
 
+    // The collected energy's award box shows the items the reply awards.
+    [Fact]
+    public void CollectedEnergyAwardShowsItsItems()
+    {
+        OpenFriends(Friends(null, "Bob"), "{\"list\": [{\"uid\": 2002}]}");
+        Server.Ins.Queue("CP_AWARD_FRIENDSENERGY", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 10, \"templateidx\": 120603003, \"itemnum\": 10}]}");
+        Play.Click(kPanel + "GetEnergyBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("Item_Energy", Text("UI Root (2D)/AwardPopBox(Clone)/AwardGrid/AwardItem(Clone)/NameLaber"));
+        Assert.Equal("10", Text("UI Root (2D)/AwardPopBox(Clone)/AwardGrid/AwardItem(Clone)/NumLabel"));
+    }
+
     // A reward taken shows so; one whose praises are reached can be taken; one short of praises or
     // of VIP level sends nothing (the VIP need alerts). All praises used: no friend can be praised.
     [Fact]
