@@ -83,6 +83,17 @@ public class FriendTests
         Assert.Equal("Friend_013", Text("UI Root (2D)/FriendRulePanel(Clone)/rule"));
     }
 
+    // J16: a friend's head shows his team from the server's reply.
+    [Fact]
+    public void FriendHeadShowsHisTeam()
+    {
+        OpenFriends(Friends(null, "Bob"));
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [{\"herotid\": 100100002, \"herolv\": 7}]}");
+        Play.Click(kPanel + "FriendGrid/2002/HeadBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("Lv:7", Text("UI Root (2D)/TeamInforPanel(Clone)/HeroGrid/HeroItem(Clone)/HeroLevel"));
+    }
+
     // The log's text (a localization key) follows its type, who sent it and, for a praise, its value.
     [Fact]
     public void FriendLogTextFollowsTypeSenderAndValue()
@@ -152,6 +163,18 @@ public class FriendTests
         Play.Click(kPanel + "RewardGrid/350000002");
         EngineLoop.Run(2);
         Assert.NotNull(GameObject.Find(kPanel + "RewardGrid/350000002/HasRewardMark"));
+    }
+
+    // The collected energy's award box shows the items the reply awards.
+    [Fact]
+    public void CollectedEnergyAwardShowsItsItems()
+    {
+        OpenFriends(Friends(null, "Bob"), "{\"list\": [{\"uid\": 2002}]}");
+        Server.Ins.Queue("CP_AWARD_FRIENDSENERGY", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 10, \"templateidx\": 120603003, \"itemnum\": 10}]}");
+        Play.Click(kPanel + "GetEnergyBtn");
+        EngineLoop.Run(2);
+        Assert.Equal("Item_Energy", Text("UI Root (2D)/AwardPopBox(Clone)/AwardGrid/AwardItem(Clone)/NameLaber"));
+        Assert.Equal("10", Text("UI Root (2D)/AwardPopBox(Clone)/AwardGrid/AwardItem(Clone)/NumLabel"));
     }
 
     // A reward taken shows so; one whose praises are reached can be taken; one short of praises or
