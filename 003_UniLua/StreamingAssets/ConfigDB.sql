@@ -155,6 +155,8 @@ INSERT INTO "Lua" VALUES (160000020, 'SpecialSkill/SpKillAtOnce', 'isListened', 
 
 CREATE TABLE "MemberPermission" ("ID" INTEGER, "MemberApproval" INTEGER, "MemberExpel" INTEGER, "MemberPromote" INTEGER, "MemberDemotion" INTEGER, "QuitGuild" INTEGER, "TransferPower" INTEGER, "EditNotice" INTEGER, "EditRecruit" INTEGER, "DismissGuild" INTEGER, "UpgradeGuild" INTEGER, "UpgradeEvent" INTEGER);
 INSERT INTO "MemberPermission" VALUES (380100001, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0);
+INSERT INTO "MemberPermission" VALUES (380100002, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0);
+INSERT INTO "MemberPermission" VALUES (380100003, 1, 1, 0, 0, 1, 0, 1, 1, 0, 0, 0);
 INSERT INTO "MemberPermission" VALUES (380100004, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 
 CREATE TABLE "MercenaryHead" ("ID" INTEGER, "ImageIcon" TEXT, "ImageAtlas" TEXT, "Quality" INTEGER);

@@ -278,6 +278,16 @@ public class GuildTests
         Assert.NotNull(GameObject.Find(kMain + "UnJoinGuildNode"));
     }
 
+    // J12: a vice chairman's powers come from its post's permission row: review, expel and the notice, no promotion.
+    [Fact]
+    public void ViceChairmanHasItsPostsPowers()
+    {
+        OpenGuild("{\"guildidx\": 7, \"guildpost\": 3}");
+        Assert.True(Guild.IfHasPowerByPowerType(EGuildPowerType.MemberApproval));
+        Assert.False(Guild.IfHasPowerByPowerType(EGuildPowerType.MemberPromote));
+        Assert.True(GameObject.Find(kMain + "NoticeNode/Input").GetComponent<UIInput>().enabled);
+    }
+
     // Review answers: the guild full (its alert, the row dropped) and the applicant in another guild (its alert, the
     // row kept); the server's dismissal closes the guild screens after its alert and clears the application red point.
     [Fact]
