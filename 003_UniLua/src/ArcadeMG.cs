@@ -51,7 +51,8 @@ public class ArcadeMG : Singleton<ArcadeMG>
         Singleton<NotificationMG>.Ins.Broadcast(AllEvent.ArcadePanel_Display_Entrance);
     }
 
-    // Asks to enter the floor; the callback hears whether the server let the player in.
+    // Asks to enter the floor, the spinner (showSpin) up until the answer hides it; the callback hears whether
+    // the server let the player in.
     public void RequestArcadeEnter(int templateidx, bool showSpin, ArcadeEnterCallback callback)
     {
         if (showSpin)
@@ -68,6 +69,7 @@ public class ArcadeMG : Singleton<ArcadeMG>
     private void OnArcadeEnter(object _Obj)
     {
         EventMG.ProtocolEvent.DelFunc(Net.NetProtocol.CP_ENTER_PROGRD, OnArcadeEnter);
+        MoreMessageSpin.Ins.Hide();
         if (m_EnterCallback != null)
         {
             m_EnterCallback((ushort)EventData.First(_Obj) == 0);

@@ -52,7 +52,7 @@ public class ModeTests
     }
 
     // J20: the arcade screen shows the server's floor, points and resets; the rank list finds the player's
-    // place; a sweep's reward is kept and the data asked again moves the screen to the next floor.
+    // place; a sweep's reward is kept and the data asked again moves the screen to the next floor, its spinner gone.
     [Fact]
     public void ArcadeScreenRankAndSweep()
     {
@@ -76,6 +76,7 @@ public class ModeTests
         Tap(kArcade + "RightNodeLogic/WipeOutBtn", 5);
         Assert.Equal(120701001, Singleton<ArcadeMG>.Ins._ArcadeRewardItems.list[0].templateidx);
         Assert.Equal("Floor 6", Text(kArcade + "RightNodeLogic/LevelNameLabel"));
+        Assert.Null(GameObject.Find(kRoot + "WaitProBar(Clone)"));
     }
 
     // The arcade's buttons check before asking: a floor not cleared can't be swept, VIP 4 has no one-key
