@@ -62,7 +62,7 @@ public class DynamicResourceMG : BaseMonoMG<DynamicResourceMG>
         bool needDownload = PlayerPrefs.GetString("Version", "") != newest.Version
             || PlayerPrefs.GetInt("SubVersion", -1) != newest.SubVersion;
         m_UpdatePanel.showInstruct(1);
-        m_UpdatePanel.Updateversion(newest.Version + "." + newest.SubVersion);
+        m_UpdatePanel.labelInstruct.text = string.Format(m_UpdatePanel.labelInstruct.text, newest.Version + "." + newest.SubVersion);
         if (needDownload)
         {
             if (Application.internetReachability == NetworkReachability.ReachableViaCarrierDataNetwork && !isConfirmWifiDownload)

@@ -36,7 +36,7 @@ public class UpdateTests : IDisposable
         Assert.Null(GameObject.Find(Play.kLogin + "LoginBtn"));
     }
 
-    // No network fails and the failure's confirm checks again; on mobile data a newer resource version
+    // No network fails and the failure's confirm checks again; on mobile data a newer resource version, shown,
     // asks first: declining fails, confirming installs it, the version label shows it and the start goes on.
     [Fact]
     public void NoNetworkRetriesAndMobileDataAsksBeforeInstalling()
@@ -52,6 +52,7 @@ public class UpdateTests : IDisposable
         Play.Click(kRoot + "UpdateFailedPanel(Clone)/confirmBtn");
         EngineLoop.Run(3);
         Assert.Null(GameObject.Find(kRoot + "UpdateFailedPanel(Clone)"));
+        Assert.Equal("Version 2." + subVersion, GameObject.Find(kRoot + "UpdatePanel(Clone)/labelInstruct").GetComponent<UILabel>().text);
         Play.Click(kRoot + "WifiNotificationPanel(Clone)/CancelBtn");
         EngineLoop.Run(2);
         Assert.NotEqual(subVersion, PlayerPrefs.GetInt("SubVersion", 0));
