@@ -10,6 +10,13 @@ CREATE TABLE "Activity" ("ID" INTEGER, "Type" INTEGER, "Condition1" INTEGER, "Be
 INSERT INTO "Activity" VALUES (170001001, 1, 1, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 1000, 120603002, 10, 0, 0);
 INSERT INTO "Activity" VALUES (170001002, 1, 2, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 5000, 120603002, 50, 120301001, 1);
 INSERT INTO "Activity" VALUES (170001003, 1, 3, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 9000, 120603002, 90, 120301001, 2);
+INSERT INTO "Activity" VALUES (170001004, 1, 4, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 13000, 120603002, 130, 120301001, 3);
+INSERT INTO "Activity" VALUES (170001005, 1, 5, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 17000, 120603002, 170, 120301001, 4);
+INSERT INTO "Activity" VALUES (170001006, 1, 6, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 21000, 120603002, 210, 120301001, 5);
+INSERT INTO "Activity" VALUES (170001007, 1, 7, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 25000, 120603002, 250, 120301001, 6);
+INSERT INTO "Activity" VALUES (170001008, 1, 8, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 29000, 120603002, 290, 120301001, 7);
+INSERT INTO "Activity" VALUES (170001009, 1, 9, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 33000, 120603002, 330, 120301001, 8);
+INSERT INTO "Activity" VALUES (170001010, 1, 10, 'Vip_Gift_Take', 'Vip_Gift_Taken', 120603001, 37000, 120603002, 370, 120301001, 9);
 
 CREATE TABLE "ActorAdvanced" ("ID" INTEGER, "ActorResource" INTEGER, "AdvancedNeedItem1" INTEGER, "AdvancedItemNum1" INTEGER);
 INSERT INTO "ActorAdvanced" VALUES (100800101, 300100001, 0, 0);
@@ -365,5 +372,11 @@ INSERT INTO "Vip" VALUES (320000001, 1, 100, 100, 3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 
 INSERT INTO "Vip" VALUES (320000002, 2, 500, 500, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000003, 3, 1000, 1000, 8, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "Vip" VALUES (320000004, 4, 0, 0, 0, 0, 2, 3, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000005, 5, 2000, 2000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000006, 6, 5000, 5000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000007, 7, 10000, 10000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000008, 8, 20000, 20000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000009, 9, 50000, 50000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "Vip" VALUES (320000010, 10, 100000, 100000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 CREATE TABLE "Weapon" ("ID" INTEGER, "Name" TEXT, "ResAtalas" TEXT, "BoneName1" TEXT, "TextureName1" TEXT, "BoneName2" TEXT, "TextureName2" TEXT, "EffectName1" TEXT, "EffectName2" TEXT);

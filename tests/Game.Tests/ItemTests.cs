@@ -158,6 +158,23 @@ public class ItemTests
         Assert.False(GameObject.Find(page + "GetRewardBtn").GetComponent<UIButton>().isEnabled);
     }
 
+    // J29: with no gift to take (VIP 0) the screen walks levels 1 to 10 and opens on VIP 1; the left arrow wraps to 10.
+    [Fact]
+    public void VipScreenWithNoGiftToTakeOpensOnVip1()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"vipexp\": 50}");
+        Play.EnterGame(Play.kGold);
+        Server.Ins.Queue("CP_LOAD_VIP", 0, "VIPData", "{\"energycount\": 1}");
+        Singleton<PanelJumpMG>.Ins.JumpByPanelType(PanelType.Vip, null);
+        EngineLoop.Run(3);
+        string page = kRoot + "VIPPanel(Clone)/VIPUIGrid/VIPDescItem(Clone)/";
+        Assert.Equal("VIP1", Text(page + "VIPLevelLabelLeft"));
+        Play.Click(kRoot + "VIPPanel(Clone)/LeftArrow");
+        EngineLoop.Run(2);
+        Assert.Equal("VIP10", Text(page + "VIPLevelLabelLeft"));
+    }
+
     // J29: an energy buy costs 50 + 10 per buy today and gives 60 + 10 per buy; the server's yes adds the energy
     // and takes the tokens; the VIP level's daily buys (3) used up turn the button off; short of tokens, refused.
     [Fact]
