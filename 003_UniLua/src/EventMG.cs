@@ -13,13 +13,10 @@ public class EventMG : BaseMonoMG<EventMG>
     public delegate void EventFunc(object _EventData);
 
     /// <summary>
-    /// Starts with no listeners and nothing queued.
+    /// The centers are made with the class; listeners registered before the init (the platform's receiver) stay.
     /// </summary>
     public void Init()
     {
-        ProtocolEvent = new EventCenter<Net.NetProtocol>();
-        SysEvent = new EventCenter<SysEventType>();
-        GameEvent = new EventCenter<GameEventType>();
     }
 
     void Update()

@@ -12,6 +12,7 @@ public class ControllerTests
     {
         EngineLoop.Reset();
         Server.Ins.Clear();
+        Play.NewEvents();
         BaseMonoMG<EventMG>.Ins.Init();
         List<string> logs = new List<string>();
         Action<LogType, string> onLog = (type, text) => logs.Add(text);

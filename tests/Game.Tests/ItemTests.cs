@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using GameServer;
 using Net;
 using UnityEngine;
@@ -244,5 +245,20 @@ public class ItemTests
         Singleton<GlobalMG>.Ins.m_ChargeController.PayResultCallBack(true, null);
         EngineLoop.Run(3);
         Assert.Equal(new[] { 420, 2 }, new[] { Currency(ResourceType.TOKEN), Singleton<DataCenter>.Ins.m_PlayerData.VIPLevel });
+    }
+
+    // J29: a receipt saved by an earlier purchase is sent again after the loads; the server's confirmation reaches
+    // the store's receiver (made at the platform's start, as in a new process), which drops it and checks the orders.
+    [Fact]
+    public void SavedReceiptIsConfirmedDroppedAndOrdersChecked()
+    {
+        typeof(GooglePlaySDKReceiver).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        Play.Boot();
+        PlatformMG.Ins.m_PaymentDataMGInstance.savePayJsonFile("42", new Dictionary<string, object> { { "orderId", "42" }, { "orderJson", "{}" }, { "signState", "sig" } });
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"viplevel\": 1}");
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"viplevel\": 1, \"tokennum\": 300}");
+        Play.EnterGame(Play.kGold + ", " + kToken);
+        Assert.Empty(PlatformMG.Ins.m_PaymentDataMGInstance.payJson());
+        Assert.Equal(420, Currency(ResourceType.TOKEN));
     }
 }

@@ -14,6 +14,7 @@ public class NetTests
         EngineLoop.Reset();
         Server.Ins.Clear();
         Singleton<NotificationMG>.Depose();
+        Play.NewEvents();
         BaseMonoMG<EventMG>.Ins.Init();
         List<string> errors = new List<string>();
         Action<LogType, string> onLog = (type, text) => { if (type == LogType.Error) errors.Add(text); };

@@ -31,6 +31,7 @@ public class NotificationTests
     public void PostedEventWaitsForUpdateUnlessImmediate()
     {
         EngineLoop.Reset();
+        Play.NewEvents();
         BaseMonoMG<EventMG>.Ins.Init();
         List<object> heard = new List<object>();
         EventMG.GameEvent.AddFunc(GameEventType.RechargeToken, d => heard.Add(EventData.First(d)));

@@ -21,8 +21,17 @@ public static class Play
         Singleton<GlobalMG>.Depose();
         Singleton<DataCenter>.Depose();
         Singleton<LoseFocus>.Depose();
+        NewEvents();
         new GameObject("GameStart").AddComponent<GameStart>();
         EngineLoop.Run(frames);
+    }
+
+    // A new process's event centers, with no listeners: EventMG.Init keeps the ones it finds.
+    public static void NewEvents()
+    {
+        EventMG.ProtocolEvent = new EventMG.EventCenter<Net.NetProtocol>();
+        EventMG.SysEvent = new EventMG.EventCenter<SysEventType>();
+        EventMG.GameEvent = new EventMG.EventCenter<GameEventType>();
     }
 
     public static void Login(string servers)
