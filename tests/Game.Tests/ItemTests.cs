@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using GameServer;
 using Net;
 using UnityEngine;
@@ -158,6 +159,23 @@ public class ItemTests
         Assert.False(GameObject.Find(page + "GetRewardBtn").GetComponent<UIButton>().isEnabled);
     }
 
+    // J29: with no gift to take (VIP 0) the screen walks levels 1 to 10 and opens on VIP 1; the left arrow wraps to 10.
+    [Fact]
+    public void VipScreenWithNoGiftToTakeOpensOnVip1()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"vipexp\": 50}");
+        Play.EnterGame(Play.kGold);
+        Server.Ins.Queue("CP_LOAD_VIP", 0, "VIPData", "{\"energycount\": 1}");
+        Singleton<PanelJumpMG>.Ins.JumpByPanelType(PanelType.Vip, null);
+        EngineLoop.Run(3);
+        string page = kRoot + "VIPPanel(Clone)/VIPUIGrid/VIPDescItem(Clone)/";
+        Assert.Equal("VIP1", Text(page + "VIPLevelLabelLeft"));
+        Play.Click(kRoot + "VIPPanel(Clone)/LeftArrow");
+        EngineLoop.Run(2);
+        Assert.Equal("VIP10", Text(page + "VIPLevelLabelLeft"));
+    }
+
     // J29: an energy buy costs 50 + 10 per buy today and gives 60 + 10 per buy; the server's yes adds the energy
     // and takes the tokens; the VIP level's daily buys (3) used up turn the button off; short of tokens, refused.
     [Fact]
@@ -227,5 +245,20 @@ public class ItemTests
         Singleton<GlobalMG>.Ins.m_ChargeController.PayResultCallBack(true, null);
         EngineLoop.Run(3);
         Assert.Equal(new[] { 420, 2 }, new[] { Currency(ResourceType.TOKEN), Singleton<DataCenter>.Ins.m_PlayerData.VIPLevel });
+    }
+
+    // J29: a receipt saved by an earlier purchase is sent again after the loads; the server's confirmation reaches
+    // the store's receiver (made at the platform's start, as in a new process), which drops it and checks the orders.
+    [Fact]
+    public void SavedReceiptIsConfirmedDroppedAndOrdersChecked()
+    {
+        typeof(GooglePlaySDKReceiver).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        Play.Boot();
+        PlatformMG.Ins.m_PaymentDataMGInstance.savePayJsonFile("42", new Dictionary<string, object> { { "orderId", "42" }, { "orderJson", "{}" }, { "signState", "sig" } });
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"viplevel\": 1}");
+        Server.Ins.Queue("CP_ORDERS_CHECK", 0, "BusinessCheck_Response", "{\"viplevel\": 1, \"tokennum\": 300}");
+        Play.EnterGame(Play.kGold + ", " + kToken);
+        Assert.Empty(PlatformMG.Ins.m_PaymentDataMGInstance.payJson());
+        Assert.Equal(420, Currency(ResourceType.TOKEN));
     }
 }
