@@ -9,6 +9,8 @@ public class PlayDataControllerMG : IPlayDataController
 {
     // Config ids of the currency items, indexed by ResourceType from GOLD on.
     private static readonly int[] m_CurrencyConfigIds = { 0, 120603001, 120603002, 120603003, 0, 0, 120603004, 120603005, 120603006 };
+    // The place (HeroEquipType) an item of each ItemType is worn at, as the role screen puts it; a jewel's by its subtype.
+    private static readonly int[] m_EquipPlaces = { -1, (int)HeroEquipType.HandWepen, (int)HeroEquipType.HeadGear, (int)HeroEquipType.BodyGear, (int)HeroEquipType.LegGear, (int)HeroEquipType.LeftHandGear - 1, -1, -1, -1, (int)HeroEquipType.Avatar };
 
     private int m_CurrentUseItemId;
     private int m_CurrentUseItemNum;
@@ -39,6 +41,7 @@ public class PlayDataControllerMG : IPlayDataController
         foreach (ItemData_Response item in response.list)
         {
             Items[item.itemidx] = new ItemData(item);
+            WearOnHero(Items[item.itemidx]);
         }
         Singleton<DataCenter>.Ins.m_PlayerData.hasLoadItemNum = Items.Count;
         BroadcastCurrencies();
@@ -55,8 +58,30 @@ public class PlayDataControllerMG : IPlayDataController
         foreach (ItemData_Response item in response.list)
         {
             Items[item.itemidx] = new ItemData(item);
+            WearOnHero(Items[item.itemidx]);
         }
         BroadcastCurrencies();
+    }
+
+    // An item whose herotid names one of the player's heroes is worn at its place there; the hero's gear
+    // attributes are those of all it wears.
+    private void WearOnHero(ItemData item)
+    {
+        RoleData role;
+        if (!Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas.TryGetValue(item.heroID, out role))
+        {
+            return;
+        }
+        role._equipments[m_EquipPlaces[item._type] + (item._type == (int)ItemType.Jewelry ? item._Subtype : 0)] = item._itemId;
+        ItemList_Response worn = new ItemList_Response();
+        foreach (int itemId in role._equipments)
+        {
+            if (itemId != 0)
+            {
+                worn.list.Add(Items[itemId].ItemDataToItemDataResponse());
+            }
+        }
+        role.CalculateHeroAttribute(worn);
     }
 
     // Energy changes come as the amount gained, as token changes do.

@@ -79,7 +79,8 @@ public class RoleData
         }
     }
 
-    // The attribute columns again with the gear given (a helper's, not in the bag): Equip is its items' sum.
+    // The attribute columns again with the gear given (a helper's, not in the bag, or what the player's hero
+    // wears): Equip is its items' sum.
     public void CalculateHeroAttribute(Cmd.ItemList_Response equip)
     {
         AttributeData gear = new AttributeData();

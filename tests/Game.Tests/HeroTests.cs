@@ -94,6 +94,20 @@ public class HeroTests
         Assert.Null(GameObject.Find(desc + "10/key"));
     }
 
+    // J25/J27: an item of the bag load whose herotid names a hero is worn at its place: the role screen's weapon
+    // place holds the sword, whose attack (30) the hero's attributes add (70 + 30).
+    [Fact]
+    public void BagItemsAHeroWearsAreOnItsPlaces()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + "]}");
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 5, \"templateidx\": 120101001, \"itemnum\": 1, \"herotid\": 100100001}");
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+        Assert.Equal(5, GameObject.Find(kRoot + "RolePanel(Clone)/RoleEquipment/Equip/EquipSolt4").GetComponent<EquipItemSolt>().ItemId);
+        Assert.Equal("100", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item7/value"));
+    }
+
     // J25: the role's heroes come on the way to the main scene (its team, asked for its own uid): they are the player's heroes
     // and team, and the Role menu opens the role screen with them; a refused team reply leaves none.
     [Fact]
