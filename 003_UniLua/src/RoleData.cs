@@ -97,8 +97,9 @@ public class RoleData
         CalculateAttribute();
     }
 
-    // Basic: the actor's level-1 attributes plus their growth for each level above 1; Total: the sum of
-    // the kinds from Basic to HeroEvolve (the columns after them are partial sums).
+    // Basic: the actor's level-1 attributes plus their growth for each level above 1; Talent: each learnt
+    // talent's attribute at its level, rounded as the quality screen shows it; Equip stays as the gear last given;
+    // Total: the sum of the kinds from Basic to HeroEvolve (the columns after them are partial sums).
     private void CalculateAttribute()
     {
         AttributeData basic = new AttributeData();
@@ -114,6 +115,17 @@ public class RoleData
             basic.UpdateAttribute((int)PropertyType.PT_CritPrec, config.CritPrec);
         }
         m_AttributeDatas[(int)RoleAttributeDataType.Basic] = basic;
+
+        AttributeData talent = new AttributeData();
+        foreach (RoleTalentSkillData skill in _skillDatas.GetAllTalentSkills().Values)
+        {
+            if (skill.CurrentLevel > 0 && skill.TalentSkillConfigData != null)
+            {
+                TalentSkillConfig row = skill.TalentSkillConfigData;
+                talent.UpdateAttribute(row.InitAtrri, (row.Number + row.Growing * (skill.CurrentLevel - 1) + 5) / 10);
+            }
+        }
+        m_AttributeDatas[(int)RoleAttributeDataType.Talent] = talent;
 
         AttributeData total = new AttributeData();
         for (int col = (int)RoleAttributeDataType.Basic; col <= (int)RoleAttributeDataType.HeroEvolve; col++)

@@ -71,7 +71,8 @@ public class SceneManager : MonoBehaviour
         return go.AddComponent(type);
     }
 
-    // The actor's data (its ActorAttribute row at its level), object and AI; heroes stand left, enemies right.
+    // The actor's data (its role's total attributes, as the role screen shows them), object and AI; heroes
+    // stand left, enemies right.
     // Its uid is its hero's id, moved on while taken (the same hero on both sides); the role keeps it.
     public void CreateActor(RoleData role, int team, bool isHero)
     {
@@ -81,14 +82,13 @@ public class SceneManager : MonoBehaviour
         }
         ActorData data = new ActorData(role);
         data._Team = team;
-        ActorAttributeConfig attribute = Singleton<ConfigMG>.Ins.m_ActorAttributeTable.GetConfig()[role._ConfigId];
-        int grown = role._Level > 1 ? role._Level - 1 : 0;
-        data._MaxHP = data._HP = attribute.LifeMaxValue + attribute.LifeGrow * grown;
-        data._Attack = attribute.AttackValue + attribute.AttackGrow * grown;
-        data._Defense = attribute.DefenceValue + attribute.DefenceGrow * grown;
-        data._HitRating = attribute.HitPrec;
-        data._DodgeRating = attribute.EngPrec;
-        data._CritRating = attribute.CritPrec;
+        int[] total = role.m_AttributeDatas[(int)RoleAttributeDataType.Total]._PropertiesChangeByValue;
+        data._MaxHP = data._HP = total[(int)PropertyType.PT_LifeMaxValue];
+        data._Attack = total[(int)PropertyType.PT_AttackValue];
+        data._Defense = total[(int)PropertyType.PT_DefenceValue];
+        data._HitRating = total[(int)PropertyType.PT_HitPrec];
+        data._DodgeRating = total[(int)PropertyType.PT_EngPrec];
+        data._CritRating = total[(int)PropertyType.PT_CritPrec];
         data._MoveSpeed = int.Parse(Singleton<ConfigMG>.Ins.m_SettingTable.GetConfigByKey("ActorMoveSpeed").Value);
         foreach (RoleSkillData skill in role._skillDatas.GetEnabledActiveSkills())
         {
@@ -114,6 +114,8 @@ public class SceneManager : MonoBehaviour
             monster.heroID = m_NextMonsterUid++;
             monster._ConfigId = monsterId;
             monster._Level = Singleton<DataCenter>.Ins.m_CombatData.m_LevelConfig.LevelLevel;
+            // Its attributes worked out for its level (a monster has no quality).
+            monster.SetQuality(0, true);
             CreateActor(monster, (int)GameCamp.Camp_2, false);
         }
         ClientLogic.Ins.SendEventToLogic(CombatEvent.Player_Enter_Room, m_Room);

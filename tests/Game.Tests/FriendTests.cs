@@ -202,6 +202,7 @@ public class FriendTests
         role.heroID = role._ConfigId = actor;
         role._Level = level;
         role.SetEvoloveStar(1);
+        role.SetQuality(1, true);
         return role;
     }
 

@@ -552,6 +552,7 @@ public class GuildTests
         hero.heroID = hero._ConfigId = actor;
         hero._Level = 1;
         hero.SetEvoloveStar(1);
+        hero.SetQuality(1, true);
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actor] = hero;
         Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
     }

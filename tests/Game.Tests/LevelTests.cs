@@ -51,6 +51,7 @@ public class LevelTests
             hero._Level = 1;
             hero.SetEvoloveStar(1);
             hero._skillDatas.GetAllTalentSkills()[190000001] = new RoleTalentSkillData { CurrentLevel = 1 };
+            hero.SetQuality(1, true);
             Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[i + 1] = hero;
             Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
         }
@@ -182,6 +183,21 @@ public class LevelTests
         Assert.Equal(-290, Combat.m_CombatActorDatas[1]._DamageValue);
     }
 
+    // J31: a fighter takes its hero's totals as the role screen shows them: the loaded ZS (level 1) wearing a sword
+    // (attack 30) enters the level with attack 60 + 30 and life 500.
+    [Fact]
+    public void FighterTakesItsHerosTotalsWithItsGear()
+    {
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [{\"herotid\": 100100001, \"herolv\": 1, \"advlv\": 1, \"quality\": 1}]}");
+        Play.EnterGame(Play.kGold + ", " + kEnergy + ", {\"itemidx\": 5, \"templateidx\": 120101001, \"itemnum\": 1, \"herotid\": 100100001}");
+        Server.Ins.Queue("CP_ENTER_TOWER", 0, "", "");
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Select_Level, Singleton<DataCenter>.Ins.m_LevelData.levelInfos[130000001], (GameObject)null);
+        Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Start_Level_Btn);
+        RunUntil(() => SceneManager.Ins != null && SceneManager.Ins.CurrentRoom == 1);
+        Assert.Equal(new[] { 500, 90 }, new[] { Actor(100100001)._MaxHP, Actor(100100001)._Attack });
+    }
+
     // Targets: the nearest enemy within the range (none beyond it), the most wounded ally (none while all are
     // whole); a skill for one's own side goes to the caster, an enemy skill aimed at an ally to the nearest enemy;
     // the enemy the player taps after the hero.
@@ -308,6 +324,7 @@ public class LevelTests
         {
             RoleData hero = new RoleData { heroID = actor, _ConfigId = actor, _Level = 1 };
             hero.SetEvoloveStar(1);
+            hero.SetQuality(1, true);
             Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[actor] = hero;
             (actor % 2 == 1 ? expedition.choosedRole : expedition.m_ChallengePlayer.choosedRole).Add(hero);
         }

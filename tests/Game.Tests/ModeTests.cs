@@ -100,6 +100,7 @@ public class ModeTests
         hero.heroID = hero._ConfigId = 100100001;
         hero._Level = 1;
         hero.SetEvoloveStar(1);
+        hero.SetQuality(1, true);
         Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[hero.heroID] = hero;
         Singleton<DataCenter>.Ins.m_PlayerData.choosedRole.Add(hero);
     }
