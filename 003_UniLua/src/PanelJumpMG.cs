@@ -35,7 +35,8 @@ public class PanelJumpMG : Singleton<PanelJumpMG>
             case PanelType.Quest: main.OnMenuItem_Quest_Clicked(); break;
             case PanelType.Wujinzhita: main.OnMenuItem_Level_Clicked(); break;
             case PanelType.MainScene: main.ShowMainScene(); break;
-            case PanelType.MysteryStore: UiFactory.Ins.ShowModalUI(UiPrefabName.MysteryStorePanel, true, UIEffectType.SwitchIn); break;
+            // Not mutex: the store closes by destroying itself, so it hides no screen it would not show again.
+            case PanelType.MysteryStore: UiFactory.Ins.ShowModalUI(UiPrefabName.MysteryStorePanel, false, UIEffectType.SwitchIn); break;
             case PanelType.Vip: UiFactory.Ins.ShowModalUI(UiPrefabName.VIPPanel, true, UIEffectType.SwitchIn); break;
             case PanelType.BuyEnergy: UiFactory.Ins.ShowModalUI(UiPrefabName.EnergyChargePanel, true, UIEffectType.SwitchIn); break;
             default: DebugEx.Warn("PanelJumpMG: no opener for " + type); break;

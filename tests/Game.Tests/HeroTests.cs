@@ -220,6 +220,22 @@ public class HeroTests
         Assert.Equal("1[50b73d](1)[-]", Text(panel + "m_lblHasItemNum"));
     }
 
+    // J28: the mystery store a way jumps to opens over the role screen and leaves it shown: a buy takes the gold
+    // and the role screen's star-up count follows the bag.
+    [Fact]
+    public void MysteryStoreOverTheRoleScreenLeavesItShownAndABuyRefreshesIt()
+    {
+        OpenRoleScreen("");
+        Server.Ins.Queue("CP_LOAD_MSHOP", 0, "MshopData", "{\"autoupts\": 2100000000, \"list\": [{\"shoptid\": 510000001, \"itemtid\": 120301001, \"num\": 3, \"isbuy\": 1}]}");
+        Singleton<PanelJumpMG>.Ins.JumpByConfigID(240000001);
+        EngineLoop.Run(3);
+        Server.Ins.Queue("CP_BUY_MSHOPITEM", 0, "ItemList_Response", "{\"list\": [{\"itemidx\": 120301001, \"templateidx\": 120301001, \"itemnum\": 8}]}");
+        Play.Click(kRoot + "MysteryStorePanel(Clone)/StoreItemNode/MysteryStoreItemArea(Clone)/Offset/ItemColumn1/Button");
+        EngineLoop.Run(3);
+        Assert.Equal(4700, Singleton<GlobalMG>.Ins.m_PlayDataController.GetCurrencyNum(ResourceType.GOLD));
+        Assert.Equal("20([B22222]8[-])", Text(kRoot + "RolePanel(Clone)/RoleEquipment/UpStarExpLaber"));
+    }
+
     // J26: a hero's experience slot (as the potion screen fills it) shows level, stars and bar; a tap with no
     // potion chosen is refused with the client's alert; with one chosen it spends one (CP_CONSUME_ITEM).
     [Fact]
