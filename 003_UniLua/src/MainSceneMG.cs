@@ -117,7 +117,8 @@ public class MainSceneMG : IMainScene
 
     public void OnMenuItem_Gem_Clicked()
     {
-        UiFactory.Ins.ShowModalUI(UiPrefabName.CombinePanel, true, UIEffectType.SwitchIn);
+        // The combine screen opens on a recipe, through its Create: the sword drawing's (ItemCombine 600000001).
+        HeroAdvancedCombinePanelLogic.Create(120402001, 1);
     }
 
     public void OnMenuItem_Shop_Clicked()

@@ -220,6 +220,17 @@ public class HeroTests
         Assert.Equal("1[50b73d](1)[-]", Text(panel + "m_lblHasItemNum"));
     }
 
+    // J26: the Gem menu opens the combine screen on its recipe; a gold change refreshes the recipe's gold.
+    [Fact]
+    public void GemMenuOpensTheCombineScreenOnARecipeThatFollowsTheGold()
+    {
+        Play.ToMainScene();
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Gem");
+        EngineLoop.Run(2);
+        Singleton<GlobalMG>.Ins.m_PlayDataController.SetCurrencyNum(ResourceType.GOLD, 800);
+        Assert.Equal("1000([ff0000]800[-])", Text(kRoot + "CombinePanel(Clone)/m_lblGoldCost"));
+    }
+
     // J28: the mystery store a way jumps to opens over the role screen and leaves it shown: a buy takes the gold
     // and the role screen's star-up count follows the bag.
     [Fact]
