@@ -8,7 +8,8 @@ public class UIPlayerCreator : PlayerCreator
     public override iCombatInstance CreateIns(RoleData role, Transform parent)
     {
         iCombatInstance instance = base.CreateIns(role, parent);
-        instance.GetComponentInChildren<DBAnimator>().changeLayer("UILayer");
+        // The screen may be hidden under another (a bag refresh still reaches it).
+        instance.GetComponentsInChildren<DBAnimator>(true)[0].changeLayer("UILayer");
         return instance;
     }
 }

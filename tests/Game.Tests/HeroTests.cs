@@ -283,20 +283,26 @@ public class HeroTests
         Assert.Equal("20([B22222]8[-])", Text(kRoot + "RolePanel(Clone)/RoleEquipment/UpStarExpLaber"));
     }
 
-    // J26: a hero's experience slot (as the potion screen fills it) shows level, stars and bar; a tap with no
-    // potion chosen is refused with the client's alert; with one chosen it spends one (CP_CONSUME_ITEM).
+    // J26: the role screen's potion screen gives each of the player's heroes its slot: level, stars and bar; a tap
+    // with no potion chosen is refused with the client's alert; with one chosen it spends one (CP_CONSUME_ITEM).
     [Fact]
     public void ExperienceSlotRefusesWithoutAPotionAndSpendsOneWithIt()
     {
         Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + "]}");
         Play.EnterGame(Play.kGold + ", " + kDebris + ", {\"itemidx\": 120604005, \"templateidx\": 120604005, \"itemnum\": 5}");
-        Hire(0);
-        GameObject slot = NGUITools.AddChild(GameObject.Find("UI Root (2D)"), Singleton<InputOutputMG>.Ins.LoadResource("Prefab/UI/HeroShop/HeroExpItem"));
-        slot.GetComponent<HeroExpItemSlot>().SetHeroItemData(new HeroExpData { iHeroID = kZS, iHeroType = 1, fExpBarValue = 40 / 300f, iCurExpNum = 40, iNeedExpNum = 300 }, 0);
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+        Play.Click(kRoot + "RolePanel(Clone)/RoleEquipment/AddHeroExpBtn");
         EngineLoop.Run(2);
-        string path = kRoot + "HeroExpItem(Clone)/";
+        // The gold changes: the role screen hidden under it is refreshed too.
+        Server.Ins.Push("CP_ITEM_COMBINE", 0, "ItemList_Response", "{\"list\": [" + Play.kGold.Replace("5000", "4000") + "]}");
+        EngineLoop.Run(2);
+        Assert.Equal("4000", Text(Play.kMainScene + "Gold"));
+        string path = kRoot + "HeroExpPanel(Clone)/HeroGrid/HeroExpItem(Clone)/";
+        HeroExpItemSlot slot = GameObject.Find(path.TrimEnd('/')).GetComponent<HeroExpItemSlot>();
         Assert.Equal(new[] { "3", "40/300", "[1e90ff]ActorName_ZS[-]" }, new[] { Text(path + "HeroDegreeLabel"), Text(path + "heroExpNumBar/num"), Text(path + "HeroName") });
-        Assert.Equal(2, slot.GetComponent<HeroExpItemSlot>().m_goStarList.Count(t => t.gameObject.activeSelf));
+        Assert.Equal(2, slot.m_goStarList.Count(t => t.gameObject.activeSelf));
 
         HeroExpLogic.ms_iCurrentSelectExpDrugType = 0;
         Play.Click(path.TrimEnd('/'));
