@@ -1,5 +1,5 @@
 /// <summary>
-/// 角色状态类型
+/// Actor state types.
 /// </summary>
 public enum ActorStateType
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// 战斗角色工具
+/// Combat actor utilities.
 /// </summary>
 public static class ActorUtility
 {

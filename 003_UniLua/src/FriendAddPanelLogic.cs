@@ -2,7 +2,7 @@ using Cmd;
 using UnityEngine;
 
 /// <summary>
-/// 添加好友界面: the players the server recommends, or those found by the name typed; an item's add
+/// The players the server recommends, or those found by the name typed; an item's add
 /// button asks to add that player and takes the item away.
 /// </summary>
 public class FriendAddPanelLogic : MonoBehaviour

@@ -4,7 +4,7 @@ using Net;
 using UnityEngine;
 
 /// <summary>
-/// 好友界面: the friends from the server's friend list, each an item with its chat, praise, energy,
+/// The friends from the server's friend list, each an item with its chat, praise, energy,
 /// challenge and delete buttons; the praise rewards the praises received unlock; the energy
 /// friends sent. It opens the add, report and rule screens. Every list reply rebuilds the items.
 /// </summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 英雄小头像: a hero's head with its name, quality frame and stars. In a line-up's hero list a tap
+/// A hero's head with its name, quality frame and stars. In a line-up's hero list a tap
 /// puts the hero in the team or takes it out; in an expedition it also shows the hero's life.
 /// </summary>
 public class HeroAvatarSlot : MonoBehaviour

@@ -5,7 +5,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 
 /// <summary>
-/// 技能脚本与C#之间的数据转换: 技能回应和目标转成Lua表(HybridDictionary), 再从Lua表读回
+/// Data conversion between the skill scripts and C#: skill responses and targets into Lua tables (HybridDictionary),
+/// and read back from Lua tables.
 /// </summary>
 public static class SkillInterfaceForLua
 {

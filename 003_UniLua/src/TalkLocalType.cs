@@ -1,5 +1,5 @@
 /// <summary>
-/// 聊天频道
+/// Chat channels.
 /// </summary>
 public enum TalkLocalType
 {

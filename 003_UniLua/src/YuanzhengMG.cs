@@ -4,7 +4,7 @@ using Net;
 using UnityEngine;
 
 /// <summary>
-/// 远征: the life each hero has left in the expedition, the player's and the opponent's, as the
+/// The life each hero has left in the expedition, the player's and the opponent's, as the
 /// server's tower info gives it; a floor's fight is prepared against its opponent's team.
 /// </summary>
 public class YuanzhengMG : Singleton<YuanzhengMG>
