@@ -13,7 +13,11 @@ public class CP_LOAD_ITEM_Handler : IBaseMsgHandler
 	{
         if (_usErrorcode == (ushort)MessageProtocol.OK)
         {
-            if (_MsgBuffer == null) return;
+            if (_MsgBuffer == null)
+            {
+                Singleton<NotificationMG>.Ins.Broadcast(AllEvent.Initialized_One_Sys);
+                return;
+            }
 
             ItemList_Response _ItemList_Response = SerializerFunc.Deserialize<ItemList_Response>(_MsgBuffer);
             Singleton<NotificationMG>.Ins.Broadcast<ItemList_Response>(AllEvent.Items_Load_With_Srv, _ItemList_Response);

@@ -41,11 +41,24 @@ public class StartTests
         Assert.NotNull(GameObject.Find("UI Root (2D)/SrvSelectPanel(Clone)/Table/44"));
     }
 
-    // The bag never answers: past the LoadingTime setting the player is told once, however long it waits.
+    // An empty bag's load answers OK with no body: it counts as loaded, and the main scene opens.
+    [Fact]
+    public void EmptyBagReachesMainScene()
+    {
+        Play.Boot();
+        Play.EnterGame(null);
+        EngineLoop.Run(10);
+
+        Assert.NotNull(GameObject.Find(Play.kMainScene + "RoleName"));
+        Assert.Null(GameObject.Find("UI Root (2D)/MsgPanel(Clone)"));
+    }
+
+    // The bag's load is refused: past the LoadingTime setting the player is told once, however long it waits.
     [Fact]
     public void UnansweredLoadsLogOutOnce()
     {
         Play.Boot();
+        Server.Ins.Queue("CP_LOAD_ITEM", 1, "", null);
         int alerts = 0;
         NotificationMG.Callback<UiPrefabName, GameObject> onShown = (name, go) => alerts += name == UiPrefabName.MsgBoard ? 1 : 0;
         Singleton<NotificationMG>.Ins.AddListener(AllEvent.UiFactory_Displayed_Prefab, onShown);
