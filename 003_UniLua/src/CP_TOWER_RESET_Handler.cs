@@ -16,7 +16,7 @@ public class CP_TOWER_RESET_Handler : IBaseMsgHandler
         if (_usErrorcode == NetError.Ret_Success)
         {
             // These two level ids send their result to the maze screen instead of level select.
-            if (towerRequest.toweridx == 130200001 || towerRequest.toweridx == 130200002)
+            if (towerRequest != null && (towerRequest.toweridx == 130200001 || towerRequest.toweridx == 130200002))
             {
                 Singleton<NotificationMG>.Ins.Broadcast<bool>(AllEvent.Brave_Maze_Reset, true);
             }
