@@ -201,14 +201,18 @@ public class CsLua
             return false;
         }
 
-        // The existence check uses the raw key, but the stored key has backslashes replaced, so
+        // The key has backslashes replaced before both the check and the store, so
         // callers must use forward slashes.
-        string combineKey = ScriptFile + "_" + funName;
+        string combineKey = (ScriptFile + "_" + funName).Replace('\\', '/');
         if (!CsLua.FunNameDict.ContainsKey(combineKey))
         {
             // L_Ref pops the function and anchors it in the registry, so it is not collected and
             // the table entry leaves the stack.
-            CsLua.FunNameDict.Add(combineKey.Replace('\\', '/'), Lua.L_Ref((int)LuaDef.LUA_REGISTRYINDEX));
+            CsLua.FunNameDict.Add(combineKey, Lua.L_Ref((int)LuaDef.LUA_REGISTRYINDEX));
+        }
+        else
+        {
+            Lua.Pop(1);
         }
 
         return true;
