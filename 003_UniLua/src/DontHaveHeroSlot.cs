@@ -15,6 +15,8 @@ public class DontHaveHeroSlot : MonoBehaviour
 	//CS:SetupPrefab_End
 
 	ShopHeroData currentData;
+	Vector3 baseScale;
+	bool baseScaleSet;
 
 	void Start () {
 		
@@ -38,8 +40,13 @@ public class DontHaveHeroSlot : MonoBehaviour
 			texture.setUITexture(Texture);
 		}
 
-        Vector3 oldScale = Texture.transform.localScale;
-        // Each call shrinks the icon by another 0.7, so reusing the slot keeps making it smaller.
+        if (!baseScaleSet)
+        {
+            baseScale = Texture.transform.localScale;
+            baseScaleSet = true;
+        }
+        Vector3 oldScale = baseScale;
+        // Scales the icon to 0.7 of its original size.
         Texture.transform.localScale = new Vector3(oldScale.x * .7f, oldScale.y * .7f, 1);
 
 
