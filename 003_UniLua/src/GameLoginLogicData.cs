@@ -53,6 +53,7 @@ public class GameLoginLogicData
         {
             if (srvList.Count > 0)
             {
+                srvTable = new int[srvList.Count / 20 + 1];
                 // Example: 45 servers give pages of 20, 20 and 5. An exact multiple such as 40
                 // gives a last page with 0 entries.
                 for (int i = 0; i < (srvList.Count / 20 + 1); ++i)
