@@ -20,11 +20,14 @@ public class GetRewardItemLogic:itemLogic
     void Start()
     {
         // The collider starts disabled so the slot can't be clicked before a reward state is set.
-        boxCollider = this.gameObject.GetComponent<BoxCollider>();
-        if (boxCollider != null)
-		{    
-            boxCollider.enabled = false;
-		}
+        if (boxCollider == null)
+        {
+            boxCollider = this.gameObject.GetComponent<BoxCollider>();
+            if (boxCollider != null)
+		    {    
+                boxCollider.enabled = false;
+		    }
+        }
         
         TexTexture texTexture = Singleton<TextureAtlasMG>.Ins.getTextureByName("layer_40_5", "IconAtlas");
         if (texTexture != null)
@@ -104,6 +107,10 @@ public class GetRewardItemLogic:itemLogic
     {
         HasRewardMark.SetActive(false);
         ItemIcon.color = Color.white;
+        if (boxCollider == null)
+        {
+            boxCollider = this.gameObject.GetComponent<BoxCollider>();
+        }
         boxCollider.enabled = false;
         RewardEffect.SetActive(false);
     }
