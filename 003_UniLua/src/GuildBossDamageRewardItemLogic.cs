@@ -77,7 +77,8 @@ public class GuildBossDamageRewardItemLogic : MonoBehaviour {
     {
         // The button stays disabled until guild total damage reaches DmgMin; at or above it,
         // claimed milestones show as done and unclaimed ones can be taken.
-        if (Convert.ToInt32(Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info.total_damage) >= m_config.DmgMin)
+        var bossInfo = Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info;
+        if (bossInfo != null && Convert.ToInt32(bossInfo.total_damage) >= m_config.DmgMin)
         {
             if (Singleton<DataCenter>.Ins.m_GuildData.ifHasRewardedInBossDamage(m_config.ID))
             {
