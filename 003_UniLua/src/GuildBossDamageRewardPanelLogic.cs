@@ -156,7 +156,7 @@ public class GuildBossDamageRewardPanelLogic : MonoBehaviour
             if(!Singleton<DataCenter>.Ins.m_GuildData.ifHasRewardedInBossDamage(config.ID))
             {
                 //伤害达成且未领取
-               if(Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info.total_damage >= config.DmgMin)
+               if(Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info != null && Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info.total_damage >= config.DmgMin)
                {
                    getList.Add(config.ID);
                }
