@@ -1120,6 +1120,7 @@ public class GuildDataCenter
             // Only Type 2 rows are damage rewards. A row counts once total damage reaches DmgMin
             // and its ID is not yet claimed. The first match also raises the badge.
             if (bossReward.Type == 2
+            && Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info != null
             && Convert.ToInt32(Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().boss_info.total_damage) >= bossReward.DmgMin
             && !Singleton<DataCenter>.Ins.m_GuildData.ifHasRewardedInBossDamage(bossReward.ID))
             {

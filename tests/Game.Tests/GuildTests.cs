@@ -111,6 +111,10 @@ public class GuildTests
         Assert.Equal("Meet at eight", sent[0].notice);
         Assert.Equal("Meet at eight", Guild.getMyGuildDetailInfo().notice);
         Assert.Equal("210100139", TakeAlert());
+
+        // A guild whose details carry no boss info still shows them.
+        OpenGuild(guild: kEmber.Replace(", \"boss_info\": {\"total_damage\": 12000}", ""));
+        Assert.Equal("Ember", Text(kMain + "HasJoinedGuildNode/OurGuildinfoNode/Name"));
     }
 
     // J10: a typed name is sent; the reply opens the success panel, the screen switches to the joined node, and the
