@@ -228,7 +228,7 @@ public class GuildHallPanelLogic:MonoBehaviour {
         }
         // The ranking list is expected to arrive cumulative: index becomes the full count, e.g. 20
         // after two pages of 10.
-        currentLoadGuildListIndex += response.Count;
+        currentLoadGuildListIndex = response.Count;
         m_GuildList = response;
 
         UnityUtility.ResetScrollListView(DragPanel, DragPanel);
