@@ -74,12 +74,11 @@ public class GuildMemberItemLogic : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Opens the role info panel for any member except the local player; this reads role_info
-	/// without a null check, unlike RefreshUI.
+	/// Opens the role info panel for any member except the local player, when the member has role info.
 	/// </summary>
 	private void OnClick()
 	{
-		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId)
+		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId && m_guildMember.role_info != null)
 		{
 			GameObject jiuGuanShowInfo = UiFactory.Ins.ShowModalUI(UiPrefabName.ShowChatRoleInfoPanel,false, UIEffectType.None);
 			jiuGuanShowInfo.GetComponent<ShowChatRoleInfoPanel>().SetData(m_guildMember.uid,
@@ -94,7 +93,7 @@ public class GuildMemberItemLogic : MonoBehaviour {
 	
 	private void OnHeadBtnClick(GameObject obj)
 	{
-		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId)
+		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId && m_guildMember.role_info != null)
 		{
 			GameObject jiuGuanShowInfo = UiFactory.Ins.ShowModalUI(UiPrefabName.ShowChatRoleInfoPanel,false, UIEffectType.None);
 			jiuGuanShowInfo.GetComponent<ShowChatRoleInfoPanel>().SetData(m_guildMember.uid,
