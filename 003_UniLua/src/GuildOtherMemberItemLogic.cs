@@ -78,7 +78,7 @@ public class GuildOtherMemberItemLogic : MonoBehaviour {
 
 	private void OnClick()
 	{
-		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId)
+		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId && m_guildMember.role_info != null)
 		{
 			GameObject jiuGuanShowInfo = UiFactory.Ins.ShowModalUI(UiPrefabName.ShowChatRoleInfoPanel,false, UIEffectType.None);
 			jiuGuanShowInfo.GetComponent<ShowChatRoleInfoPanel>().SetData(m_guildMember.uid, m_guildMember.username, m_guildMember.role_info.level,
@@ -90,7 +90,7 @@ public class GuildOtherMemberItemLogic : MonoBehaviour {
 	
 	private void OnHeadBtnClick(GameObject obj)
 	{
-		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId)
+		if(m_guildMember.uid != Singleton<DataCenter>.Ins.m_PlayerData.PlayerId && m_guildMember.role_info != null)
 		{
 			GameObject jiuGuanShowInfo = UiFactory.Ins.ShowModalUI(UiPrefabName.ShowChatRoleInfoPanel,false, UIEffectType.None);
 			jiuGuanShowInfo.GetComponent<ShowChatRoleInfoPanel>().SetData(m_guildMember.uid, m_guildMember.username, m_guildMember.role_info.level,
