@@ -81,7 +81,7 @@ public class GuildRankingLogic : MonoBehaviour
         if ( response.Count <= currentLoadGuildListIndex) {
             return;
         }
-        currentLoadGuildListIndex += response.Count; 
+        currentLoadGuildListIndex = response.Count; 
         // The list is replaced, not appended, so the screen shows only the latest reply.
         m_GuildList = response;
 

@@ -171,8 +171,12 @@ public class GuildTests
         EngineLoop.Run(3);
         Transform rows = GameObject.Find(kRanking + "DragPanel").transform;
         Assert.Equal("Frost", rows.GetChild(1).Find("GuildNameText").GetComponent<UILabel>().text);
+        Reply("CP_LOAD_GUILDLIST", "GuildList", "{\"list\": [{\"guildidx\": 11, \"guildname\": \"Oak\"}]}");
         List<GuildList_Request> next = Sent<GuildList_Request>(NetProtocol.CP_LOAD_GUILDLIST, () => rows.gameObject.SendMessage("OnDrag", new Vector2(0f, 40f)));
         Assert.Equal(new[] { 2, 10 }, new[] { next[0].idx, next[0].num });
+        // That page joins the two before it: the next drag asks from the fourth guild on.
+        next = Sent<GuildList_Request>(NetProtocol.CP_LOAD_GUILDLIST, () => rows.gameObject.SendMessage("OnDrag", new Vector2(0f, 40f)));
+        Assert.Equal(3, next[0].idx);
 
         Reply("CP_FIND_GUILD", "GuildList", "{\"list\": [" + kFrost + "]}");
         Type(kRanking + "GuildSearchTextInput", "Frost");
