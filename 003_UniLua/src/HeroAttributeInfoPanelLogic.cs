@@ -279,7 +279,7 @@ public class HeroAttributeInfoPanelLogic : MonoBehaviour
 
     void OnRoleRefresh ( )
     {
-        UpdateView (RolePanelScript.GetselectHeroId ( ));
+        InitAttributeItem (RolePanelScript.GetselectHeroId ( ));
     }
 
 }
