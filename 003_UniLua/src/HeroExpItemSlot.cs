@@ -127,6 +127,7 @@ public class HeroExpItemSlot : DataUpdatePanel
 					
 					BaseMonoMG<AlertMsgData>.Ins.addPopGameAlert(ProvisoAlertType.kProvisoNoneAlert, GameAlertType.kPopNormal, MsgAlertType.kNone,
                     new CombatEventData((int)ClientAlertType.PopHeroExpFull), null, null);
+                    ResetExpDrugIconBtnState();
                     return;
                 }
 
@@ -152,7 +153,8 @@ public class HeroExpItemSlot : DataUpdatePanel
 					
 					BaseMonoMG<AlertMsgData>.Ins.addPopGameAlert(ProvisoAlertType.kProvisoNoneAlert, GameAlertType.kPopNormal, MsgAlertType.kNone,
                     new CombatEventData((int)ClientAlertType.PopHeroExpFull), null, null);
-
+                    UseExpDrug(m_iUseExpDrugNum);
+                    ResetExpDrugIconBtnState();
                     return;
                 }
 
@@ -274,7 +276,7 @@ public class HeroExpItemSlot : DataUpdatePanel
             else
             {
                 m_lblExpBarNumText.text = hasNum + "/" + needNum;
-                m_sptExpBarBg.spriteName = "Progress _01";
+                m_sptExpBarBg.spriteName = "Progress_01";
             }
         }
     }
