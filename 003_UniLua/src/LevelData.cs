@@ -291,7 +291,7 @@ public class LevelData
         }
 
 
-        if (!levelinfo.isPassed)
+        if (iswin && !levelinfo.isPassed)
         {	//由未开启到开启，可能会带动其他关卡的开启
             levelinfo.isPassed = true;
             levelinfo.ShouldUnlockChainAnim = true;
