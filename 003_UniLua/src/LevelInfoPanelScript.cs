@@ -95,6 +95,12 @@ public class LevelInfoPanelScript : MonoBehaviour
 
     public void showArrow()
     {
+        if (!DataCenter.Ins.m_PlayerData.IsAutoMode)
+        {
+            nextRoom.SetActive(true);
+            return;
+        }
+
         nextRoom.SetActive(false);
 
         Invoke("NextRoom", int.Parse(ConfigMG.Ins.m_SettingTable.GetConfigByKey("AutoCombatEnterNextRoomDelay").Value));
