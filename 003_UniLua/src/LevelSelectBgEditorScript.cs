@@ -38,8 +38,8 @@ public class LevelSelectBgEditorScript : MonoBehaviour
             rootDeco = new GameObject("Root Deco");
             rootDeco.transform.parent = transform;
             rootDeco.transform.localScale = new Vector3(1, 1, 1);
-            // Rebuilt roots sit at x=512, while new roots from AddOneDecoration sit at 0.
-            rootDeco.transform.localPosition = new Vector3(512, 0, 0);
+            // Rebuilt roots sit at 0, as new roots from AddOneDecoration do.
+            rootDeco.transform.localPosition = new Vector3(0, 0, 0);
             rootDeco.layer = LayerMask.NameToLayer("UILayer");
         }
 
