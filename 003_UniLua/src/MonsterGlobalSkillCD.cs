@@ -65,7 +65,7 @@ public class MonsterGlobalSkillCD : AIActorState
 				Actor.StateMachine.ChangeState(new MonsterIdle());
 			}
             //那Monster的自动战斗中的技能选择出来要检查是否与职业系统匹配
-            else if (Actor.HasAttackTarget() && isSkillCanCastByHeroQuality(skillIDList[currentCastSkillIndex], Actor))
+            else if (Actor.HasAttackTarget() && currentCastSkillIndex >= 0 && currentCastSkillIndex < skillIDList.Count && isSkillCanCastByHeroQuality(skillIDList[currentCastSkillIndex], Actor))
 			    Actor.CastSkillToTarget(skillIDList[currentCastSkillIndex],Actor.AttackTargetUID);
 
 			RestSkillCD();
@@ -84,7 +84,8 @@ public class MonsterGlobalSkillCD : AIActorState
 		selectNextCast();
 		// Cool is an integer in milliseconds divided by an integer, so 2500 adds 2 seconds, not
 		// 2.5.
-		skillCastCD = Actor.AIConfigData.SkillCD + (getSkillCoolCD(skillIDList[currentCastSkillIndex])/1000);
+		int coolCD = (currentCastSkillIndex >= 0 && currentCastSkillIndex < skillIDList.Count) ? getSkillCoolCD(skillIDList[currentCastSkillIndex]) : 0;
+		skillCastCD = Actor.AIConfigData.SkillCD + (coolCD/1000);
 		currentSkillHasSelected = false;
 		if(isFirstSkill)
 		{
