@@ -13,11 +13,16 @@ namespace Net
         public void sendMsg<T>(NetProtocol _Protocol, T _MsgPack,bool _bNeedStoreInfo = false)
         {
             Monitor.Enter(m_SendLock);
-            byte[] info = null;
-            ProtoBuf.SerializerFunc.Serialize<T>(ref info, _MsgPack);
-            VirtualServer.recvMsg(_Protocol, info);
-
-            Monitor.Exit(m_SendLock);
+            try
+            {
+                byte[] info = null;
+                ProtoBuf.SerializerFunc.Serialize<T>(ref info, _MsgPack);
+                VirtualServer.recvMsg(_Protocol, info);
+            }
+            finally
+            {
+                Monitor.Exit(m_SendLock);
+            }
         }
 
         public static void recvMsg(NetProtocol _Protocol, byte[] _Data)
