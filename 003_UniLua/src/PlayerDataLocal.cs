@@ -97,6 +97,8 @@ public class PlayerDataLocal  {
 
 	private void RefreshConfigDataFromDB()
 	{
+		if(configs == null)
+			return;
 		configs.Clear();
 		loadConfigFromDB ();
 	}
