@@ -65,7 +65,7 @@ public class RoleGlobalSkillAutoCast : AIActorState
                     return;
                 }
                 CombatEventData ed = new CombatEventData(targetID, SkillId);
-                ClientLogic.Ins.SendEventToLogic(CombatEvent.Actor_AI_Cast_Skill, this.Actor.UID, ed);
+                ClientLogic.Ins.SendEventToLogic(CombatEvent.Actor_AI_Cast_Skill, casterID, ed);
 				// Casting starts the team-wide public cooldown, which holds back auto-casts.
 				Singleton<AIMG>.Ins.AddPublicSkillCD(Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas[this.Actor.UID]._Team , 0);
             }
