@@ -42,9 +42,9 @@ public class RoleSelectGameState : iGameState
 		while(3 > load)
 			yield return null;
 
-		// addtionalInfo must be a boxed int here; null or another type throws at the cast. 111
+		// addtionalInfo may be a boxed int; null or another type leaves the panels shown. 111
 		// hides the intro and selection panels.
-		if ((int)addtionalInfo==111) {
+		if (addtionalInfo is int && (int)addtionalInfo==111) {
 			GameObject go=GameObject.Find("BlackAndIntro");
 			go.SetActive(false);
 
