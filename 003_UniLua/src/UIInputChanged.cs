@@ -22,7 +22,7 @@ public class UIInputChanged : MonoBehaviour
     public bool isNumberic(string message, out System.Int32 result)
     {
         System.Text.RegularExpressions.Regex rex =
-        new System.Text.RegularExpressions.Regex(@"^\d+$");
+        new System.Text.RegularExpressions.Regex(@"^[0-9]+$");
         result = -1;
         if (rex.IsMatch(message))
         {
