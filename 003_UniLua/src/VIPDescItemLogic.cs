@@ -147,8 +147,12 @@ public class VIPDescItemLogic : MonoBehaviour {
         if (BenefitActivityData.s_Instance.ActivitySubItemCount(ac.Type) > 0)
         {
             BenefitActivityData.s_Instance.SubActivitySubItemCount(ac.Type);
-            // Assumes the benefit activity panel is open whenever a sub-item count is pending.
-            GameObject.Find("BenefitActivityPanel(Clone)").GetComponent<BenefitActivityLogic>().UpdateActivityItemCount(ac.Type);
+            // Updates the benefit activity panel's count when that panel is open.
+            GameObject benefitPanel = GameObject.Find("BenefitActivityPanel(Clone)");
+            if (benefitPanel != null)
+            {
+                benefitPanel.GetComponent<BenefitActivityLogic>().UpdateActivityItemCount(ac.Type);
+            }
         }
     }
     #endregion
