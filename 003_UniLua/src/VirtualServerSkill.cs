@@ -333,7 +333,7 @@ public class VirtualServerSkill : MonoBehaviour
         {
             return;
         }
-        if (_ActorArray.Length == 0)
+        if (_ActorArray == null || _ActorArray.Length == 0)
         {
             return;
         }
@@ -538,6 +538,14 @@ public class VirtualServerSkillActor
     /// </summary>
     void _testDead()
     {
+        foreach (VirtualServerSpecialSkill del in _skillsToDelete)
+        {
+            if (_skills.Remove(del))
+            {
+                del.skillDie();
+            }
+        }
+        _skillsToDelete.Clear();
         if (isdead)
         {
             foreach (VirtualServerSpecialSkill sk in _skills)
@@ -560,7 +568,7 @@ public class VirtualServerSkillActor
         {
             if (sk.m_uiSkillID == skillid)
             {
-                // Only queued for deletion; the skill stays in the active list.
+                // Queued for deletion; it leaves the active list on the next cast or hit.
                 _skillsToDelete.Add(sk);
             }
         }
