@@ -69,7 +69,7 @@ public class VirtualServerSpecialSkill
     {
         UnityEngine.Debug.Log("start trigger!");
         _holder = VirtualServerHolder.Initialize();
-        _holder.registerTrigger(this, interval, interval);
+        _holder.registerTrigger(this, interval / 1000f, interval / 1000f);
     }
 
 
@@ -86,9 +86,8 @@ public class VirtualServerSpecialSkill
         switch (_type)
         {
             case "Interval":
-                // Integer division drops to whole seconds, e.g. 2500 ms gives 2 s, and anything
-                // under 1000 gives 0.
-                _startCounting(_times / 1000);
+                // The count is in milliseconds; _startCounting converts it to seconds.
+                _startCounting(_times);
                 break;
             case "TriggerTimes":
                 break;
