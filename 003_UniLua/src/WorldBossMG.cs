@@ -40,6 +40,7 @@ public class WorldBossMG : Singleton<WorldBossMG>
 
     private void ResponseShowWorldBossPanel(object _Obj)
     {
+        EventMG.ProtocolEvent.DelFunc(Net.NetProtocol.CP_LOAD_WORLDBOSS, ResponseShowWorldBossPanel);
         ResponseStartTime(_Obj);
     }
 
