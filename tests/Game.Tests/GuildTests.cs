@@ -111,6 +111,10 @@ public class GuildTests
         Assert.Equal("Meet at eight", sent[0].notice);
         Assert.Equal("Meet at eight", Guild.getMyGuildDetailInfo().notice);
         Assert.Equal("210100139", TakeAlert());
+
+        // A guild whose details carry no boss info still shows them.
+        OpenGuild(guild: kEmber.Replace(", \"boss_info\": {\"total_damage\": 12000}", ""));
+        Assert.Equal("Ember", Text(kMain + "HasJoinedGuildNode/OurGuildinfoNode/Name"));
     }
 
     // J10: a typed name is sent; the reply opens the success panel, the screen switches to the joined node, and the
@@ -167,8 +171,12 @@ public class GuildTests
         EngineLoop.Run(3);
         Transform rows = GameObject.Find(kRanking + "DragPanel").transform;
         Assert.Equal("Frost", rows.GetChild(1).Find("GuildNameText").GetComponent<UILabel>().text);
+        Reply("CP_LOAD_GUILDLIST", "GuildList", "{\"list\": [{\"guildidx\": 11, \"guildname\": \"Oak\"}]}");
         List<GuildList_Request> next = Sent<GuildList_Request>(NetProtocol.CP_LOAD_GUILDLIST, () => rows.gameObject.SendMessage("OnDrag", new Vector2(0f, 40f)));
         Assert.Equal(new[] { 2, 10 }, new[] { next[0].idx, next[0].num });
+        // That page joins the two before it: the next drag asks from the fourth guild on.
+        next = Sent<GuildList_Request>(NetProtocol.CP_LOAD_GUILDLIST, () => rows.gameObject.SendMessage("OnDrag", new Vector2(0f, 40f)));
+        Assert.Equal(3, next[0].idx);
 
         Reply("CP_FIND_GUILD", "GuildList", "{\"list\": [" + kFrost + "]}");
         Type(kRanking + "GuildSearchTextInput", "Frost");
