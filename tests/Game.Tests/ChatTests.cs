@@ -37,7 +37,7 @@ public class ChatTests
         return GameObject.Find(kChat + "MsgList").transform.GetComponentsInChildren<ChatInfoItem>().Select(i => i.m_lblName.text + ": " + i.m_lblChatInfo.text).ToArray();
     }
 
-    // J19: a private message typed goes to the chat server; its answer and Bob's reply appear with
+    // A private message typed goes to the chat server; its answer and Bob's reply appear with
     // their senders; Bob's message opens his role info.
     [Fact]
     public void PrivateMessageGoesOutAndRepliesListWithSenders()

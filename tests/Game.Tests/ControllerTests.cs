@@ -6,7 +6,7 @@ using Xunit;
 
 public class ControllerTests
 {
-    // J7: back in focus, the clock takes the server's time and the network is told.
+    // Back in focus, the clock takes the server's time and the network is told.
     [Fact]
     public void FocusBackResyncsServerTimeAndTellsTheNetwork()
     {

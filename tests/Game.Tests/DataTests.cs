@@ -6,7 +6,7 @@ using Xunit;
 
 public class DataTests
 {
-    // J2: a table loads from ConfigDB on first use; lookup by key; an unknown key logs and gives null.
+    // A table loads from ConfigDB on first use; lookup by key; an unknown key logs and gives null.
     [Fact]
     public void TableLooksUpKeyAndUnknownKeyLogsNull()
     {
@@ -43,7 +43,7 @@ public class DataTests
         db.initialize();
     }
 
-    // J3: PlayerDataLocal inserts and updates UserDB's PlayerData, which lives in a file.
+    // PlayerDataLocal inserts and updates UserDB's PlayerData, which lives in a file.
     [Fact]
     public void PlayerDataInsertedThenUpdatedReadsBack()
     {

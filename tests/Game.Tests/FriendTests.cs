@@ -48,7 +48,7 @@ public class FriendTests
         return GameObject.Find(kPanel + path).GetComponent<UIButton>().isEnabled;
     }
 
-    // J16: the list from the reply; a player found by name is added and a friend deleted, each
+    // The list from the reply; a player found by name is added and a friend deleted, each
     // followed by the list's reload; the rule screen opens.
     [Fact]
     public void FriendScreenListsAddsAndDeletes()
@@ -83,7 +83,7 @@ public class FriendTests
         Assert.Equal("Friend_013", Text("UI Root (2D)/FriendRulePanel(Clone)/rule"));
     }
 
-    // J16: a friend's head shows his team from the server's reply.
+    // A friend's head shows his team from the server's reply.
     [Fact]
     public void FriendHeadShowsHisTeam()
     {
@@ -129,7 +129,7 @@ public class FriendTests
         Assert.Equal("0", Text(kPanel + "FriendNumLabel"));
     }
 
-    // J17: energy sent to Bob and the friends' energy collected; Bob praised (one praise less here
+    // Energy sent to Bob and the friends' energy collected; Bob praised (one praise less here
     // and on the main scene); the praise rewards drawn again for tokens and the second one taken.
     [Fact]
     public void EnergyAndPraiseFollowTheReplies()
@@ -276,7 +276,7 @@ public class FriendTests
 
     private const string kReward = "{\"list\": [{\"itemidx\": 9, \"templateidx\": 110100001, \"itemnum\": 2}]}";
 
-    // J18: the duel won: the result (won, Bob, its stars, its time) goes to the server, whose rewards show on the
+    // The duel won: the result (won, Bob, its stars, its time) goes to the server, whose rewards show on the
     // win screen and cost a voucher; OK leaves the level for the friend screen.
     [Fact]
     public void FriendDuelWonShowsTheServersRewardsAndReturns()
@@ -296,7 +296,7 @@ public class FriendTests
         Assert.NotNull(GameObject.Find(kPanel + "FriendGrid/2002"));
     }
 
-    // J32: the duel is played in auto mode: my ZS casts its learnt execute (a special skill) once its cool is over;
+    // The duel is played in auto mode: my ZS casts its learnt execute (a special skill) once its cool is over;
     // its listener then takes all of the life a hit leaves at 30% or less, which wins a duel of equals.
     [Fact]
     public void DuelWonByTheExecuteCastInPlay()

@@ -5,7 +5,7 @@ public class GuideTests
 {
     private const string kGrid = Play.kMainScene + "HorizontalMoveContent/GridLayer/";
 
-    // J33: a system opened (as the guide opens them) unlocks its main scene button with the first-time effect until
+    // A system opened (as the guide opens them) unlocks its main scene button with the first-time effect until
     // tapped, which marks it seen on the device; the guide opening a second one does the same; closed ones stay locked.
     [Fact]
     public void OpenedSystemsButtonsUnlockAndShowTheirEffectUntilTapped()
@@ -33,7 +33,7 @@ public class GuideTests
         Assert.False(SystemMG.Ins.GetSystemIfNewOpenAndShowFirstEffect(MaimSceneMenuType.Role));
     }
 
-    // J33: the training camp shows six items waiting for a hero; a tap opens the heroes from training;
+    // The training camp shows six items waiting for a hero; a tap opens the heroes from training;
     // back from them, close shuts the camp.
     [Fact]
     public void TrainingCampItemsJumpToTheHeroesAndTheCampCloses()

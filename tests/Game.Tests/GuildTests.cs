@@ -90,7 +90,7 @@ public class GuildTests
         return sent;
     }
 
-    // J9: with no guild the screen offers create and ranking; in a guild it shows the details from the replies, and
+    // With no guild the screen offers create and ranking; in a guild it shows the details from the replies, and
     // an edited notice is sent and shown.
     [Fact]
     public void GuildScreenShowsTheGuildAndSendsTheEditedNotice()
@@ -117,7 +117,7 @@ public class GuildTests
         Assert.Equal("Ember", Text(kMain + "HasJoinedGuildNode/OurGuildinfoNode/Name"));
     }
 
-    // J10: a typed name is sent; the reply opens the success panel, the screen switches to the joined node, and the
+    // A typed name is sent; the reply opens the success panel, the screen switches to the joined node, and the
     // panel's end reloads the role's guild.
     [Fact]
     public void CreatedGuildShowsSuccessThenReloadsTheRolesGuild()
@@ -160,7 +160,7 @@ public class GuildTests
         Assert.Equal(message, TakeAlert());
     }
 
-    // J11: the ranking lists the guilds and a drag past the last asks for the next page; a search replaces them; apply
+    // The ranking lists the guilds and a drag past the last asks for the next page; a search replaces them; apply
     // and cancel switch the row's button; a row's tap opens the guild's detail with its members.
     [Fact]
     public void RankingFindApplyCancelAndDetail()
@@ -237,7 +237,7 @@ public class GuildTests
         Assert.Equal(9, Guild.guildId);
     }
 
-    // J12: the members show their posts (a promotion's answer changes one); an application is accepted; the post offer
+    // The members show their posts (a promotion's answer changes one); an application is accepted; the post offer
     // is sent; exit, once confirmed, leaves the guild and the screen goes back to no guild.
     [Fact]
     public void HallMembersApplicationsPostOfferAndExit()
@@ -286,7 +286,7 @@ public class GuildTests
         Assert.NotNull(GameObject.Find(kMain + "UnJoinGuildNode"));
     }
 
-    // J12: a vice chairman's powers come from its post's permission row: review, expel and the notice, no promotion.
+    // A vice chairman's powers come from its post's permission row: review, expel and the notice, no promotion.
     [Fact]
     public void ViceChairmanHasItsPostsPowers()
     {
@@ -332,7 +332,7 @@ public class GuildTests
         Assert.NotNull(GameObject.Find(kMain + "UnJoinGuildNode"));
     }
 
-    // J13: the log tab lists the log by type; the rank tab tints our guild; the contribution reward of a reached tier is
+    // The log tab lists the log by type; the rank tab tints our guild; the contribution reward of a reached tier is
     // claimed, a locked tier takes no tap.
     [Fact]
     public void HallLogRankAndContributionReward()
@@ -365,7 +365,7 @@ public class GuildTests
         Assert.NotNull(GameObject.Find(kRoot + "AwardPopBox(Clone)"));
     }
 
-    // J13: the present panel fills its slots from the donation table and sends the typed counts, capped at what the
+    // The present panel fills its slots from the donation table and sends the typed counts, capped at what the
     // bag holds.
     [Fact]
     public void PresentSendsTheTypedCounts()
@@ -382,7 +382,7 @@ public class GuildTests
         Assert.Equal(new[] { 5000, 3 }, sent[0].list.ConvertAll(r => r.num));
     }
 
-    // J14: a donation costs its item and raises the store's experience; the award reaches the bag; the store sells at
+    // A donation costs its item and raises the store's experience; the award reaches the bag; the store sells at
     // its level's discount against the guild honours, refuses what they can't pay, and a refresh costs more each time.
     [Fact]
     public void DonateThenBuyAndRefreshInTheStore()
@@ -441,7 +441,7 @@ public class GuildTests
         Assert.Equal(2, Guild.getDonateCountById(380200001) + Guild.getDonateCountById(380200002));
     }
 
-    // J15: the damage reward lists the boss tiers against the guild's total, claims a reached one (not with no damage
+    // The damage reward lists the boss tiers against the guild's total, claims a reached one (not with no damage
     // of one's own), and the rank panel's tabs load the guild and the member ranks.
     [Fact]
     public void BossDamageRewardAndRank()
@@ -492,7 +492,7 @@ public class GuildTests
         }
     }
 
-    // J14: the guild level's result extraction tells the level's logic on success only; the guild energy reply is read.
+    // The guild level's result extraction tells the level's logic on success only; the guild energy reply is read.
     [Fact]
     public void ConversionResultReachesTheLevelLogicOnSuccessOnly()
     {
@@ -515,7 +515,7 @@ public class GuildTests
         return kEmber.Replace("\"bosslv\": 1,", "\"bosslv\": 1, \"bossexp\": 50,").Replace("12000}", "12000, \"fighting_list\": [" + fighting + "]}");
     }
 
-    // J15: the boss screen shows the boss's level and experience (a donation adds to it), the members fighting (as
+    // The boss screen shows the boss's level and experience (a donation adds to it), the members fighting (as
     // the server pushes them) and the challenges left; a challenge takes another fighting member's heroes as helpers
     // (their attack with their gear's) and opens the team screen, whose start asks to enter, then starts the level.
     [Fact]
@@ -601,7 +601,7 @@ public class GuildTests
         });
     }
 
-    // J15: in the guild boss level the countdown runs; once the boss has killed the team the damage the heroes dealt
+    // In the guild boss level the countdown runs; once the boss has killed the team the damage the heroes dealt
     // is sent, and the answer's rewards show on the result screen, whose OK goes back to the guild's boss screen.
     [Fact]
     public void GuildLevelSendsTheTeamsDamageAndShowsTheRewards()

@@ -53,7 +53,7 @@ public class HeroTests
         EngineLoop.Run(3);
     }
 
-    // J25: the hire reply makes the hero, its gear comes from CP_HERO_ITEMS, one debris is spent; a refused hire alerts.
+    // The hire reply makes the hero, its gear comes from CP_HERO_ITEMS, one debris is spent; a refused hire alerts.
     [Fact]
     public void HireMakesTheHeroWithItsGearAndShowsIt()
     {
@@ -75,7 +75,7 @@ public class HeroTests
         Assert.False(Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas.ContainsKey(kZS));
     }
 
-    // J25: the role screen (Role menu) and the attribute pop-up show the hero's numbers: level-1 base plus growth
+    // The role screen (Role menu) and the attribute pop-up show the hero's numbers: level-1 base plus growth
     // for levels 2 and 3 (life 500+2*50, attack 60+2*5, defence 20+2*2), experience over the level's need.
     [Fact]
     public void RoleScreensShowTheAttributesComputedFromTheHero()
@@ -94,7 +94,7 @@ public class HeroTests
         Assert.Null(GameObject.Find(desc + "10/key"));
     }
 
-    // J25/J27: an item of the bag load whose herotid names a hero is worn at its place: the role screen's weapon
+    // An item of the bag load whose herotid names a hero is worn at its place: the role screen's weapon
     // place holds the sword, whose attack (30) the hero's attributes add (70 + 30).
     [Fact]
     public void BagItemsAHeroWearsAreOnItsPlaces()
@@ -108,7 +108,7 @@ public class HeroTests
         Assert.Equal("100", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item7/value"));
     }
 
-    // J25: the role's heroes come on the way to the main scene (its team, asked for its own uid): they are the player's heroes
+    // The role's heroes come on the way to the main scene (its team, asked for its own uid): they are the player's heroes
     // and team, and the Role menu opens the role screen with them; a refused team reply leaves none.
     [Fact]
     public void OwnHeroesLoadFromTheStart()
@@ -132,7 +132,7 @@ public class HeroTests
         Assert.Empty(Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas);
     }
 
-    // J25: a team reply is a viewed team (marked: cached per hero and player; a missing role gives an empty list)
+    // A team reply is a viewed team (marked: cached per hero and player; a missing role gives an empty list)
     // or else the opponent, named from the chosen role, whose items are asked next.
     [Fact]
     public void TeamRepliesFillTheViewedTeamOrTheOpponent()
@@ -166,7 +166,7 @@ public class HeroTests
         Assert.True(itemsAsked);
     }
 
-    // J25: a tap on a team seat takes its hero out (into the hire list) and sends the seats left, empty ones 0;
+    // A tap on a team seat takes its hero out (into the hire list) and sends the seats left, empty ones 0;
     // the last hero stays, with the game's alert.
     [Fact]
     public void TeamSeatTapTakesAHeroOutButKeepsTheLast()
@@ -185,7 +185,7 @@ public class HeroTests
         Assert.Equal("210100003", Text(kRoot + "MsgPanel(Clone)/Message"));
     }
 
-    // J25: the loaded heroes sit in the team only (three here): a seat tap takes its hero to the hire list, alone there;
+    // The loaded heroes sit in the team only (three here): a seat tap takes its hero to the hire list, alone there;
     // with the hire list's three open cells taken (two hires), the next tap is refused with the game's alert.
     [Fact]
     public void LoadedHeroesSitInTheTeamOnlyAndAFullHireListRefusesATap()
@@ -207,7 +207,7 @@ public class HeroTests
         Assert.Equal("210100002", Text(kRoot + "MsgPanel(Clone)/Message"));
     }
 
-    // J26: the star screen compares the numbers given from before with the hero's now; the quality screen shows the
+    // The star screen compares the numbers given from before with the hero's now; the quality screen shows the
     // old and new quality and the talent the new quality opens (learnt at level 1).
     [Fact]
     public void GrowthScreensCompareBeforeWithTheHeroNow()
@@ -231,7 +231,7 @@ public class HeroTests
         Assert.Equal("TalentSkillopen_06TalentName_Whirlwind", Text(up + "m_lblTalentSkillTitle"));
     }
 
-    // J26: the combine screen counts the recipe's material and gold from the bag; short of the material its buttons
+    // The combine screen counts the recipe's material and gold from the bag; short of the material its buttons
     // are off; with it they send the recipe, and the reply's items are shown.
     [Fact]
     public void CombineIsRefusedWhenShortSendsTheRecipeAndShowsTheReply()
@@ -256,7 +256,7 @@ public class HeroTests
         Assert.Equal("1[50b73d](1)[-]", Text(panel + "m_lblHasItemNum"));
     }
 
-    // J26: the Gem menu opens the combine screen on its recipe; a gold change refreshes the recipe's gold.
+    // The Gem menu opens the combine screen on its recipe; a gold change refreshes the recipe's gold.
     [Fact]
     public void GemMenuOpensTheCombineScreenOnARecipeThatFollowsTheGold()
     {
@@ -267,7 +267,7 @@ public class HeroTests
         Assert.Equal("1000([ff0000]800[-])", Text(kRoot + "CombinePanel(Clone)/m_lblGoldCost"));
     }
 
-    // J28: the mystery store a way jumps to opens over the role screen and leaves it shown: a buy takes the gold
+    // The mystery store a way jumps to opens over the role screen and leaves it shown: a buy takes the gold
     // and the role screen's star-up count follows the bag.
     [Fact]
     public void MysteryStoreOverTheRoleScreenLeavesItShownAndABuyRefreshesIt()
@@ -283,7 +283,7 @@ public class HeroTests
         Assert.Equal("20([B22222]8[-])", Text(kRoot + "RolePanel(Clone)/RoleEquipment/UpStarExpLaber"));
     }
 
-    // J26: the role screen's potion screen gives each of the player's heroes its slot: level, stars and bar; a tap
+    // The role screen's potion screen gives each of the player's heroes its slot: level, stars and bar; a tap
     // with no potion chosen is refused with the client's alert; with one chosen it spends one (CP_CONSUME_ITEM).
     [Fact]
     public void ExperienceSlotRefusesWithoutAPotionAndSpendsOneWithIt()
@@ -333,7 +333,7 @@ public class HeroTests
         Assert.Equal((float)toExp / need, fill);
     }
 
-    // J27: the role screen's equipment places show what the hero wears; a bag item put on (the bag's drop) goes to
+    // The role screen's equipment places show what the hero wears; a bag item put on (the bag's drop) goes to
     // its place and the server is told; an item the hero's profession can't wear is refused with the game's alert.
     [Fact]
     public void EquipmentScreenWearsABagItemAndRefusesAMismatch()
@@ -353,7 +353,7 @@ public class HeroTests
         Assert.Equal("210100007", Text(kRoot + "MsgPanel(Clone)/Message"));
     }
 
-    // J27: a gem put on is reported done; one taken off comes back as the updated item and the slot is told; the
+    // A gem put on is reported done; one taken off comes back as the updated item and the slot is told; the
     // equipment's level is saved to the local PlayerData row of its slot.
     [Fact]
     public void UnequippedGemUpdatesTheItemAndEquipmentLevelIsSaved()

@@ -38,7 +38,7 @@ public class ItemTests
         return Singleton<GlobalMG>.Ins.m_PlayDataController.GetCurrencyNum(type);
     }
 
-    // J24: the Gem menu's combine screen, its gold button: the gold's ways, one cell per jump; the first (the
+    // The Gem menu's combine screen, its gold button: the gold's ways, one cell per jump; the first (the
     // mystery store) needs corps level 1: at 0 its tap opens nothing, at 1 it jumps.
     [Fact]
     public void GoldWaysListTheirJumpsAndALockedOneOpensNothing()
@@ -78,7 +78,7 @@ public class ItemTests
         Assert.Empty(GameObject.Find(kWays + "WayGrid").GetComponentsInChildren<GetWayCellPanelUIScript>(false));
     }
 
-    // J24: the item panel (chat's show-item button) shows the bag's page 4 (pack type 4); a tap on an item tells
+    // The item panel (chat's show-item button) shows the bag's page 4 (pack type 4); a tap on an item tells
     // the screen which one; a tap on the panel closes it.
     [Fact]
     public void ItemPanelShowsTheBagPageAndATapPicksAnItem()
@@ -102,7 +102,7 @@ public class ItemTests
         Assert.Null(GameObject.Find(kRoot + "ShowItemPanel(Clone)"));
     }
 
-    // J28: the mystery store lists the category's goods (price = unit price x count), buys one (the reply's items
+    // The mystery store lists the category's goods (price = unit price x count), buys one (the reply's items
     // go to the bag, the price is taken, the cell shows bought) and refuses one the player can't pay.
     [Fact]
     public void MysteryStoreListsByCategoryBuysOneAndRefusesTooDear()
@@ -131,7 +131,7 @@ public class ItemTests
         Assert.Equal(120, Currency(ResourceType.TOKEN));
     }
 
-    // J29: the order check after the loads sets VIP and adds the tokens bought; the VIP screen shows the progress
+    // The order check after the loads sets VIP and adds the tokens bought; the VIP screen shows the progress
     // and a page per level: a gift taken turns its button off, a level above the player's keeps it off.
     [Fact]
     public void OrderCheckSetsVipAndTheVipScreenShowsItsPages()
@@ -159,7 +159,7 @@ public class ItemTests
         Assert.False(GameObject.Find(page + "GetRewardBtn").GetComponent<UIButton>().isEnabled);
     }
 
-    // J29: with no gift to take (VIP 0) the screen walks levels 1 to 10 and opens on VIP 1; the left arrow wraps to 10.
+    // With no gift to take (VIP 0) the screen walks levels 1 to 10 and opens on VIP 1; the left arrow wraps to 10.
     [Fact]
     public void VipScreenWithNoGiftToTakeOpensOnVip1()
     {
@@ -176,7 +176,7 @@ public class ItemTests
         Assert.Equal("VIP10", Text(page + "VIPLevelLabelLeft"));
     }
 
-    // J29: an energy buy costs 50 + 10 per buy today and gives 60 + 10 per buy; the server's yes adds the energy
+    // An energy buy costs 50 + 10 per buy today and gives 60 + 10 per buy; the server's yes adds the energy
     // and takes the tokens; the VIP level's daily buys (3) used up turn the button off; short of tokens, refused.
     [Fact]
     public void EnergyBuysCostMoreEachTimeUpToTheVipLimit()
@@ -204,7 +204,7 @@ public class ItemTests
         Assert.False(GameObject.Find(panel + "EnergyChargeBtn").GetComponent<UIButton>().isEnabled);
     }
 
-    // J29: the energy menu's rows jump by the EnetgyMenu setting; a row above the corps level is locked.
+    // The energy menu's rows jump by the EnetgyMenu setting; a row above the corps level is locked.
     [Fact]
     public void EnergyMenuRowsJumpOrAreLocked()
     {
@@ -221,7 +221,7 @@ public class ItemTests
         Assert.NotNull(GameObject.Find(kRoot + "EnergyChargePabel(Clone)"));
     }
 
-    // J29: a purchase goes to the store's Java side, which never answers: nothing is granted and a failed pay is
+    // A purchase goes to the store's Java side, which never answers: nothing is granted and a failed pay is
     // told; only a pay the store confirms (here this test's own call) is checked with the server, which grants.
     [Fact]
     public void PurchaseGoesToTheStoreWhichAnswersUnpaid()
@@ -247,7 +247,7 @@ public class ItemTests
         Assert.Equal(new[] { 420, 2 }, new[] { Currency(ResourceType.TOKEN), Singleton<DataCenter>.Ins.m_PlayerData.VIPLevel });
     }
 
-    // J29: a receipt saved by an earlier purchase is sent again after the loads; the server's confirmation reaches
+    // A receipt saved by an earlier purchase is sent again after the loads; the server's confirmation reaches
     // the store's receiver (made at the platform's start, as in a new process), which drops it and checks the orders.
     [Fact]
     public void SavedReceiptIsConfirmedDroppedAndOrdersChecked()

@@ -101,7 +101,7 @@ public class LevelTests
         return asked;
     }
 
-    // J30: the level screen from the menu: the server's passed level has its stars and opens the next; the next
+    // The level screen from the menu: the server's passed level has its stars and opens the next; the next
     // chosen shows its name, cost and reward, and its start asks nothing while its cost (80) is more than the
     // energy (60); a locked one or the empty map chooses nothing.
     [Fact]
@@ -124,7 +124,7 @@ public class LevelTests
         Assert.Null(GameObject.Find(kPanel + "StartBtn"));
     }
 
-    // J31: the first level started from the level screen: a refused entry (11081) shows its alert; let in, the
+    // The first level started from the level screen: a refused entry (11081) shows its alert; let in, the
     // level state starts and the entry costs 30% of its energy (6: 2). The heroes clear the first room (a goblin's dropped item is picked up by the hero beside it a second
     // after it falls, before its time is out), the arrow brings the boss's room (its hits lower the hero's blood
     // bar), its death sends the result, whose answer shows the stars and rewards; OK goes back to the level
@@ -168,7 +168,7 @@ public class LevelTests
         Assert.Equal("3/3", Label(kFloor + "Node 1/StarLabel"));
     }
 
-    // J32: a hero's skill goes through VirtualNetWork to the virtual server, whose range script takes the goblins
+    // A hero's skill goes through VirtualNetWork to the virtual server, whose range script takes the goblins
     // around the target and whose affect script takes 250% of the hero's attack less their defence; the broadcast
     // brings it to their life, bars and texts.
     [Fact]
@@ -183,7 +183,7 @@ public class LevelTests
         Assert.Equal(-290, Combat.m_CombatActorDatas[1]._DamageValue);
     }
 
-    // J31: a fighter takes its hero's totals as the role screen shows them: the loaded ZS (level 1) wearing a sword
+    // A fighter takes its hero's totals as the role screen shows them: the loaded ZS (level 1) wearing a sword
     // (attack 30) enters the level with attack 60 + 30 and life 500.
     [Fact]
     public void FighterTakesItsHerosTotalsWithItsGear()

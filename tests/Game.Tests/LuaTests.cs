@@ -25,7 +25,7 @@ public class LuaTests
         return logs;
     }
 
-    // J4: the scripts the Lua table names preload, one more loads by name; functions register as <file>_<function>
+    // The scripts the Lua table names preload, one more loads by name; functions register as <file>_<function>
     // and take numbers, strings, booleans and tables (a skill response) and give back what they return.
     [Fact]
     public void ScriptsLoadRegisterAndCallWithValuesBack()

@@ -5,7 +5,7 @@ using Xunit;
 
 public class MeshTests
 {
-    // J35: the test icon's head is a quad of its atlas sprite; its eye starts hidden and blinks for about 0.1 s.
+    // The test icon's head is a quad of its atlas sprite; its eye starts hidden and blinks for about 0.1 s.
     [Fact]
     public void HeadIconShowsItsSpriteAsAQuadAndItsEyeBlinks()
     {

@@ -51,7 +51,7 @@ public class ModeTests
         return GameObject.Find(path).GetComponent<UILabel>().text;
     }
 
-    // J20: the arcade screen shows the server's floor, points and resets; the rank list finds the player's
+    // The arcade screen shows the server's floor, points and resets; the rank list finds the player's
     // place; a sweep's reward is kept and the data asked again moves the screen to the next floor, its spinner gone.
     [Fact]
     public void ArcadeScreenRankAndSweep()
@@ -115,7 +115,7 @@ public class ModeTests
         Assert.True(done());
     }
 
-    // J20: a floor the server lets in starts from the team screen with the arcade's line-up (the player's heroes); its
+    // A floor the server lets in starts from the team screen with the arcade's line-up (the player's heroes); its
     // level (preloaded as the world boss's) is won, its result goes to the arcade, whose reward brings the result screen:
     // the set score counts up from 0 and the run's items come in (a tap before both are done is not taken); a tap then
     // leaves for the arcade screen.
@@ -160,7 +160,7 @@ public class ModeTests
         Tap(Play.kMainScene + "WorldBoss", 2);
     }
 
-    // J21: inside the window the panel shows the attempts; the ranking lists the entries; entering asks the
+    // Inside the window the panel shows the attempts; the ranking lists the entries; entering asks the
     // server and starts the boss's level (preloaded as the world boss's); its end's result screen counts the
     // damage up and lays out the rewards; a tap leaves for the main scene.
     [Fact]
@@ -231,7 +231,7 @@ public class ModeTests
         Assert.Null(GameObject.Find(kRoot + "EditRoleQueue(Clone)"));
     }
 
-    // J22: the tower info sets the floor and resets; a hero without a life record is whole; the store buys
+    // The tower info sets the floor and resets; a hero without a life record is whole; the store buys
     // for tokens, a refresh costs Initial + Step per refresh made up to Peak; the reset starts again.
     [Fact]
     public void ExpeditionScreenStoreAndReset()
@@ -269,7 +269,7 @@ public class ModeTests
         Assert.Equal("210000138", Text(kAlert));
     }
 
-    // J22: the floor map shows each floor's stars and lock from the level data; a reset relocks the floors but
+    // The floor map shows each floor's stars and lock from the level data; a reset relocks the floors but
     // floor 1, whose tap asks its opponent's team again.
     [Fact]
     public void ExpeditionResetReopensFloorOne()
@@ -332,7 +332,7 @@ public class ModeTests
         Assert.Equal(ok, result);
     }
 
-    // J23: the mines' counters from the server land in DataCenter's AbyssMineUiData; a refused load keeps them.
+    // The mines' counters from the server land in DataCenter's AbyssMineUiData; a refused load keeps them.
     [Fact]
     public void MinesLoadIntoTheirData()
     {
@@ -364,7 +364,7 @@ public class ModeTests
     // The list's row of heroes (the ZS first: higher level), a tap on its slot n.
     private const string kListSlot = kQueue + "HasHeroPanel/GridLayer/HeroAvatarsItem(Clone)0/HeroAvatarSlot";
 
-    // J22: an open floor's tap asks its opponent (the tower info's, by floor) for his team, and the team screen shows the
+    // An open floor's tap asks its opponent (the tower info's, by floor) for his team, and the team screen shows the
     // expedition's team (the player's heroes, the fallen FS left out) and both sides' capacity; a tap in the list takes a
     // hero out or puts it back (not the fallen), an empty team is refused, and start sends every hero's attributes, whose
     // answer begins the floor's level: my ZS and his each with the life it kept (400 of 600, 500 of 700).
@@ -412,7 +412,7 @@ public class ModeTests
         Assert.Equal(new[] { 240, 350 }, Singleton<DataCenter>.Ins.m_CombatData.m_CombatActorDatas.Values.Select(a => a._HP));
     }
 
-    // J18: the challenged friend's team (CP_TEAM_HEROS as the friend's battle) makes him the opponent on the team screen,
+    // The challenged friend's team (CP_TEAM_HEROS as the friend's battle) makes him the opponent on the team screen,
     // with his name and the duel vouchers in the bag; start begins the duel's level.
     [Fact]
     public void FriendChallengeOpensTheTeamScreen()

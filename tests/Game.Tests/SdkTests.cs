@@ -7,7 +7,7 @@ using Xunit;
 
 public class SdkTests
 {
-    // J34: the platform's sign-in: a closed dialog is logged as cancelled; a signed-in user's id and token log in to the account server.
+    // The platform's sign-in: a closed dialog is logged as cancelled; a signed-in user's id and token log in to the account server.
     [Fact]
     public void FacebookSignInLogsTheCancelOrLogsInWithTheUserAndToken()
     {
@@ -33,7 +33,7 @@ public class SdkTests
         Assert.DoesNotContain(logs, l => l.Contains("token-7"));
     }
 
-    // J34: the server list's arrival reaches the analytics by its event name; a refused list does not.
+    // The server list's arrival reaches the analytics by its event name; a refused list does not.
     [Fact]
     public void ServerListEventReachesTheAnalyticsOnlyWhenTheListCame()
     {

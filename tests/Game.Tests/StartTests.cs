@@ -6,7 +6,7 @@ using Xunit;
 
 public class StartTests
 {
-    // J5: the splash state runs to its end and the login state opens the login screen.
+    // The splash state runs to its end and the login state opens the login screen.
     [Fact]
     public void StartReachesLoginScreen()
     {
@@ -15,7 +15,7 @@ public class StartTests
         Assert.NotNull(GameObject.Find(Play.kLogin + "LoginBtn"));
     }
 
-    // J6: account, server, role and the loads answered from the queue end on the main scene.
+    // Account, server, role and the loads answered from the queue end on the main scene.
     [Fact]
     public void LoginWithRepliesReachesMainSceneWithRoleNameAndWealth()
     {

@@ -12,7 +12,7 @@ public class UpdateTests : IDisposable
         UpdateServer.Server.Ins.Clear();
     }
 
-    // J8: a newer build on the update server opens the notice; its confirm hands the platform's
+    // A newer build on the update server opens the notice; its confirm hands the platform's
     // new-version link to the phone's download and the start goes no further.
     [Fact]
     public void NewerBuildNoticeConfirmDownloadsTheNewVersion()
