@@ -317,7 +317,7 @@ public class CsLua
                 CsDictToLuaTale(o as System.Collections.Specialized.HybridDictionary);
                 break;
             default:
-                Lua.PushLightUserData((object)o);
+                Lua.PushLightUserData(o);
                 break;
         }
     }

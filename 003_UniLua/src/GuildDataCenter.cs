@@ -1109,8 +1109,7 @@ public class GuildDataCenter
     /// </summary>
     private int GetGuildPostSortValue(int iPost)
     {
-        int iValue = (int)iPost;
-        return iValue;
+        return iPost;
     }
 
     private bool IsGuildBossDamageReward()

@@ -101,7 +101,7 @@ public class PlayerData
             }
             else if (num >= 10000)
             {
-                numStr += ((int)(num / 10000)).ToString() + Localization.instance.Get("GoldSymbols_01");
+                numStr += (num / 10000).ToString() + Localization.instance.Get("GoldSymbols_01");
                 if (num % 10000 != 0)
                 {
                     numStr += (num % 10000).ToString();
@@ -116,7 +116,7 @@ public class PlayerData
         }
         else if (num >= 10000)
         {
-            numStr = ((int)(num / 10000)).ToString() + Localization.instance.Get("GoldSymbols_01");
+            numStr = (num / 10000).ToString() + Localization.instance.Get("GoldSymbols_01");
             if (num % 10000 != 0)
             {
                 numStr += (num % 10000).ToString();
