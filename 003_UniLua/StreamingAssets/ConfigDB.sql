@@ -84,6 +84,7 @@ CREATE TABLE "Dungeon" ("ID" INTEGER, "RankRewardItem1" INTEGER, "RankRewardData
 CREATE TABLE "EquitEvolve" ("ID" INTEGER, "EvolveItemID1" INTEGER, "EvolveItemNum1" INTEGER, "EvolveItemID2" INTEGER, "EvolveItemNum2" INTEGER, "EvolveItemID3" INTEGER, "EvolveItemNum3" INTEGER);
 
 CREATE TABLE "EquitStrengthen" ("ID" INTEGER);
+INSERT INTO "EquitStrengthen" VALUES (420100005);
 
 CREATE TABLE "ExpeditionShop" ("ID" INTEGER, "ItemID" INTEGER, "ItemNum" INTEGER, "CurrencyType" INTEGER, "Price" INTEGER);
 INSERT INTO "ExpeditionShop" VALUES (390001001, 120701001, 1, 120603005, 30);
@@ -230,6 +231,7 @@ INSERT INTO "Setting1" VALUES ('MysteryShopRefreshTime', 7200);
 INSERT INTO "Setting1" VALUES ('FriendFightItem', 120610001);
 INSERT INTO "Setting1" VALUES ('FriendFightNum', 1);
 INSERT INTO "Setting1" VALUES ('MysteryShopRefreshToken', 20);
+INSERT INTO "Setting1" VALUES ('Reinforcement', 10);
 INSERT INTO "Setting1" VALUES ('BuyEnergy', 60);
 INSERT INTO "Setting1" VALUES ('BuyEnergyAdd', 10);
 INSERT INTO "Setting1" VALUES ('BuyEnergyTokenBase', 50);

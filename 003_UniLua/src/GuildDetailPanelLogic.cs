@@ -59,9 +59,8 @@ public class GuildDetailPanelLogic : MonoBehaviour {
 		UnityUtility.SetChildObjectValue(LeftNode,"GuildName",Localization.instance.Get("Guild_View_102")+ ": " + m_GuildData.guildname.ToString());
 		UnityUtility.SetChildObjectValue(LeftNode,"ChairManName",Localization.instance.Get("Guild_View_103")+ ": " + m_GuildData.chairmanname.ToString());
 		UnityUtility.SetChildObjectValue(LeftNode,"Level",Localization.instance.Get("Guild_View_104") + ": " + m_GuildData.guildlv.ToString());
-		// The experience cap is read one key above the member cap on line 57. For level 3, that is
-		// key 380000004 here and 380000003 there.
-		string expString = Localization.instance.Get("Guild_View_105") + ": " + m_GuildData.guildexp + "/" + Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey((int)m_GuildData.guildlv + 380000001).UnionExp;
+		// The experience cap is read from the guild level's own row, as the member cap below.
+		string expString = Localization.instance.Get("Guild_View_105") + ": " + m_GuildData.guildexp + "/" + Singleton<ConfigMG>.Ins.m_UnionMainTable.GetConfigByKey((int)m_GuildData.guildlv + 380000000).UnionExp;
 		UnityUtility.SetChildObjectValue(LeftNode,"Exp",expString);
 		
 		UnityUtility.SetChildObjectValue(LeftNode,"Rank",Localization.instance.Get("Guild_View_106") + ": " + m_GuildData.guildrank.ToString());

@@ -163,8 +163,8 @@ public class GuildMainPanelLogic : MonoBehaviour {
 				{
 					noticeInput.GetComponent<UIInput>().enabled = true;
 					
-					// An empty notice shows placeholder text; for editors that placeholder becomes
-					// the input text and could be sent on focus loss.
+					// An empty notice shows placeholder text as the input text; OnLoseFocus does
+					// not send it untouched.
 					if(Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().notice == string.Empty)
 					{
 						noticeInput.GetComponent<UIInput>().text = Localization.instance.Get("Guild_Main_111");
@@ -443,10 +443,15 @@ public class GuildMainPanelLogic : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Sends whatever text the input holds, unchanged text included.
+	/// Sends whatever text the input holds, unchanged text included, but not the untouched placeholder
+	/// of an empty notice.
 	/// </summary>
 	void OnLoseFocus()
 	{
+		if (Singleton<DataCenter>.Ins.m_GuildData.getMyGuildDetailInfo().notice == string.Empty && noticeInput.GetComponent<UIInput>().text == Localization.instance.Get("Guild_Main_111"))
+		{
+			return;
+		}
 		Singleton<GuildMG>.Ins.ModifyAnnouncement(noticeInput.GetComponent<UIInput>().text);
 	}
 	#endregion

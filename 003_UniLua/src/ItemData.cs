@@ -242,6 +242,8 @@ public class ItemData
     /// </summary>
     public void CalculateAttribute()
     {
+        // The strengthen level sets _basicValue before the attribute is built from it.
+        UpdateBasicValueByStrengthenLv();
         AttributeData tempAttribut = new AttributeData();
 
         // An attribute id below 100 is a flat value. From 100 up it is a percentage on index id %
@@ -273,10 +275,7 @@ public class ItemData
             tempAttribut.UpdateAttribute(i.randomMagicType, i.randomMagicValue);
         }
 
-        // The strengthen step runs after the attribute is built, so the new _basicValue only takes
-        // effect on the next call.
         m_Attribute = tempAttribut;
-        UpdateBasicValueByStrengthenLv();
         CalculateFightingCapacity();
     }
 

@@ -262,6 +262,7 @@ public class RoleEquipmentUiScript : DataUpdatePanel
         if (RolePanelScript.GetSelectNotHiredHeroID() == 0)
         {
             currentSelectHeroID = heroId;
+            currentSelectHeroIndex = Singleton<DataCenter>.Ins.mGameRoleSystemUiData.CurrentSelectHero;
             heroPlayerData = Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[heroId];
         }
         else
@@ -836,8 +837,7 @@ public class RoleEquipmentUiScript : DataUpdatePanel
 
     /// <summary>
     /// Same mapping as FutureEquipMatchingPart, but it writes into the chosen role at
-    /// currentSelectHeroIndex. That index is set to 0 in Start and is not changed elsewhere in this
-    /// file.
+    /// currentSelectHeroIndex, the selected hero's place that RefreshItemSlot keeps.
     /// </summary>
     private void EquipMatchingPart(int _type, int _subtype, int itemID)
     {
@@ -1085,8 +1085,6 @@ public class RoleEquipmentUiScript : DataUpdatePanel
     {
         Singleton<DataCenter>.Ins.m_PlayerData.m_ItemDatas[solt.ItemId].heroID = 0;
 
-        // The equipment array is indexed here by mGameRoleSystemUiData.CurrentSelectHero, but the
-        // gears and skills below use currentSelectHeroIndex.
         Singleton<DataCenter>.Ins.m_PlayerData.choosedRole[Singleton<DataCenter>.Ins.mGameRoleSystemUiData.CurrentSelectHero]._equipments[(int)solt.GridID] = 0;
         if (solt.GridID == (int)HeroEquipType.HandWepen)
         {

@@ -152,7 +152,12 @@ public class VirtualServerSpecialSkill
         }
         else
         {
-            funcname += "_actorAreTargeted";
+            // Each target goes through the targeted hook with the response's skill and caster.
+            for (int i = 0; i < skillresponse.list.Count; i++)
+            {
+                skillresponse.list[i] = actorAreTargeted(skillresponse.skillIdx, skillresponse.uid, skillresponse.list[i]);
+            }
+            return;
         }
         if (!CsLua.FunNameDict.ContainsKey(funcname))
         {

@@ -115,6 +115,11 @@ public class GuildTests
         // A guild whose details carry no boss info still shows them.
         OpenGuild(guild: kEmber.Replace(", \"boss_info\": {\"total_damage\": 12000}", ""));
         Assert.Equal("Ember", Text(kMain + "HasJoinedGuildNode/OurGuildinfoNode/Name"));
+
+        // An editor leaving an empty notice's placeholder untouched sends nothing.
+        OpenGuild(guild: kEmber.Replace("Hunt at nine", ""));
+        Assert.Empty(Sent<GuildNotice_Request>(NetProtocol.CP_GUILD_NOTICE, () => GameObject.Find(kMain + "NoticeNode/Input").GetComponent<UIInput>().Submit()));
+        Assert.Equal("", Guild.getMyGuildDetailInfo().notice);
     }
 
     // A typed name is sent; the reply opens the success panel, the screen switches to the joined node, and the
@@ -200,6 +205,7 @@ public class GuildTests
         Play.Click(kRanking + "DragPanel/GuildItemArea(Clone)");
         EngineLoop.Run(5);
         Assert.Equal("Guild_View_102: Frost", Text(kRoot + "GuildDetailPanel(Clone)/LeftNode/GuildName"));
+        Assert.Equal("Guild_View_105: 0/1200", Text(kRoot + "GuildDetailPanel(Clone)/LeftNode/Exp"));
         Assert.Equal("Bram", Text(kRoot + "GuildDetailPanel(Clone)/DragPanel/GuildOtherMemberItem(Clone)/Namelabel"));
         Assert.NotNull(GameObject.Find(kRoot + "GuildDetailPanel(Clone)/ApplyBtn"));
     }

@@ -95,17 +95,20 @@ public class HeroTests
     }
 
     // An item of the bag load whose herotid names a hero is worn at its place: the role screen's weapon
-    // place holds the sword, whose attack (30) the hero's attributes add (70 + 30).
-    [Fact]
-    public void BagItemsAHeroWearsAreOnItsPlaces()
+    // place holds the sword, whose attack (30) the hero's attributes add (70 + 30); strengthened to level 5
+    // (10% a level) it adds 45.
+    [Theory]
+    [InlineData(0, "100")]
+    [InlineData(5, "115")]
+    public void BagItemsAHeroWearsAreOnItsPlaces(int level, string attack)
     {
         Play.Boot();
         Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + "]}");
-        Play.EnterGame(Play.kGold + ", {\"itemidx\": 5, \"templateidx\": 120101001, \"itemnum\": 1, \"herotid\": 100100001}");
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 5, \"templateidx\": 120101001, \"itemnum\": 1, \"herotid\": 100100001, \"level\": " + level + "}");
         Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
         EngineLoop.Run(3);
         Assert.Equal(5, GameObject.Find(kRoot + "RolePanel(Clone)/RoleEquipment/Equip/EquipSolt4").GetComponent<EquipItemSolt>().ItemId);
-        Assert.Equal("100", Text(kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item7/value"));
+        Assert.Equal(attack, Text(kRoot + "RolePanel(Clone)/RoleAttribute/Attribute/item7/value"));
     }
 
     // The role's heroes come on the way to the main scene (its team, asked for its own uid): they are the player's heroes
@@ -351,6 +354,18 @@ public class HeroTests
         dropped.ItemId = 31;
         Assert.False(screen.AddEquipmentResource(dropped));
         Assert.Equal("210100007", Text(kRoot + "MsgPanel(Clone)/Message"));
+
+        // With the team's second hero (an FS) selected, the sword is checked against the FS, not the first hero.
+        Play.Boot();
+        Server.Ins.Queue("CP_TEAM_HEROS", 0, "HeroList_Response", "{\"list\": [" + kHero + ", " + kHero.Replace("100100001", "100100002") + "]}");
+        Play.EnterGame(Play.kGold + ", {\"itemidx\": 30, \"templateidx\": 120101001, \"itemnum\": 1}");
+        Singleton<DataCenter>.Ins.mGameRoleSystemUiData.CurrentSelectHero = 1;
+        Play.Click(Play.kMainScene + "HorizontalMoveContent/Role");
+        EngineLoop.Run(3);
+        dropped = new GameObject("Dropped").AddComponent<ClickableSlotLogic>();
+        dropped.ItemId = 30;
+        Assert.False(GameObject.Find(kRoot + "RolePanel(Clone)/RoleEquipment").GetComponent<RoleEquipmentUiScript>().AddEquipmentResource(dropped));
+        Assert.Equal(0, Singleton<DataCenter>.Ins.m_PlayerData.m_RoleDatas[kZS]._equipments[(int)HeroEquipType.HandWepen]);
     }
 
     // A gem put on is reported done; one taken off comes back as the updated item and the slot is told; the

@@ -62,6 +62,15 @@ public class LuaTests
             ret = CsLua.CallLuaFun(Dir + "LuaRoll_Roll", out ok, 3, 5);
             Assert.True(ok);
             Assert.InRange((double)ret[0], 3.0, 4.0);
+
+            // A special skill's targeted hook takes each target of a response with the skill and its caster.
+            VirtualServerSpecialSkill special = new VirtualServerSpecialSkill();
+            special.initializeWithConfig(new SkillMainConfig { AffectData = "1" });
+            special._times = 1;
+            response = new Cmd.Skill_Response { uid = 4, skillIdx = 3 };
+            response.list.Add(new Cmd.Skill_Response.Target { uid = 7, value = -100 });
+            special.actorCastSkill(response, false);
+            Assert.Equal(new[] { -50, 34 }, new[] { response.list[0].value, response.list[0].hitstate });
         }
         finally
         {

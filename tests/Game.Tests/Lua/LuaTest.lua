@@ -8,6 +8,13 @@ function M.Mix(n, s, b, resp)
     return n * 2, s .. "!", not b, resp
 end
 
+-- A special skill's targeted hook: the hit halved and marked with the skill and its caster.
+function M.actorAreTargeted(skillId, fromId, target)
+    target.value = target.value / 2
+    target.hitstate = skillId * 10 + fromId
+    return true, target
+end
+
 M.Version = 1
 
 return M
